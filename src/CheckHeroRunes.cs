@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// An empty component with no fields or behaviour.
+/// </summary>
+public class CheckHeroRunes : MonoBehaviour 
+{
+
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using LitJson;
+using System.IO;
+using Debuger = Logger.Debuger;
+
+[LuaExport]
+public class CreateRoleDataManager
+{
+	public string mNickName = null;
+
+	public CreateRoleDataManager()
+	{
+
+	}
+	public void NeedCreateRole(BinaryReader br)
+	{
+		// Holds null until this message arrives.
+		mNickName = Singleton<PacketManager>.Instance.GetString(br);
+	}
+	
+}

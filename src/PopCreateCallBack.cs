@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the GameObject of the popup that was created.
+/// </summary>
+public delegate void PopCreateCallBack(UnityEngine.GameObject go);

@@ -1,0 +1,8 @@
+/// <summary>
+/// NORMAL is 0, the default.
+/// </summary>
+public enum TeamBattleType
+{
+	NORMAL = 0,
+	HARD   = 1,
+}
