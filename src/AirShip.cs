@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using MjFramework;
 using LuaInterface;
 using LitJson;
 using ICSharpCode.SharpZipLib.Zip;

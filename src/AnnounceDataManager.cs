@@ -1,5 +1,4 @@
 using System.IO;
-using ClientServerCommon;
 [LuaExport]
 public class AnnounceDataManager
 {

@@ -1,6 +1,5 @@
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
-using ZentaNia;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZentaNia;
 
 /// <summary>
 /// Chest slot that swaps its closed child for its open child on click and shows the reward panel;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Debuger = Logger.Debuger;
 using UnityEngine;
 
 //	面包机种类ID	tStoveProID

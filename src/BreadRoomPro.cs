@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Debuger = Engine.Utility.Debuger;
 
 [LuaExport]
 public class BreadRoomPro : IGetKey, IAutoLoad

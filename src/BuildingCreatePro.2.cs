@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using XUI;
 
 /// <summary>
 /// 建筑创建数据

@@ -2,7 +2,6 @@ using System;
 
 using UnityEngine;
 
-using PelriZo;
 
 [LuaExportAttribute]
 public class BuySkillPointManager : HotFixBridge

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Spine;
 using System;
-using Hotfire;
 
 [JumpCalculation.LuaExportAttribute]
 public class ChangePropertyShow : HotFixBridge

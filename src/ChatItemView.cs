@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using Debuger = Data.Debuger;
-using WXB;
 using System.Collections.Generic;
 
 /// <summary>

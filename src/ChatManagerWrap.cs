@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using AW.Proto;
 using LuaInterface;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using AW.Proto;
 using LuaInterface;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using LuaInterface;
-using Talritec.UI;
 using System;
 
 /// <summary>

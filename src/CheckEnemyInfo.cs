@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using Protocol;
-using Config;
 
 [LuaExport]
 public class CheckEnemyInfo : HotFixBridge

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using WXB;
 
 /// <summary>
 /// The equipment bonus window. Five category buttons are keyed 1 to 5, and each is shown only when

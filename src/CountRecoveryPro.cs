@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 次数回复表

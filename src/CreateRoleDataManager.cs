@@ -1,7 +1,6 @@
 using UnityEngine;
 using LitJson;
 using System.IO;
-using Debuger = Logger.Debuger;
 
 [LuaExport]
 public class CreateRoleDataManager

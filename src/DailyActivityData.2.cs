@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Protocol.V89788;
 using System.Collections.Generic;
 
 /// <summary>

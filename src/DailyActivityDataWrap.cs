@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LuaInterface;
-using Protocol.V89788;
 
 /// <summary>
 /// DailyActivityData 的 Lua 绑定

@@ -1,5 +1,4 @@
 using System.Text;
-using HotFix_Project.Scripts;
 using UnityEngine;
 
 /// <summary>

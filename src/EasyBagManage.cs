@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SysDesDataManager;
 using System.Linq;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Protocol;
 using System;
-using Config;
 
 /// <summary>
 /// One hero slot in the rival's lineup. It shows icon, quality frame, stars, grade and level, and

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using RenlerixHotfix;
 
 public class EnemyTroops : HotFixBridge {
 	public GameObject closeBtn;

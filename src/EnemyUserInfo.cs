@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ClientServerCommon;
 /// <summary>
 /// Snapshot of an opponent's lineup, gear, buildings and talents, used for arena and city attack
 /// battles.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using RENRELOR;
 
 /// <summary>
 /// 装备属性映射

@@ -1,5 +1,4 @@
 using System;
-using Wrap;
 using UnityEngine;
 using LuaInterface;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using RENRELOR;
 
 /// <summary>
 /// 装备铭刻英灵属性表

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using RENRELOR;
 
 [LuaExport]
 public class ErrorCodePro : IGetKey, IAutoLoad

@@ -1,6 +1,3 @@
-using FConstDefine;
-using TabTale.Plugins.Ads;
-using TabTale.Plugins.CrossPromo;
 using UnityEngine;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using Module.Log;
 
 /// <summary>
 /// Dropped gold coin or chest. It bounces along the floor, then flies to the top bar counter and

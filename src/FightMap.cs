@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using ProtoBuf;
-using Module.Log;
 
 /// <summary>
 /// Two-layer looping battle background. Each layer holds two copies of the map placed side by side

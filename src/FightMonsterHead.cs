@@ -1,5 +1,4 @@
 using UnityEngine;
-using Module.Log;
 
 /// <summary>
 /// Panel showing the selected enemy's portrait, name, health bar and skill-cooldown bar. One

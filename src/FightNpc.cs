@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Module.Log;
 
 /// <summary>
 /// Bystander who cowers during the fight. Facing it can play a waving animation and start the

@@ -1,12 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Debuger;
 using LitJson;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Love.Vip;
 
 
 [LuaExport]

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Hotfire;
 /// <summary>
 /// Lists the player's non-main heroes in a wrapped scroll view, six per row, with a filter per role
 /// group.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Debuger = Engine.Utility.Debuger;
 
 /// <summary>
 /// 特殊功能开放表

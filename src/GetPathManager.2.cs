@@ -2,9 +2,7 @@ using System.Collections.Generic;
 
 using DG.Tweening;
 
-using Protocol;
 
-using Resource;
 
 using UnityEngine;
 

@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using CodeStage.AntiCheat.Detectors;
-using LZ4;
-using LuaFramework;
 using LuaInterface;
 using LitJson;
 using CodeStage.AntiCheat.ObscuredTypes;

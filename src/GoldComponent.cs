@@ -1,5 +1,4 @@
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// Coin counter label with an optional button that opens the exchange panel.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// History row showing the gem cost and coin gain of one use.

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.Events;
 using System.Collections.Generic;
-using Logic;
 
 /// <summary>
 /// 主界面下方的获得物品

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using XLua;
 
 /// <summary>
 /// Enemy hero portrait in the ranked arena; clicking it starts a challenge.

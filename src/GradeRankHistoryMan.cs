@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Protocol;
 
 /// <summary>
 /// Popup listing past ranked fights in a recycled UIWrapContent; rows are pooled in mTowerDataTmp

@@ -1,5 +1,3 @@
-using Protocol;
-using ProtoObject;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

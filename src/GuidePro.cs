@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 引导数据

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using KXSGCodec;
 /// <summary>
 /// Popup that compares a hero's current and next colour tier, lists the level, shard and stone
 /// requirements, shows the stat preview and rank-unlocked skills, and sends the upgrade request.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using KXSGCodec;
 /// <summary>
 /// Attribute view for a hero. The shown methods have empty bodies.
 /// </summary>

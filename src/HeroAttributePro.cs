@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using RENRELOR;
 
 /// <summary>
 /// 角色属性表格

@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 统帅碎片合成配置表

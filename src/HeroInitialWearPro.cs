@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using RENRELOR;
 
 public partial class HeroInitialWearPro : IGetKey, IAutoLoad
 {

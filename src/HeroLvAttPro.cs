@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using RENRELOR;
 
 /// <summary>
 /// Every row returns the same key 0, so rows are looked up by scanning the list on id and level,

@@ -1,9 +1,3 @@
-using Assets.Scripts.Common.Configs;
-using Assets.Scripts.Common.Datas;
-using Assets.Scripts.Common.Managers;
-using Assets.Scripts.Common.UI;
-using Common.Module.DownLoadData;
-using LZ4;
 using Spine.Unity;
 using System;
 using System.Collections;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using RENRELOR;
 
 /// <summary>
 /// Like the level table, every row shares key 0 and is found by scanning on id and profession.

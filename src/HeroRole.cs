@@ -1,5 +1,4 @@
 using UnityEngine;
-using Hotfire;
 [JumpCalculation.LuaExportAttribute]
 public class HeroRole : HotFixBridge
 {

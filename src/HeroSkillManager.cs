@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using com.game;
-using Module.Log;
 
 public class HeroSkillManager : HotFixBridge {
     public HeroSkillItem heroSkillItem1;

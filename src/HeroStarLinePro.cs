@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using RENRELOR;
 
 /// <summary>
 /// 英雄星图天赋属性表格

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ProtoDefault;
 using UnityEngine;
 
 public class HeroStarMapManager : HotFixBridge

@@ -1,6 +1,3 @@
-using EaseTouch;
-using ExtraFuncs;
-using GameSystem;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

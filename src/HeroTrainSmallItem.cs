@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ProtoBuf;
 
 /// <summary>
 /// Slot view for one item; a click passes the stored item back through the callback given to Init.

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using ProtoBuf;
 
 [LuaExport]
 public class HintControll : HotFixBridge

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logic;
 
 [LuaExportAttribute]
 public class ItemIconPrefab : HotFixBridge

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logic;
 
 /// <summary>
 /// 显示详细物品信息界面，包括碎片和虚拟物品

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ProtoBuf;
 using UnityEngine;
 /// <summary>
 /// 英雄分析面板

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using LuaInterface;
-using Config;
 
 /// <summary>
 /// Binds LeagueConfiguePro to Lua as the global library "LeagueConfiguePro", with GetKey, SetData,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using LuaInterface;
-using KXSGCodec;
 
 //公会数据管理类
 [LuaExport]

@@ -3,7 +3,6 @@ using UnityEngine.SceneManagement;
 #endif
 using System;
 using UnityEngine;
-using ConfigDB;
 
 /*
 - 公会科技配置表 -leaguesciencecfg.cs

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logic;
 
 /// <summary>
 /// Base for list rows; a click raises a CLICK event for whoever has subscribed.

@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 主界面效果表

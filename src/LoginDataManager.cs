@@ -1,6 +1,5 @@
 using UnityEngine;
 using LuaInterface;
-using KXSGCodec;
 
 [LuaExport]
 public class LoginDataManager

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using LuaInterface;
-using MjFramework;
 using System;
 using System.Reflection;
 using System.Diagnostics;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LuaInterface;
-using KXSGCodec;
-using UI_MailInboxPanel;
 
 [LuaExport]
 public class MailData

@@ -1,4 +1,3 @@
-using DataMaster;
 using System.Collections;
 using UnityEngine;
 

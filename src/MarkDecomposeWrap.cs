@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using LuaInterface;
-using SLua;
 /// <summary>
 /// Lua binding for MarkDecompose. Scripts get Init, equality and the thirteen UI references as
 /// read-write fields, but construction from Lua is refused.

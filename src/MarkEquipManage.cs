@@ -1,6 +1,4 @@
 using System.Collections;
-using HotFix_Project.Scripts;
-using SagaProtoType;
 using UnityEngine;
 
 /// <summary>

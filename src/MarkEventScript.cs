@@ -1,4 +1,3 @@
-using HotFix_Project.Scripts;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using HotFix_Project.Scripts;
 using UnityEngine;
 
 public class MarkInfo : HotFixBridge

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Debuger = Engine.Utility.Debuger;
 
 [System.Serializable]
 public class MarkLvUpPro : IGetKey, IAutoLoad

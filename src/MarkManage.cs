@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using HotFix_Project.Scripts;
-using SagaLib;
 using UnityEngine;
 
 /// <summary>

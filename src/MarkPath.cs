@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using HotFix_Project.Scripts;
-using SagaProtoType;
 using UnityEngine;
 
 /// <summary>

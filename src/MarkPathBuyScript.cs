@@ -1,5 +1,4 @@
 using System;
-using HotFix_Project.Scripts;
 using UnityEngine;
 
 public class MarkPathBuyScript : HotFixBridge 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Debuger = Data.Debuger;
-using WXB;
 
 /// <summary>
 /// A small chat preview showing up to two latest lines, with a red dot while it is collapsed.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LitJson;
-using Protocol;
 
 /// <summary>
 /// Panel component whose item list and item template are found under its own transform when Init

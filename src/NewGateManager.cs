@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using fogs.proto.msg;
 using System;
 using System.Linq;
 [LuaExportAttribute]

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using Common;
 
 [LuaExport]
 public class NewGatePointInfoShow : HotFixBridge

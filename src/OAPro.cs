@@ -1,10 +1,8 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using DownLoadDataStruct;
 using DG.Tweening;
 using LitJson;
-using Game.StateMachine;
 
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Debuger = Engine.Utility.Debuger;
 
 /// <summary>
 /// 抽奖活动-抽奖奖池

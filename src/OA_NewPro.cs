@@ -1,5 +1,4 @@
 using System;
-using Debuger= Engine.Utility.Debuger;
 public class OA_NewPro: IGetKey, IAutoLoad
 {
     /// <summary>

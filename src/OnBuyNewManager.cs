@@ -1,4 +1,3 @@
-using ALVOFEN;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using ALVOFEN;
 using System.Collections.Generic;
 using UnityEngine;
 using System;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Config;
-using Protocol;
 
 /// <summary>
 /// One expandable category in the leaderboard menu. It creates a SubMark for each board in the

@@ -3,7 +3,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LuaInterface;
-using WXB;
 
 public class PlayerInfoManage : HotFixBridge
 {

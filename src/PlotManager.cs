@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ProtoBuf;
 [LuaExportAttribute]public class PlotManager
 {
     private enum PlotType

@@ -1,5 +1,4 @@
 using System;
-using Debuger = Engine.Utility.Debuger;
 
 /// <summary>
 /// 弹窗表

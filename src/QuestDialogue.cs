@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
-using DownLoadDataStruct;
 using DG.Tweening;
 using LitJson;
-using Game.StateMachine;
 
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 任务类别表

@@ -1,8 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Protocol;
-using Config;
-using DataTable;
 using LuaInterface;
 
 /// <summary>

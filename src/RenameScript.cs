@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DataEnum;
 
 [LuaExportAttribute]
 public class RenameScript : HotFixBridge

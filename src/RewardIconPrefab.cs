@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logic;
 
 /// <summary>
 /// 获得物品小显示界面

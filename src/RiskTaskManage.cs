@@ -4,7 +4,6 @@ using System.Linq;
 
 using UnityEngine;
 
-using LZ4;
 using LitJson;
 using System;
 

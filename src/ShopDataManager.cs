@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using Dorvonex.Protocols;
-using ProtoBuf;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Debuger = Engine.Utility.Debuger;
 
 [LuaExport]
 public class ShopPro : IGetKey, IAutoLoad

@@ -1,5 +1,4 @@
 using UnityEngine;
-using RenlerixHotfix;
 
 public class SiegeHero : HotFixBridge
 {

@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 签到计数奖励表

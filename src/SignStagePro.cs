@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 签到阶段奖励表

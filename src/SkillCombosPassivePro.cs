@@ -1,5 +1,4 @@
 using System;
-using Debuger = Engine.Utility.Debuger;
 
 /// <summary>
 /// 连招技能    被动技能表

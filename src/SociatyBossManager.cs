@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Cyrivan.ProtosPacket;
 
 #pragma warning disable 1591
 

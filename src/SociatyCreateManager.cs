@@ -1,5 +1,4 @@
 using UnityEngine;
-using Cyrivan.ProtosPacket;
 
 #pragma warning disable 1591
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Cyrivan.ProtosPacket;
 
 /// <summary>
 /// One city in the guild war list. pams[1] == 0 marks the player's own side, on the left and blue.

@@ -1,4 +1,3 @@
-using Cyrivan.ProtosPacket;
 
 [LuaExport]
 public class SociatyFightHeroRankPrefab : ListItemBase

@@ -1,4 +1,3 @@
-using byte_buffer_ns;
 
 public class SociatyInfoMemberPrefab : ListItemBase 
 {

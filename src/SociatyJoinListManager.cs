@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Cyrivan.ProtosPacket;
 
 #pragma warning disable 1591
 

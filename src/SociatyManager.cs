@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Security;
 #endif
 using System;
-using Global;
 using DG.Tweening;
 
 [LuaExport]

@@ -1,12 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Package.CommonProtocol;
 
 #if UNITY_EDITOR
 using Security;
 #endif
 using System;
-using Global;
 using System.Linq;
 
 

@@ -2,7 +2,6 @@ using UnityEngine;
 #if UNITY_EDITOR
 using Security;
 #endif
-using Global;
 
 [LuaExport]
 public class SociatyMemberItemPrefab : ListItemBase

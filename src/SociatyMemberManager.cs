@@ -6,7 +6,6 @@ using UnityEngine;
 using Security;
 #endif
 using System;
-using Global;
 using System.Linq;
 using DG.Tweening;
 

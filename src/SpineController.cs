@@ -3,7 +3,6 @@ using UnityEngine;
 using Spine.Unity;
 using Spine;
 using System;
-using SQLite4Unity3d;
 
 [LuaExport]
 public class SpineController:FightEffectBase

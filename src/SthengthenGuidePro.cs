@@ -1,5 +1,4 @@
 using System;
-using Debuger = Engine.Utility.Debuger;
 
 /// <summary>
 /// 战力提示表

@@ -1,8 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ClientStructProtoBuf;
-using PMDataCenterClient;
-using PMThreadPool;
 
 /// <summary>
 /// One grade row of the hero list: a grade badge above the icons of every hero in that grade.

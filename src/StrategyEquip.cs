@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using PMDataCenterClient;
-using ClientStructProtoBuf;
 
 /// <summary>
 /// Equipment catalogue: tabs pick a class, and its equipment is shown in one row per set.

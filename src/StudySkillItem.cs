@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using PelriZo;
 
 /// <summary>
 /// Lobby card for one special skill: decides whether it is unlocked, learned or levelled up, which

@@ -1,5 +1,4 @@
 using System;
-using XLua;
 
 /// <summary>
 /// 系统公告

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using ProtoBuf;
-using Dorvonex.Net;
 
 [LuaExport]
 public class TalentDataManager {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using SimpleFramework;
 using System.Collections.Generic;
 
 //弹出提示管理器，使管理器不断添加提示信息

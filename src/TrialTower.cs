@@ -1,4 +1,3 @@
-using Debuger;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 
 using CodeStage.AntiCheat.ObscuredTypes;
-using GamePacket;
 
 [LuaExport]
 public class TroopDataManager

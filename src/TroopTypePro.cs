@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using RENRELOR;
 
 /// <summary>
 /// Rows are keyed by the enum id.

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 
 using CodeStage.AntiCheat.ObscuredTypes;
-using GamePacket;
 using Debug = UnityEngine.Debug;
 
 [LuaExport]

@@ -1,5 +1,4 @@
 using CodeStage.AntiCheat.ObscuredTypes;
-using GamePacket;
 
 public class CustomDefine
 {

@@ -1,5 +1,4 @@
 using CodeStage.AntiCheat.ObscuredTypes;
-using GamePacket;
 
 [LuaExport]
 public class GoodsInfo

@@ -1,6 +1,5 @@
 using System;
 using LitJson;
-using LZ4sharpSpace;
 using UnityEngine;
 
 /// <summary>

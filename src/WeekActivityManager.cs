@@ -4,7 +4,6 @@ using System.Collections;
 using System.Linq;
 using System;
 using LitJson;
-using Debuger = Debuger;
 
 /// <summary>
 /// Panel for timed events: a left column of event days, a top row of event tabs for the chosen day,

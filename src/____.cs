@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using PD;
 
 //南瓜集市
 public class TurnTableScript : HotFixBridge
