@@ -62,9 +62,9 @@ public class ActivityItem : HotFixBridge
         switch ((SingleActivityType)mSingle.tId)
         {
             case SingleActivityType.MONSTERNET:
-                Action<GameObject> monterObj = (obj) =>
+                Action<GameObject> monterObj = (monterGo) =>
                 {
-                    obj.GetComponent<MonsterNestManager>().Init();
+                    monterGo.GetComponent<MonsterNestManager>().Init();
                 };
                 PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_MonterNestPanel, monterObj);
                 break;

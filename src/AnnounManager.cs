@@ -60,7 +60,7 @@ public class AnnounManager : HotFixBridge
 	/// 判断GM开启
 	private void JudgeGMOpen()
 	{
-		if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GM_OPEN].tValue == 1)
+		if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GM_TOGGLE].tValue == 1)
 		{
 			gmBtn.SetActive(true);
 		}

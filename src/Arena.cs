@@ -453,7 +453,7 @@ public class Arena : HotFixBridge
 
             // Find returns null when no rank config has the arena type, and the next line then
             // dereferences it.
-            RankCfgPro parentProTemp = DownLoadDataManager.Instance.mRankCfgProList.Find(o => o.tRankType == (int)OpenRankTypeEnum.RANK_TYPE_ARENA);
+            RankCfgPro parentProTemp = DownLoadDataManager.Instance.mRankCfgProList.Find(o => o.tRankType == (int)RankTypeEnum.RANK_TYPE_ARENA);
             Singleton<SendPacket>.Instance.RANK_GET_RANK_INFO(parentProTemp.tIndex);
             Lobby.Instance.currType = LobbyPopEnum.Lobby_Arena;
             Lobby.Instance.parentId = parentProTemp.tIndex;

@@ -18,7 +18,7 @@ public class ArenaLogItem : HotFixBridge
     {
         // The revenge fight closes the history first, then records this log and the FightAgain
         // type, and only then sends the request. Code handling the reply can then read both.
-        if (this.UseLua<GameObject>("Fight", new object[]
+        if (this.UseLua("Fight", new object[]
         {
             go
         }))
@@ -36,7 +36,7 @@ public class ArenaLogItem : HotFixBridge
     {
         // Fills one history row. The fight button stays visible only for a lost defence that has
         // not been won back.
-        if (this.UseLua<ArenaBattleLog, ArenaHistorManager>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             mLog,
             historyManager

@@ -141,7 +141,7 @@ public class ArenaRewardManager : HotFixBridge
     // Token: 0x0600037A RID: 890 RVA: 0x00011E58 File Offset: 0x00010058
     private void OnReceive(Opcodes opCode)
     {
-        if (this.UseLua<Opcodes>("OnReceive", new object[]
+        if (this.UseLua("OnReceive", new object[]
         {
             opCode
         }))
@@ -163,7 +163,7 @@ public class ArenaRewardManager : HotFixBridge
     // Token: 0x0600037B RID: 891 RVA: 0x00011EB2 File Offset: 0x000100B2
     private void OnUpdataItem(UIWrapContent wrap)
     {
-        if (this.UseLua<UIWrapContent>("OnUpdataItem", new object[]
+        if (this.UseLua("OnUpdataItem", new object[]
         {
             wrap
         }))
@@ -180,7 +180,7 @@ public class ArenaRewardManager : HotFixBridge
     // Token: 0x0600037C RID: 892 RVA: 0x00011EF0 File Offset: 0x000100F0
     private void OnUpdaTeItemGood(GameObject go, int wrapIndex, int realIndex)
     {
-        if (this.UseLua<GameObject, int, int>("OnUpdaTeItemGood", new object[]
+        if (this.UseLua("OnUpdaTeItemGood", new object[]
         {
             go,
             wrapIndex,

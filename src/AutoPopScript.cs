@@ -304,7 +304,7 @@ public class AutoPopScript : HotFixBridge
         {
             case SpecaiEvent.Special_SignIn:
                 {
-                    if (!UserDataManager.Instance.mDailyActivityData.tbSign)
+                    if (UserDataManager.Instance.mDailyActivityData.tbSign != BoolEnum.BOOL_TRUE)
                     {
                         JudgeToPop();
                     }

@@ -23,7 +23,7 @@ public class BagItem : HotFixBridge
     // Token: 0x060055B8 RID: 21944 RVA: 0x0034B174 File Offset: 0x00349374
     public void Init(EquipData equipData, Action<EquipData> ShowEquipDetailsInfo)
     {
-        if (this.UseLua<EquipData, Action<EquipData>>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             equipData,
             ShowEquipDetailsInfo
@@ -51,7 +51,7 @@ public class BagItem : HotFixBridge
     // Token: 0x060055B9 RID: 21945 RVA: 0x0034B21C File Offset: 0x0034941C
     public void Init(ItemData itemData, Action<ItemData> ShowItemDetailsInfo)
     {
-        if (this.UseLua<ItemData, Action<ItemData>>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             itemData,
             ShowItemDetailsInfo
@@ -79,7 +79,7 @@ public class BagItem : HotFixBridge
     // Token: 0x060055BA RID: 21946 RVA: 0x0034B2C8 File Offset: 0x003494C8
     public void Init(Mark markData, Action<Mark> ShowMarkDetailsInfo)
     {
-        if (this.UseLua<Mark, Action<Mark>>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             markData,
             ShowMarkDetailsInfo
@@ -106,7 +106,7 @@ public class BagItem : HotFixBridge
     {
         // Sets the icon, then the frame from the field that matches the card's object type. Other
         // types leave the frame unchanged.
-        if (this.UseLua<ICard>("InitCard", new object[]
+        if (this.UseLua("InitCard", new object[]
         {
             iCard
         }))
@@ -134,7 +134,7 @@ public class BagItem : HotFixBridge
     // Token: 0x060055BC RID: 21948 RVA: 0x0034B42C File Offset: 0x0034962C
     private void OnClickFunc(GameObject sender)
     {
-        if (this.UseLua<GameObject>("OnClickFunc", new object[]
+        if (this.UseLua("OnClickFunc", new object[]
         {
             sender
         }))

@@ -146,7 +146,7 @@ public class BakeChooseSprite : HotFixBridge
         if (!UserDataManager.Instance.mBreadRoomDataManager.mBreadRoomDataMap.ContainsKey(Id))//第一次
         {
             isFirst = true;
-            GameClient.SendPacket.Instance.GET_RANDOM_POS(Id);
+            SendPacket.Instance.GET_RANDOM_POS(Id);
             return;
         }
         else
@@ -324,7 +324,7 @@ public class BakeChooseSprite : HotFixBridge
         if (UseLua("OnRandomBtn", go))
             return;
         if (GlobalModule.Instance.IsGoldEnough(costFlag, false))
-            GameClient.SendPacket.Instance.GET_RANDOM_POS(Id);
+            SendPacket.Instance.GET_RANDOM_POS(Id);
     }
     /// <summary>
     /// 烘焙
@@ -338,7 +338,7 @@ public class BakeChooseSprite : HotFixBridge
         if (UserDataManager.Instance.mBreadRoomDataManager.mBakeCount > 0)
         {
             // Sends the slot currently shown, which SetData refreshes after each roll.
-            GameClient.SendPacket.Instance.USE_BREAD_STOVE(Id, 0, pos);
+            SendPacket.Instance.USE_BREAD_STOVE(Id, 0, pos);
         }
         else
         {
@@ -352,7 +352,7 @@ public class BakeChooseSprite : HotFixBridge
     void OnExtreme(GameObject go)
     {
         if (GlobalModule.Instance.IsGoldEnough(costFlag1, false))
-            GameClient.SendPacket.Instance.BREAD_ROOM_UP_MAX_POS(Id);
+            SendPacket.Instance.BREAD_ROOM_UP_MAX_POS(Id);
     }
 
     void JumpToVip()

@@ -250,7 +250,7 @@ public class BoxIntegralInCell : HotFixBridge
     private void LoadBuyGoodsPanel()
     {
         // The count is always one; the result arrives later as BUY_GOODS in the manager.
-        Singleton<SendPacket>.Instance.BUY_GOODS((int)ShopTypeEnum.Shop_BoxSeniorIntegral, mUserShopGoods.tGoodsProId, 1);
+        Singleton<SendPacket>.Instance.BUY_GOODS((int)ShopEnum.SHOP_TYPE_BOXINTEGRAL, mUserShopGoods.tGoodsProId, 1);
         // Stored so the manager knows which hero was just bought.
         mBoxIntegralManager.mHeroData = mHeroData;
     }

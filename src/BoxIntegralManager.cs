@@ -38,7 +38,7 @@ public class BoxIntegralManager : HotFixBridge
         if (UseLua("Awake")) return;
 
         // Asks the server for the goods list; the reply triggers Init through OnReceive.
-        Singleton<SendPacket>.Instance.GET_GOODS((int)ShopTypeEnum.Shop_BoxSeniorIntegral);
+        Singleton<SendPacket>.Instance.GET_GOODS((int)ShopEnum.SHOP_TYPE_BOXINTEGRAL);
     }
     protected override void Start()
     {
@@ -57,7 +57,7 @@ public class BoxIntegralManager : HotFixBridge
         userBoxIntegral = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_LOTTERY_POINT);
         // Shows the player's current lottery points.
         initegralTipLab.text = string.Format(LabelDescManager.GetStr("BoxIntegral_UserIntegral") + "[-]", userBoxIntegral + "[-]");
-        isOpen = DownLoadDataManager.Instance.CheckShopOpen((int)ShopTypeEnum.Shop_BoxSeniorIntegral);
+        isOpen = DownLoadDataManager.Instance.CheckShopOpen((int)ShopEnum.SHOP_TYPE_BOXINTEGRAL);
         if (isOpen)
         {
             PrepareMsg();

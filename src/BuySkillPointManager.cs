@@ -99,7 +99,7 @@ public class BuySkillPointManager : HotFixBridge
         // Zero or fewer remaining is shown in red; the "[-]" closes the colour tag.
         if (tempCanBuyTime <= 0)
         {
-            timeStr = string.Format("{0}{1}/[-]{2}", AppConst.RedHead, tempCanBuyTime, max);
+            timeStr = string.Format("{0}{1}/[-]{2}", GlobalColorTool.RedColorStr, tempCanBuyTime, max);
         }
         //今天还可以购买
         mRemainBuyTimeLab.text = string.Format(LabelDescManager.GetStr("BuySkillPointManager_CanBuyTimeDay"), timeStr);

@@ -3,7 +3,7 @@ using UnityEngine;
 using Spine;
 using System;
 
-[JumpCalculation.LuaExportAttribute]
+[LuaExportAttribute]
 public class ChangePropertyShow : HotFixBridge
 {
     /// <summary>
@@ -105,7 +105,7 @@ public class ChangePropertyShow : HotFixBridge
         {
             return;
         }
-        int consumeLabel = (int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_PROPERTY_COST_ID].tValue;
+        int consumeLabel = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_COST_ID].tValue;
         int ConId = DownLoadDataManager.Instance.mCostProDic[consumeLabel].tCostId;
         costNum = DownLoadDataManager.Instance.GetNextCostNum(ConId);
         Debuger.Log("costNum:" + costNum);
@@ -129,7 +129,7 @@ public class ChangePropertyShow : HotFixBridge
         {
             return;
         }
-        int changeItem = (int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_PROPERTY_ITEM_ID].tValue;
+        int changeItem = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_CONSUME_ID].tValue;
         // A config value of 0 means no change item is configured.
         if (changeItem != 0)
         {
@@ -260,7 +260,7 @@ public class ChangePropertyShow : HotFixBridge
         //星级
         int changeStar;
         // Config value 1 keeps the current stars after the change; any other value shows 0 stars.
-        if ((int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_PROPERTY_USE_CURRENT_STAR].tValue == 1)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_RETAIN_STAR].tValue == 1)
         {
             changeStar = (int)curHeroData.GetShowStarLv;
         }
@@ -284,7 +284,7 @@ public class ChangePropertyShow : HotFixBridge
         changeStarGrid.repositionNow = true;
 
         //职业（品阶)
-        if ((int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_COMPARE_PROFESSION_GRADE].tValue == 1)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_RETAIN_GRADE].tValue == 1)
         {
             // Config value 1 shows the higher of the current grade and the target class grade,
             // e.g. current 3 with target 2 shows grade 3.
@@ -300,7 +300,7 @@ public class ChangePropertyShow : HotFixBridge
         HeroColorPro hero = HeroColorPro.GetHeroColorByColorAndStep((int)curHeroData.mColor, curHeroData.mColorSubStep);
         // The HeroColorPro chosen here is never read; the flag, border and background below all
         // come from curHeroData.
-        if ((int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_COMPARE_HEROCOLOR].tValue == 0)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_RETAIN_COLOR].tValue == 0)
         {
             hero = HeroColorPro.SmallHeroColorPro();
         }
@@ -349,13 +349,13 @@ public class ChangePropertyShow : HotFixBridge
                 });
                 // Config value 0 replaces the matched pro with its initial version, so the preview
                 // shows a fresh item.
-                if ((int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_COMPARE_EQUIP_PRO].tValue == 0)
+                if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_RETAIN_EQUIP_EVOLUTION].tValue == 0)
                 {
                     curEquipPro = EquipDataConfig.InitEquipProId(curEquipPro);
                 }
                 KitBagAtlasManager.SetSprite(changeEquipIconArray[i], curEquipPro.GetIcon());
                 KitBagAtlasManager.SetSprite(changeEquipBorderArray[i], curEquipPro.tColor);
-                if ((int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_COMPARE_EQUIP_LV].tValue == 0)
+                if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_RETAIN_EQUIP_LV].tValue == 0)
                 {
                     tempEquipdata.tEquipInteLv = EquipDataConfig.tInitEquipInteLv;
                     changeEquipLvArray[i].text = "LV" + tempEquipdata.tEquipInteLv;
@@ -364,7 +364,7 @@ public class ChangePropertyShow : HotFixBridge
                 {
                     changeEquipLvArray[i].text = "LV" + currentBagEquipData.tEquipInteLv;
                 }
-                if ((int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_COMPARE_EQUIP_GRADE].tValue == 0)
+                if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_RETAIN_EQUIP_GRADE].tValue == 0)
                 {
                     tempEquipdata.tEquipGradeLv = EquipDataConfig.tInitEquipGradeLv;
                 }
@@ -498,7 +498,7 @@ public class ChangePropertyShow : HotFixBridge
     /// </summary>
     private void OnClickSureBtn(GameObject sender)
     {
-        int changeItem = (int)DownLoadDataManager.Instance.intDic[(int)IntEnum.CHANGE_PROPERTY_ITEM_ID].tValue;
+        int changeItem = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_CONSUME_ID].tValue;
         if (changeItem != 0)
         {
             int ConId = DownLoadDataManager.Instance.mConsumeProDic[changeItem].tID;

@@ -893,7 +893,7 @@ public class CheckAssets : MonoBehaviour
         yield return null;
         GlobalModule.Instance.currentScene = "Login";
 
-        AsyncOperation async = Application.LoadLevelAsync("Login");
+        UnityEngine.AsyncOperation async = Application.LoadLevelAsync("Login");
         while (!async.isDone)
         {
             yield return null;

@@ -417,7 +417,7 @@ public class ConfigVersionInfo
     /// <summary>
     /// The current platform.各自走各自的接入平台
     /// </summary>
-    public MyRuntimePlatform myRuntimePlatform = MyRuntimePlatform.None;
+    public MyRuntimePlatform myRuntimePlatform = MyRuntimePlatform.RuntimePlatformBase;
 
     public bool isBuildPackage = false;
     /// <summary>

@@ -22,7 +22,7 @@ public class DailyActivityData
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.MonsterNest_Week];			//怪物巢穴开启时间
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tMonsterNestWeekDayID];			//怪物巢穴开启时间
 		}
 	}
 	public int tFollowerExploreTimes
@@ -36,21 +36,21 @@ public class DailyActivityData
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.WashTimes];						//洗钻石次数
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tWashTimes];						//洗钻石次数
 		}
 	}
 	public int tSignTimes
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.SignTimes];						//签到次数
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tSignTimes];						//签到次数
 		}
 	}
 	public int tResetSignTimes
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.ResetSignTimes];					//重置签到次数
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tResetSignTimes];					//重置签到次数
 		}
 	}
 	public BoolEnum tbSign
@@ -58,21 +58,21 @@ public class DailyActivityData
 		get
 		{
 			// The value is cut to a byte before the cast, so only its low 8 bits count.
-			return (BoolEnum)((byte)mUserActionMap[(int)DailyActivityEnum.Sign]);							//每日是否签到过
+			return (BoolEnum)((byte)mUserActionMap[(int)UserActionEnum.User_Action_Enum_tbSign]);							//每日是否签到过
 		}
 	}
 	public int tBreadRoomReset
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.Bread_Reset];                //面包房重置次数
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tBreadRoomReset];                //面包房重置次数
 		}
 	}
 	public int tBuildingReset
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.Building_Reset];                  //!< 建筑物是否是每日免费重置
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tBuildingReset];                  //!< 建筑物是否是每日免费重置
 		}
 	}
 	public int tGroundMazeCount
@@ -114,21 +114,21 @@ public class DailyActivityData
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.League_Donate_1];			//联盟捐献是否是过历练捐献
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tbLeagueDonateType_1];			//联盟捐献是否是过历练捐献
 		}
 	}
 	public int tbLeagueDonateType_2
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.League_Donate_2];			//联盟捐献是否是过讨伐捐献
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tbLeagueDonateType_2];			//联盟捐献是否是过讨伐捐献
 		}
 	}
 	public int tbLeagueDonateType_3
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.League_Donate_3];			//联盟捐献是否是过闯塔捐献
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tbLeagueDonateType_3];			//联盟捐献是否是过闯塔捐献
 		}
 	}
 	public int tLeagueBossCount
@@ -142,63 +142,63 @@ public class DailyActivityData
 	{
 		get
 		{
-			return (BoolEnum)((byte)mUserActionMap[(int)DailyActivityEnum.League_BossReward_1]);			//!< 联盟Boss奖励是否已经领取
+			return (BoolEnum)((byte)mUserActionMap[(int)UserActionEnum.User_Action_Enum_tbLeagueBossReward_1]);			//!< 联盟Boss奖励是否已经领取
 		}
 	}
 	public BoolEnum tbLeagueBossReward_2
 	{
 		get
 		{
-			return (BoolEnum)((byte)mUserActionMap[(int)DailyActivityEnum.League_BossReward_2]);			//!< 联盟Boss奖励是否已经领取
+			return (BoolEnum)((byte)mUserActionMap[(int)UserActionEnum.User_Action_Enum_tbLeagueBossReward_2]);			//!< 联盟Boss奖励是否已经领取
 		}
 	}
 	public BoolEnum tbLeagueBossReward_3
 	{
 		get
 		{
-			return (BoolEnum)((byte)mUserActionMap[(int)DailyActivityEnum.League_BossReward_3]);			//!< 联盟Boss奖励是否已经领取
+			return (BoolEnum)((byte)mUserActionMap[(int)UserActionEnum.User_Action_Enum_tbLeagueBossReward_3]);			//!< 联盟Boss奖励是否已经领取
 		}
 	}
 	public int tLeagueBossRecoverySec
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.League_BossRecoverySec];          //!< 联盟Boss挑战次数下次恢复时间
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tLeagueBossRecoverySec];          //!< 联盟Boss挑战次数下次恢复时间
 		}
 	}
 	public int tSignStageId
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.SignStageId];
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tSignStageId];
 		}
 	}
 	public int tSignStageOnLineTime
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.SignStageOnLineTime];
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tSignStageOnLineTime];
 		}
 	}
 	public int tSignStageGetTime
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.SignStageGetTime];
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tSignStageGetTime];
 		}
 	}
 	public int tSignStageDayId
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.SignStageDayId];
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tSignStageDayId];
 		}
 	}
 	public int tSignStageCount
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.SignStageCount];
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tSignStageCount];
 		}
 	}
 	public EvaluateStatusEnum tEvaluateStatus
@@ -206,7 +206,7 @@ public class DailyActivityData
 		get
 		{
 			// Cast straight from the stored int, with no check that it names a defined status.
-			return ((EvaluateStatusEnum)mUserActionMap[(int)DailyActivityEnum.EvaluateStatus]);
+			return ((EvaluateStatusEnum)mUserActionMap[(int)UserActionEnum.User_Action_Enum_tEvaluateStatus]);
 		}
 	}
 
@@ -214,7 +214,7 @@ public class DailyActivityData
 	{
 		get
 		{
-			return mUserActionMap[(int)DailyActivityEnum.PopPannelStatus];
+			return mUserActionMap[(int)UserActionEnum.User_Action_Enum_tPopPannelStatus];
 		}
 	}
 

@@ -5046,7 +5046,7 @@ public class DownLoadDataManager : MonoBehaviour
 
                 int type = proDic[temp.Value.mQuestProId].tType;
 
-                if (type == (int)QuestIconType.daily || type == (int)QuestIconType.branch || type == (int)QuestIconType.camp)
+                if (type == (int)TaskTypeEnum.DayTask || type == (int)TaskTypeEnum.Feeder || type == (int)TaskTypeEnum.Main)
                 {
                     mQusetGateIdList.Add(gateId);
                 }

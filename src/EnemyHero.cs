@@ -34,7 +34,7 @@ public class EnemyHero : HotFixBridge
     {
         // A click on a known enemy opens the hero detail panel with the enemy's cached data.
         // Otherwise, with an enemy set, it asks the server for that enemy's data.
-        if (this.UseLua<GameObject>("ShowHeroList", new object[]
+        if (this.UseLua("ShowHeroList", new object[]
         {
             go
         }))
@@ -85,7 +85,7 @@ public class EnemyHero : HotFixBridge
     public void Init(ArenaHero enemy, int userId, List<ArenaHero> mArenaHeroVec)
     {
         // Shows an arena enemy hero. The lineup ids are kept so a click can open the whole team.
-        if (this.UseLua<ArenaHero, int, List<ArenaHero>>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             enemy,
             userId,
@@ -142,7 +142,7 @@ public class EnemyHero : HotFixBridge
     {
         // Shows one of the player's own heroes. This overload marks the captain and expects the
         // grade to exist in the config.
-        if (this.UseLua<HeroData, TroopData>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             heroData,
             mTroopData
@@ -184,7 +184,7 @@ public class EnemyHero : HotFixBridge
     {
         // Resets the slot to an empty placeholder. The given atlas must contain the question-mark
         // sprite.
-        if (this.UseLua<UIAtlas>("ClearHero", new object[]
+        if (this.UseLua("ClearHero", new object[]
         {
             atlas
         }))

@@ -32,7 +32,7 @@ public class EnemyIconInformationHero : HotFixBridge
     private void LoadStar(UIGrid uiGrid, HeroData heroData)
     {
         // The star map is keyed by child index; each value is the sprite name for that slot.
-        uint starLv = heroData.GetShowStarLv;
+        uint starLv = (uint)(int)heroData.GetShowStarLv;
         Dictionary<int, string> dic = GlobalCalculateTool.GetStarNumByStar((int)starLv);
 
         // Every grid child is visited, so slots with no map entry are hidden rather than left over

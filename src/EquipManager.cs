@@ -124,7 +124,7 @@ public class EquipManager : HotFixBridge
     /// t:3 无功能操作
     /// t:4.查看装备回收面板使用
     /// </summary>
-    public void Init(EquipData equipdata, HeroData herodata)
+    public void Init(EquipData equipdata, HeroData herodata = null)
     {
         if (UseLua("Init", equipdata, herodata)) return;
         //刷新界面走这，通过静态列表刷新
@@ -860,7 +860,7 @@ public class EquipManager : HotFixBridge
         PacketManager.OnReceiveEvent -= OnReceive;
     }
 
-    void OnReceive(LoginPackets.Opcodes opCode)
+    void OnReceive(Opcodes opCode)
     {
         if(UseLua("OnReceive", opCode))return;
         switch (opCode)
@@ -902,7 +902,7 @@ public class EquipManager : HotFixBridge
                 // view is rebuilt from stored data.
                 Init(null, null);
                 break;
-            case LoginPackets.Opcodes.EQUIP_EVOLUTION:
+            case Opcodes.EQUIP_EVOLUTION:
                 // The item is read again before the evolution popup so that it shows the evolved
                 // data.
                 equipdata = Singleton<UserDataManager>.Instance.mBagDataManager.mBagEquipData[equipdata.tEquipID];

@@ -89,8 +89,8 @@ public class EquipStarSoulNeedMat:HotFixBridge
                     {
                         // The indexer assumes every gate function type has an entry in
                         // mFunctionOpenDic.
-                        FunctionData functionData = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[itemPro.getWayTypes[i]];
-                        if (functionData == FunctionData.open)
+                        Errcode functionData = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[itemPro.getWayTypes[i]];
+                        if (functionData == Errcode.ERR_SUCCESS)
                         {
                             if (Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic.ContainsKey(gateId))
                             {

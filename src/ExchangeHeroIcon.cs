@@ -174,6 +174,6 @@ public class ExchangeHeroIcon : HotFixBridge
 		spinePrefab.transform.localScale = new Vector3(leftOrRight * 130, 130, 1);
 		heroAttackAnimationNames = new List<string>() { "idle" };
 		// curAnimationIndex stays 0, so "idle" is always the clip played, looping.
-		spinePersonController.PlayAnimation(isLoop: true, curAnimationName: heroAttackAnimationNames[curAnimationIndex], autoStandXuLie: true);
+		spinePersonController.PlayAnimation(true, heroAttackAnimationNames[curAnimationIndex], true);
 	}
 }

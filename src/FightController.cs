@@ -53,7 +53,7 @@ public class FightController : HotFixBridge
 	public bool resetMapPos;
 	public GameObject shadowPanel;
 	
-	public	FightResultEnum fightResultEnum = FightResultEnum.NONE;
+	public	FightResultEnum fightResultEnum = FightResultEnum.NORMAL;
 	public	BattleType	   battleType;
 	
 	public	enum GameStateEnum			//	战斗状态
@@ -663,7 +663,7 @@ public class FightController : HotFixBridge
 	private	void	StartMoveToFight()
 	{
 		int plotId = Singleton<UserDataManager>.Instance.mNormalDataManager.mPlotId;
-		if(plotId > 0 && !iRepeatPlayStory && DownLoadDataManager.Instance.mPlotNewProDic[plotId][0].tTriggerMode == PlotTriggerModeEnum.PLOT_TRIGGER_MODE_BATTLE_BEGIN)
+		if(plotId > 0 && !iRepeatPlayStory && DownLoadDataManager.Instance.mPlotNewProDic[plotId][0].tTriggerMode == PlotTriggerModeEnum.PLOT_TRIGGER_MODE_CONMON)
 		{
 			iRepeatPlayStory = true;
 			personNotMove    ++;
@@ -2397,7 +2397,7 @@ public class FightController : HotFixBridge
 	{
 		int plotId = Singleton<UserDataManager>.Instance.mNormalDataManager.mPlotId;
 		yield return new WaitForSeconds(0.5f);
-		if(plotId > 0 && DownLoadDataManager.Instance.mPlotNewProDic[plotId][0].tTriggerMode == PlotTriggerModeEnum.PLOT_TRIGGER_MODE_BATTLE_BEGIN)
+		if(plotId > 0 && DownLoadDataManager.Instance.mPlotNewProDic[plotId][0].tTriggerMode == PlotTriggerModeEnum.PLOT_TRIGGER_MODE_CONMON)
 		{
 			SummonNpc(plotId);
 			personNotMove++;
@@ -2578,7 +2578,7 @@ public class FightController : HotFixBridge
 		{
 			return;
 		}
-		if(this.fightResultEnum != FightResultEnum.NONE)
+		if(this.fightResultEnum != FightResultEnum.NORMAL)
 		{
 			return;
 		}
@@ -2803,7 +2803,7 @@ public class FightController : HotFixBridge
 			bossBloodTimeDown --;
 			if(bossBloodTimeDown <= 0)
 			{
-				if(fightResultEnum == FightResultEnum.NONE)
+				if(fightResultEnum == FightResultEnum.NORMAL)
 				{
 					SendBossModeDamage();
 				}
@@ -2911,7 +2911,7 @@ public class FightController : HotFixBridge
 			}
 		}
 		//	世界Boss逃跑
-		if(battleData.mBattleType == BattleType.WORLD_BOSS && fightResultEnum == FightResultEnum.NONE && Singleton<UserDataManager>.Instance.mWorldBossDataManager.mStatus == StageStatus.StageStatus_RunAway)
+		if(battleData.mBattleType == BattleType.WORLD_BOSS && fightResultEnum == FightResultEnum.NORMAL && Singleton<UserDataManager>.Instance.mWorldBossDataManager.mStatus == StageStatus.StageStatus_RunAway)
 		{
 			GlobalModule.Instance.ShowTextTips(LabelDescManager.GetStr("FightController_WorldBoss_RunAway"));
 			foreach(FightTeam teamEn in enFightCamp.fightTeamList)
@@ -3227,17 +3227,20 @@ public class FightController : HotFixBridge
 		{
 			return;
 		}
-		spineColorDic[PersonSkillColor.PERSON_SKILL_COLOR_RED_BIG]    = 	CustomData.spineColorBigRed;
-		spineColorDic[PersonSkillColor.PERSON_SKILL_COLOR_BLUE]       = 	CustomData.spineColorBlue;
-		spineColorDic[PersonSkillColor.PERSON_SKILL_COLOR_GRAY]       = 	CustomData.spineColorGray;
-		spineColorDic[PersonSkillColor.PERSON_SKILL_COLOR_GREEN]      = 	CustomData.spineColorGreen;
-		spineColorDic[PersonSkillColor.PERSON_SKILL_COLOR_PURPLE]     = 	CustomData.spineColorPurple;
-		spineColorDic[PersonSkillColor.PERSON_SKILL_COLOR_RED]        = 	CustomData.spineColorRed;
-		spineColorDic[PersonSkillColor.PERSON_SKILL_COLOR_WHITE]      = 	CustomData.spineColorWhite;
+		spineColorDic[(int)SpineColorEnum.BIG_RED]    = 	CustomData.spineColorBigRed;
+		spineColorDic[(int)SpineColorEnum.BLUE]       = 	CustomData.spineColorBlue;
+		spineColorDic[(int)SpineColorEnum.GRAY]       = 	CustomData.spineColorGray;
+		spineColorDic[(int)SpineColorEnum.GREEN]      = 	CustomData.spineColorGreen;
+		spineColorDic[(int)SpineColorEnum.PURPLE]     = 	CustomData.spineColorPurple;
+		spineColorDic[(int)SpineColorEnum.RED]        = 	CustomData.spineColorRed;
+		spineColorDic[(int)SpineColorEnum.WHITE]      = 	CustomData.spineColorWhite;
+		spineColorDic[(int)SpineColorEnum.ADDALPHA]   = 	CustomData.spineColorWhite;
+		spineColorDic[(int)SpineColorEnum.ENEMYNORMAL]= 	CustomData.spineColorWhite;
+		spineColorDic[(int)SpineColorEnum.MYNORMAL]   = 	CustomData.spineColorWhite;
 	}
 	
 	//	延迟加入特效列表
-	public	IEnumerator	AddEffectPrefabDic(string name, FightEffectBase obj, bool iTrajectory)
+	public	IEnumerator	AddEffectPrefabDic(string name, FightEffectBase obj, bool iTrajectory = false)
 	{
 		// Waits one frame before putting an instance back in the pool. Names with no pool, for
 		// example after a wave swap, are destroyed instead.

@@ -30,8 +30,8 @@ public class FightDamage
 
     public FightDamage(FightPersonController myPerson, FightPersonController enemyPerson,  float damage, DamageTypeEnum hurtType, AttackTypeEnum attackType)
     {
-        // No damage is applied once the game state is past GAME_OVER.
-        if (FightController.Instance.gameState > GameStateType.GAME_OVER)
+        // No damage is applied once the game state is past FIGHTING.
+        if (FightController.Instance.gameState > FightController.GameStateEnum.FIGHTING)
         {
             return;
         }

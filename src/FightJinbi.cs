@@ -41,7 +41,7 @@ public class FightJinbi : HotFixBridge
     Sequence sequence;
     string jinbi_0001_2String = "jinbi_0001_2";
     /// <summary>
-    /// The Update check after game state passes START collects every uncollected drop at once. It
+    /// The Update check after game state passes FIGHTING collects every uncollected drop at once. It
     /// calls GetAnimat1 each frame until that sets iGet, so the flight must set iGet before
     /// anything else.
     /// </summary>
@@ -59,7 +59,7 @@ public class FightJinbi : HotFixBridge
         {
             mTransform.localPosition = stopPos;
         }
-        if (iGet == false && FightController.Instance.gameState > FightState.START)
+        if (iGet == false && FightController.Instance.gameState > FightController.GameStateEnum.FIGHTING)
         {
             if (objTypeEnum == ObjTypeEnum.Box)
             {

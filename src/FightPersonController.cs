@@ -243,7 +243,7 @@ public class FightPersonController : HotFixBridge
         ResetHeight();
         // The death check comes first so dead fighters only fade and sink. ResetHeight runs before
         // it, so corpses still drop to the ground.
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
         {
             DeathTweenAlpha();
             return;
@@ -619,7 +619,7 @@ public class FightPersonController : HotFixBridge
     /// <param name="name">动作名称</param>
     public void StateEnd(string name)
     {
-        if (!personStateDic[(int)PersonState.death])
+        if (!personStateDic[(int)PersonStateEnum.DEAD])
         {
             if (animationState == AnimationState.skill)
             {
@@ -681,7 +681,7 @@ public class FightPersonController : HotFixBridge
     /// </summary>
     public void RefreshBuff()
     {
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
         RefreshBuffProperty();
         RefreshBuffState();
@@ -708,7 +708,7 @@ public class FightPersonController : HotFixBridge
     /// </summary>
     public void RefreshBuffState()
     {
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
         bool iStun = false, iSilent = false, iCat = false;
         SkillBuffData skillBuffOfBloodEffectAttack = null;
@@ -719,7 +719,7 @@ public class FightPersonController : HotFixBridge
         // These flags are cleared and rebuilt from the buff list on each refresh, so removing a
         // buff always drops its state. Stun, silent and cloaking are instead compared with their
         // previous values to catch on/off transitions.
-        personStateDic[(int)PersonState.repel_fly_ig] = personStateDic[(int)PersonState.repel_back_ig] = personStateDic[(int)PersonState.abnormal_to_damage] = personStateDic[(int)PersonState.estimate_damage_back] = personStateDic[(int)PersonState.absorb_damage] = personStateDic[(int)PersonState.cut_damage] = personStateDic[(int)PersonState.suck_blood_down] = personStateDic[(int)PersonState.suck_blood_normal_attack] = personStateDic[(int)PersonState.suck_blood_skill_attack] = false;
+        personStateDic[(int)PersonStateEnum.IG_HIT_FLY] = personStateDic[(int)PersonStateEnum.IG_HIT_BACK] = personStateDic[(int)PersonStateEnum.DAMAGE_TO_BLOOD] = personStateDic[(int)PersonStateEnum.DAMAGE_BACK] = personStateDic[(int)PersonStateEnum.ABSORB_DAMAGE] = personStateDic[(int)PersonStateEnum.CUT_DAMAGE] = personStateDic[(int)PersonStateEnum.SUCK_BLOOD_DOWN] = personStateDic[(int)PersonStateEnum.SUCK_BLOOD_NORMAL_ATTACK] = personStateDic[(int)PersonStateEnum.SUCK_BLOOD_SKILL_ATTACK] = false;
 
         foreach (SkillBuffData skillBuff in skillBuffList)
         {
@@ -746,42 +746,42 @@ public class FightPersonController : HotFixBridge
 
 
             #region RefreshBuffState_CollectionJudgeState 收集状态判定
-            else if (!personStateDic[(int)PersonState.repel_fly_ig] && skillBuff.buffEffectType == SkillBuffEffectEnum.REPEL_FLY_IG)
+            else if (!personStateDic[(int)PersonStateEnum.IG_HIT_FLY] && skillBuff.buffEffectType == SkillBuffEffectEnum.REPEL_FLY_IG)
             {
-                personStateDic[(int)PersonState.repel_fly_ig] = true;
+                personStateDic[(int)PersonStateEnum.IG_HIT_FLY] = true;
             }
-            else if (!personStateDic[(int)PersonState.repel_back_ig] && skillBuff.buffEffectType == SkillBuffEffectEnum.REPEL_BACK_IG)
+            else if (!personStateDic[(int)PersonStateEnum.IG_HIT_BACK] && skillBuff.buffEffectType == SkillBuffEffectEnum.REPEL_BACK_IG)
             {
-                personStateDic[(int)PersonState.repel_back_ig] = true;
+                personStateDic[(int)PersonStateEnum.IG_HIT_BACK] = true;
             }
-            else if (!personStateDic[(int)PersonState.abnormal_to_damage] && skillBuff.buffEffectType == SkillBuffEffectEnum.DAMAGE_TO_BLOOD)
+            else if (!personStateDic[(int)PersonStateEnum.DAMAGE_TO_BLOOD] && skillBuff.buffEffectType == SkillBuffEffectEnum.DAMAGE_TO_BLOOD)
             {
-                personStateDic[(int)PersonState.abnormal_to_damage] = true;
+                personStateDic[(int)PersonStateEnum.DAMAGE_TO_BLOOD] = true;
             }
-            else if (!personStateDic[(int)PersonState.estimate_damage_back] && skillBuff.buffEffectType == SkillBuffEffectEnum.DAMAGE_BACK)
+            else if (!personStateDic[(int)PersonStateEnum.DAMAGE_BACK] && skillBuff.buffEffectType == SkillBuffEffectEnum.DAMAGE_BACK)
             {
-                personStateDic[(int)PersonState.estimate_damage_back] = true;
+                personStateDic[(int)PersonStateEnum.DAMAGE_BACK] = true;
             }
-            else if (!personStateDic[(int)PersonState.absorb_damage] 
+            else if (!personStateDic[(int)PersonStateEnum.ABSORB_DAMAGE] 
                 && (skillBuff.buffEffectType == SkillBuffEffectEnum.ABSORB_PHY_DAMAGE || skillBuff.buffEffectType == SkillBuffEffectEnum.ABSORB_MAG_DAMAGE|| skillBuff.buffEffectType == SkillBuffEffectEnum.ABSORB_DAMAGE))
             {
-                personStateDic[(int)PersonState.absorb_damage] = true;
+                personStateDic[(int)PersonStateEnum.ABSORB_DAMAGE] = true;
             }
-            else if (!personStateDic[(int)PersonState.cut_damage] && skillBuff.buffEffectType == SkillBuffEffectEnum.CUT_DAMAGE)
+            else if (!personStateDic[(int)PersonStateEnum.CUT_DAMAGE] && skillBuff.buffEffectType == SkillBuffEffectEnum.CUT_DAMAGE)
             {
-                personStateDic[(int)PersonState.cut_damage] = true;
+                personStateDic[(int)PersonStateEnum.CUT_DAMAGE] = true;
             }
-            else if (!personStateDic[(int)PersonState.suck_blood_down] && skillBuff.buffEffectType == SkillBuffEffectEnum.SUCK_BLOOD_DOWN)
+            else if (!personStateDic[(int)PersonStateEnum.SUCK_BLOOD_DOWN] && skillBuff.buffEffectType == SkillBuffEffectEnum.SUCK_BLOOD_DOWN)
             {
-                personStateDic[(int)PersonState.suck_blood_down] = true;
+                personStateDic[(int)PersonStateEnum.SUCK_BLOOD_DOWN] = true;
             }
-            else if (!personStateDic[(int)PersonState.suck_blood_normal_attack] && skillBuff.buffEffectType == SkillBuffEffectEnum.SUCK_BLOOD_NORMAL_ATTACK)
+            else if (!personStateDic[(int)PersonStateEnum.SUCK_BLOOD_NORMAL_ATTACK] && skillBuff.buffEffectType == SkillBuffEffectEnum.SUCK_BLOOD_NORMAL_ATTACK)
             {
-                personStateDic[(int)PersonState.suck_blood_normal_attack] = true;
+                personStateDic[(int)PersonStateEnum.SUCK_BLOOD_NORMAL_ATTACK] = true;
             }
-            else if (!personStateDic[(int)PersonState.suck_blood_skill_attack] && skillBuff.buffEffectType == SkillBuffEffectEnum.SUCK_BLOOD_SKILL_ATTACK)
+            else if (!personStateDic[(int)PersonStateEnum.SUCK_BLOOD_SKILL_ATTACK] && skillBuff.buffEffectType == SkillBuffEffectEnum.SUCK_BLOOD_SKILL_ATTACK)
             {
-                personStateDic[(int)PersonState.suck_blood_skill_attack] = true;
+                personStateDic[(int)PersonStateEnum.SUCK_BLOOD_SKILL_ATTACK] = true;
             } 
             #endregion
             // The last buff in the list with a non-normal colour wins; with none, the fighter goes
@@ -803,11 +803,11 @@ public class FightPersonController : HotFixBridge
         }
 
         //麻痹判断
-        if (personStateDic[(int)PersonState.stun] && !iStun)
+        if (personStateDic[(int)PersonStateEnum.STUN] && !iStun)
         {
             PlayAnimation(true, FightBattleAnimation.STAY, true);
         }
-        else if (!personStateDic[(int)PersonState.stun] && iStun)
+        else if (!personStateDic[(int)PersonStateEnum.STUN] && iStun)
         {
             skillNum = 0;
             PlayAnimation(true, FightBattleAnimation.STAY_NORMAL, true);
@@ -815,15 +815,15 @@ public class FightPersonController : HotFixBridge
         }
 
         //沉默判断
-        if (!personStateDic[(int)PersonState.silent] && iSilent)
+        if (!personStateDic[(int)PersonStateEnum.SILENT] && iSilent)
         {
             skillNum = 0;
             ClearEffect();
         }
 
-        if (team.Ime && iStunStoryTime != personStateDic[(int)PersonState.storyTime])
+        if (team.Ime && iStunStoryTime != personStateDic[(int)PersonStateEnum.SHOW_NO_PLAY_SKILL])
         {
-            personStateDic[(int)PersonState.storyTime] = iStunStoryTime;
+            personStateDic[(int)PersonStateEnum.SHOW_NO_PLAY_SKILL] = iStunStoryTime;
             team.skillButtonController.SetStunIcon(fightHeroData, iStunStoryTime);
         }
         // A change in the blood effect buff re-runs the life end step, so life-over-time starts or
@@ -834,11 +834,11 @@ public class FightPersonController : HotFixBridge
             property.ChangeNowLifeEnd();
         }
 
-        if (personStateDic[(int)PersonState.cloaking] && !iCat)
+        if (personStateDic[(int)PersonStateEnum.CLOAK] && !iCat)
         {
             spinePersonController.SetAlpha(1f);
         }
-        else if (!personStateDic[(int)PersonState.cloaking] && iCat)
+        else if (!personStateDic[(int)PersonStateEnum.CLOAK] && iCat)
         {
             spinePersonController.SetAlpha(0.5f);
         }
@@ -851,9 +851,9 @@ public class FightPersonController : HotFixBridge
 
         // The stored flags are written last because the transition checks above need the old
         // values.
-        personStateDic[(int)PersonState.stun] = iStun;
-        personStateDic[(int)PersonState.silent] = iSilent;
-        personStateDic[(int)PersonState.cloaking] = iCat;
+        personStateDic[(int)PersonStateEnum.STUN] = iStun;
+        personStateDic[(int)PersonStateEnum.SILENT] = iSilent;
+        personStateDic[(int)PersonStateEnum.CLOAK] = iCat;
     }
     /// <summary>
     /// 增加英雄永久buff
@@ -885,7 +885,7 @@ public class FightPersonController : HotFixBridge
     /// </summary>
     private void SetAnimatorState()
     {
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
         // When track 0 is empty, a looping state is always restored: idle under a tutorial lock,
         // hurt while flying or within hurtTime, otherwise the normal walk animation.
@@ -939,7 +939,7 @@ public class FightPersonController : HotFixBridge
             attackCdTime += Time.deltaTime;
         }
         // Stunned, frozen (perSpeed 0) and wood fighters never start a normal attack.
-        if (canAttack == 1 || personStateDic[(int)PersonState.stun] || perSpeed == 0 || personTypeEnum == PersonTypeEnum.WOOD)
+        if (canAttack == 1 || personStateDic[(int)PersonStateEnum.STUN] || perSpeed == 0 || personTypeEnum == PersonTypeEnum.WOOD)
             return;
         if (enemy != null && animationState < AnimationState.attack)
         {
@@ -1123,7 +1123,7 @@ public class FightPersonController : HotFixBridge
     }
     private void SkillEffectEnd(SkillSinglePro skillSinglePro, int level)
     {
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
 
         //跟踪技能(传送门除外)
@@ -1156,7 +1156,7 @@ public class FightPersonController : HotFixBridge
     /// <param name="targetPerson">技能目标持有对象，常用于跟踪技能</param>
     public void SkillSpecific(int skillId, FightPersonController targetPerson, int level)
     {
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
         SkillCombosPro skillCombosPro = DownLoadDataManager.Instance.skillCombosDic[skillId];
 
@@ -1253,7 +1253,7 @@ public class FightPersonController : HotFixBridge
         if (!BreakSkill(skillSinglePro.tHurtType == 0) || skillSinglePro.tHurtType == 0)
         {
 
-            if (!personStateDic[(int)PersonState.death])
+            if (!personStateDic[(int)PersonStateEnum.DEAD])
             {
                 //Buff驱散释放
                 if (skillSinglePro.tBuffList != null && skillSinglePro.tTrajectorList == null)
@@ -1310,7 +1310,7 @@ public class FightPersonController : HotFixBridge
     {
         float waitTime = perSpeed == 0 ? 0 : skillSinglePro.tHurtDelayTime / perSpeed;
         yield return new WaitForSeconds(waitTime);
-        if (!BreakSkill() && !personStateDic[(int)PersonState.death] && skillSinglePro.tSpecialList != null)
+        if (!BreakSkill() && !personStateDic[(int)PersonStateEnum.DEAD] && skillSinglePro.tSpecialList != null)
         {
             int contain = skillSinglePro.tSpecialList.Count;
             int number = enemyList.Count;
@@ -1339,7 +1339,7 @@ public class FightPersonController : HotFixBridge
 
 
         yield return new WaitForSeconds(waitTime);
-        if (!BreakSkill() && !personStateDic[(int)PersonState.death] && skillSinglePro.tBuffList != null)
+        if (!BreakSkill() && !personStateDic[(int)PersonStateEnum.DEAD] && skillSinglePro.tBuffList != null)
         {
             int contain0 = skillSinglePro.tBuffList.Count;
             int contain1 = 0;
@@ -1399,7 +1399,7 @@ public class FightPersonController : HotFixBridge
     {
         float waitTime = perSpeed == 0 ? 0 : time / perSpeed;//加速 频率改变
         yield return new WaitForSeconds(waitTime);
-        if (!BreakSkill(skillSinglePro.tHurtType == 0) && !personStateDic[(int)PersonState.death])
+        if (!BreakSkill(skillSinglePro.tHurtType == 0) && !personStateDic[(int)PersonStateEnum.DEAD])
         {
             if(enemyList.Count == 0)
             {
@@ -1428,7 +1428,7 @@ public class FightPersonController : HotFixBridge
     {
         float waitTime = perSpeed == 0 ? 0 : skillSingle.tHurtDelayTime / perSpeed;//加速 频率改变
         yield return new WaitForSeconds(waitTime);
-        if (!BreakSkill(skillSingle.tHurtType == 0) && !personStateDic[(int)PersonState.death])
+        if (!BreakSkill(skillSingle.tHurtType == 0) && !personStateDic[(int)PersonStateEnum.DEAD])
         {
             SkillEffectEnd(skillSingle, level);
             if (skillCombosPro != null)
@@ -1447,7 +1447,7 @@ public class FightPersonController : HotFixBridge
     {
         float waitTime = perSpeed == 0 ? 0 : skillSinglePro.tEffectTargetOnceDelay / perSpeed;
         yield return new WaitForSeconds(waitTime);
-        if (!BreakSkill(skillSinglePro.tHurtType == 0) && !personStateDic[(int)PersonState.death])
+        if (!BreakSkill(skillSinglePro.tHurtType == 0) && !personStateDic[(int)PersonStateEnum.DEAD])
         {
             int id = skillSinglePro.tEffectTarget;
 
@@ -1506,7 +1506,7 @@ public class FightPersonController : HotFixBridge
     {
         // && binds tighter than ||, so silence breaks only non-attack actions (iAttack false),
         // while stun or a speed factor of 0 breaks everything.
-        if (personStateDic[(int)PersonState.silent] && !iAttack || personStateDic[(int)PersonState.stun] || perSpeed == 0)
+        if (personStateDic[(int)PersonStateEnum.SILENT] && !iAttack || personStateDic[(int)PersonStateEnum.STUN] || perSpeed == 0)
         {
             return true;
         }
@@ -1586,13 +1586,13 @@ public class FightPersonController : HotFixBridge
             //第一帧的flySpeedH如果不写初值的话会持续的往上飘
             float a = 1f;
             //执行击退
-            if (!personStateDic[(int)PersonState.repel_back_ig] && Mathf.Abs(flySpeedW) < Mathf.Abs(Mathf.Sqrt(2000 * skillSinglePro.tFlyWidth) * -camp))
+            if (!personStateDic[(int)PersonStateEnum.IG_HIT_BACK] && Mathf.Abs(flySpeedW) < Mathf.Abs(Mathf.Sqrt(2000 * skillSinglePro.tFlyWidth) * -camp))
             {
                 flySpeedW = Mathf.Sqrt(2000 * skillSinglePro.tFlyWidth) * -camp;
             }
 
             //执行击飞
-            if (!personStateDic[(int)PersonState.repel_fly_ig])
+            if (!personStateDic[(int)PersonStateEnum.IG_HIT_FLY])
             {
                 // The stored upward speed is replaced only while falling (negative) or below the
                 // threshold, so a second hit mid-air can relaunch a falling fighter but never
@@ -1652,7 +1652,7 @@ public class FightPersonController : HotFixBridge
     private void ResetHeight()
     {
         Vector3 pos = mNowPos;
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
         {
             // A corpse above its row sinks at 300 units/s until it reaches ground.
             if (pos.y > row * FightController.Instance.rowLength + FightController.Instance.flood)
@@ -1680,7 +1680,7 @@ public class FightPersonController : HotFixBridge
     /// <param name="num"></param>
     public void ChangeEnergy(int num)
     {
-        if (personStateDic[(int)PersonState.death] || team.skillButtonController == null)
+        if (personStateDic[(int)PersonStateEnum.DEAD] || team.skillButtonController == null)
             return;
         team.skillButtonController.ChangeEnergy(num);
     }
@@ -1696,7 +1696,7 @@ public class FightPersonController : HotFixBridge
     {
         FightHeroData enemyFightHeroData = fightDamage.enemyPerson.fightHeroData;
         AttackTypeEnum attackType = fightDamage.attackType;
-        if (personStateDic[(int)PersonState.death] || FightController.Instance.gameState != FightController.GameStateEnum.FIGHTING)
+        if (personStateDic[(int)PersonStateEnum.DEAD] || FightController.Instance.gameState != FightController.GameStateEnum.FIGHTING)
             return;
         bool isHurt = hurtNum > 0 ? true : false;
 
@@ -1762,7 +1762,7 @@ public class FightPersonController : HotFixBridge
         FightPersonController enemyPerson = enemyFightHeroData.person;
         if (blood > 0)
         {
-            if (enemyPerson != null && !enemyPerson.personStateDic[(int)PersonState.death])
+            if (enemyPerson != null && !enemyPerson.personStateDic[(int)PersonStateEnum.DEAD])
             {
                 fightHeroData.AddInPutHurt(enemyFightHeroData.team.userId,blood);
                 enemyPerson.fightHeroData.AddOutPutHurt(blood);
@@ -1877,7 +1877,7 @@ public class FightPersonController : HotFixBridge
     public void Death()
     {
         // A rebirth buff cancels the whole death: no talents, no unsubscribing and no rewards.
-        if (personStateDic[(int)PersonState.death] || Rebirth())
+        if (personStateDic[(int)PersonStateEnum.DEAD] || Rebirth())
         {
             return;
         }	
@@ -1952,7 +1952,7 @@ public class FightPersonController : HotFixBridge
         Destroy(shadow.gameObject);
         // The death flag is set before the death animation and FightController.Death, so StateEnd
         // and the other checks already treat the fighter as dead.
-        personStateDic[(int)PersonState.death] = true;
+        personStateDic[(int)PersonStateEnum.DEAD] = true;
         // The death animation is played a frame later so it starts after the state set in this
         // frame.
         if (animationState <= AnimationState.death)
@@ -1967,7 +1967,7 @@ public class FightPersonController : HotFixBridge
     /// </summary>
     public void DestroySummon()
     {
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
         FightController.Instance.TimeDownMAction -= TimeDownSecond;
         FightController.Instance.TimeDownMsAction -= CheckEnemy;
@@ -1994,7 +1994,7 @@ public class FightPersonController : HotFixBridge
         Destroy(shadow.gameObject);
         // Summons are flagged dead and reported to FightController before coroutines stop, so
         // pending hits from this summon never resolve.
-        personStateDic[(int)PersonState.death] = true;
+        personStateDic[(int)PersonStateEnum.DEAD] = true;
         FightController.Instance.Death(this);
         StopAllCoroutines();
 
@@ -2019,7 +2019,7 @@ public class FightPersonController : HotFixBridge
     {
         // A forced removal never calls FightController.Death and drops no gold or boxes; it only
         // tears down and hides.
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
         FightController.Instance.TimeDownMAction -= TimeDownSecond;
         FightController.Instance.TimeDownMsAction -= CheckNearestEnemy;
@@ -2051,7 +2051,7 @@ public class FightPersonController : HotFixBridge
 
         Destroy(bloodBar.gameObject);
         Destroy(shadow.gameObject);
-        personStateDic[(int)PersonState.death] = true;
+        personStateDic[(int)PersonStateEnum.DEAD] = true;
         StopAllCoroutines();
         HidePerson();
     }
@@ -2108,7 +2108,7 @@ public class FightPersonController : HotFixBridge
     public Vector3 GetFightPos()
     {
         // Dead fighters report the origin; GetFightPos must not be used to aim at them.
-        if (!personStateDic[(int)PersonState.death])
+        if (!personStateDic[(int)PersonStateEnum.DEAD])
         {
             Vector3 pos = mNowPos;
             pos.x += heroBasePro.tFightPosX * camp;
@@ -2161,7 +2161,7 @@ public class FightPersonController : HotFixBridge
 
             return;
         }
-        else if (flySpeedH != 0 || personStateDic[(int)PersonState.stun] || perSpeed == 0)
+        else if (flySpeedH != 0 || personStateDic[(int)PersonStateEnum.STUN] || perSpeed == 0)
         {
             return;
         }
@@ -2295,7 +2295,7 @@ public class FightPersonController : HotFixBridge
                 {
                     // A dead current pick clears the result and stops this round of the search;
                     // the next timer tick searches again.
-                    if (nearEnemy.personStateDic[(int)PersonState.death])
+                    if (nearEnemy.personStateDic[(int)PersonStateEnum.DEAD])
                     {
                         nearEnemy = null;
                         return;
@@ -2414,7 +2414,7 @@ public class FightPersonController : HotFixBridge
     public void AddBuff(SkillBuffPro buffPro, FightPersonController person, FightPersonController enemyPerson,int skillLv)
     {
         // Buffs are never added to a missing or dead target.
-        if (person == null || person.personStateDic[(int)PersonState.death])
+        if (person == null || person.personStateDic[(int)PersonStateEnum.DEAD])
             return;
 
         // The new buff is handed the target, and the target, not the caster, then recomputes its
@@ -2513,14 +2513,14 @@ public class FightPersonController : HotFixBridge
         }
         // A summon timer takes priority and returns early, so a summon that is also transformed
         // only counts down its summon time. Reaching 0 removes the summon.
-        if (summonTime > 0 && !personStateDic[(int)PersonState.death])
+        if (summonTime > 0 && !personStateDic[(int)PersonStateEnum.DEAD])
         {
             summonTime--;
             if (summonTime == 0)
                 DestroySummon();
             return;
         }
-        if (changeBodyTime > 0 && !personStateDic[(int)PersonState.death])
+        if (changeBodyTime > 0 && !personStateDic[(int)PersonStateEnum.DEAD])
         {
             changeBodyTime--;
             // When the transformation expires, the body saved in oldBasePro is restored; iChange
@@ -2695,10 +2695,10 @@ public class FightPersonController : HotFixBridge
     #region PersonState 人物状态
     public void FightGameOver()
     {
-        if (personStateDic[(int)PersonState.death])
+        if (personStateDic[(int)PersonStateEnum.DEAD])
             return;
 
-        personStateDic[(int)PersonState.death] = true;
+        personStateDic[(int)PersonStateEnum.DEAD] = true;
         HidePerson();
     }
     /// <summary>
@@ -2736,7 +2736,7 @@ public class FightPersonController : HotFixBridge
     {
         // The death flag is set here too, so hiding through FightGameOver or DeathTime is always
         // treated as dead.
-        personStateDic[(int)PersonState.death] = true;
+        personStateDic[(int)PersonStateEnum.DEAD] = true;
         if (FightController.Instance.TimeDownMAction != null)
         {
             FightController.Instance.TimeDownMAction -= TimeDownSecond;

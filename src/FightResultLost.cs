@@ -217,10 +217,10 @@ public class FightResultLost : HotFixBridge
         {
             case BattleType.TEAM_BATTLE_COMMON:
             case BattleType.TEAM_BATTLE_BOSS:
-                GlobalModule.Instance.LoadLevel(SceneNamer.TeamBattle);
+                GlobalModule.Instance.LoadLevel(SceneName.teamBattle);
                 break;
             default:
-                GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+                GlobalModule.Instance.LoadLevel(SceneName.lobby);
                 break;
         }
     }
@@ -252,15 +252,15 @@ public class FightResultLost : HotFixBridge
         {
             case TakeExerciseEnum.FORGE_HEROMAIN:
                 Singleton<UserDataManager>.Instance.mBattleDataManager.takeExercise = TakeExerciseEnum.FORGE_HEROMAIN;
-                GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+                GlobalModule.Instance.LoadLevel(SceneName.lobby);
                 break;
             case TakeExerciseEnum.FORGE_IRONHOME:
                 Singleton<UserDataManager>.Instance.mBattleDataManager.takeExercise = TakeExerciseEnum.FORGE_IRONHOME;
-                GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+                GlobalModule.Instance.LoadLevel(SceneName.lobby);
                 break;
             case TakeExerciseEnum.FORGE_LUCKBOX:
                 Singleton<UserDataManager>.Instance.mBattleDataManager.takeExercise = TakeExerciseEnum.FORGE_LUCKBOX;
-                GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+                GlobalModule.Instance.LoadLevel(SceneName.lobby);
                 break;
         }
     }

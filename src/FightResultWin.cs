@@ -513,10 +513,10 @@ public class FightResultWin : HotFixBridge
             {
                 case BattleType.TEAM_BATTLE_COMMON:
                 case BattleType.TEAM_BATTLE_BOSS:
-                    GlobalModule.Instance.LoadLevel(SceneNamer.TeamBattle);
+                    GlobalModule.Instance.LoadLevel(SceneName.teamBattle);
                     break;
                 default:
-                    GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+                    GlobalModule.Instance.LoadLevel(SceneName.lobby);
                     break;
             }
         }
@@ -529,7 +529,7 @@ public class FightResultWin : HotFixBridge
         FightController.Instance.FightGameOver();
         // FightAgin tells the lobby to start the same stage again.
         Singleton<UserDataManager>.Instance.mBattleDataManager.mFightBtnType = AllFightType.FightAgin;
-        GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+        GlobalModule.Instance.LoadLevel(SceneName.lobby);
     }
     void OnNextFightBtn(GameObject obj)
     {
@@ -546,16 +546,16 @@ public class FightResultWin : HotFixBridge
             {
                 Debuger.Log("CommGateDic Not Has same chaptain");
                 Singleton<UserDataManager>.Instance.mBattleDataManager.mFightBtnType = AllFightType.FightExit;
-                GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+                GlobalModule.Instance.LoadLevel(SceneName.lobby);
                 return;
             }
             Singleton<UserDataManager>.Instance.mBattleDataManager.mFightBtnType = AllFightType.FightNext;
-            GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+            GlobalModule.Instance.LoadLevel(SceneName.lobby);
         }
         else
         {
             Singleton<UserDataManager>.Instance.mBattleDataManager.mFightBtnType = AllFightType.FightExit;
-            GlobalModule.Instance.LoadLevel(SceneNamer.Lobby);
+            GlobalModule.Instance.LoadLevel(SceneName.lobby);
             return;
         }
 

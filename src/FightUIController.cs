@@ -173,8 +173,8 @@ public class FightUIController : HotFixBridge
     {
         if (UseLua<GameObject>("OnBackBtn", obj)) return;
         // Pausing is refused in scripted custom fights (customFightId non-zero) and once the game
-        // state is past BELLIN.
-        if (Singleton<UserDataManager>.Instance.mBattleDataManager.customFightId != 0 || FightController.Instance.gameState > FightGameState.BELLIN)
+        // state is past FIGHTING.
+        if (Singleton<UserDataManager>.Instance.mBattleDataManager.customFightId != 0 || FightController.Instance.gameState > FightController.GameStateEnum.FIGHTING)
             return;
         
         PopViewManager.CreatePopPanel(LobbyPopEnum.Fight_FightPausePanel, null, null);
@@ -335,10 +335,10 @@ public class FightUIController : HotFixBridge
     {
         if (UseLua(gameTimeDownStr)) return;
         // The clock freezes while anything holds personNotMove (story, boss title) or once the
-        // fight has left BELLIN.
+        // fight has left FIGHTING.
         if (FightController.Instance.personNotMove > 0)
             return;
-        if (FightController.Instance.gameState > FightGameState.BELLIN)
+        if (FightController.Instance.gameState > FightController.GameStateEnum.FIGHTING)
             return;
         if (gameTimeDownNum > 0)
         {
@@ -353,9 +353,9 @@ public class FightUIController : HotFixBridge
                 topPvpUI.timeLabel.text = m.ToString("00") + ":" + s.ToString("00");
 
         }
-        // At zero the result is sent as long as the fight is still in GaME. An Expedition that
+        // At zero the result is sent as long as the fight has no result. An Expedition that
         // runs out of time counts as a win; every other type counts as a loss.
-        if (gameTimeDownNum == 0 && FightController.Instance.fightResultEnum == FightResultEnum.GaME)
+        if (gameTimeDownNum == 0 && FightController.Instance.fightResultEnum == FightResultEnum.NORMAL)
         {
             if (Singleton<UserDataManager>.Instance.mBattleDataManager.mBattleType == BattleType.Expedition)
                 FightController.Instance.SendWinOrLost(FightResultEnum.WIN);

@@ -10,7 +10,7 @@ public class FollowerExplore
 		public int tExploreID;//探索id
 		public int tExploreTimeSec;//探索结束时间
 		public List<int> mHeroIdList = new List<int>();//英雄id列表
-		public ResultType tResult = ResultType.none;
+		public ResultType tResult = ResultType.RESULT_TYPE_INIT;
 		public int tExploreTimes;//已经探索次数
 		public FollowerExplorePro mFollowerExplorePro
 		{
@@ -101,7 +101,7 @@ public class FollowerExplore
 					}
 					else
 					{
-						Logger.Debuger.Log("ProfessionPro键中不包含：" + id);
+						Debuger.Log("ProfessionPro键中不包含：" + id);
 					}
 				}
 				return icons;
@@ -207,7 +207,7 @@ public class FollowerExplore
 		//时间内
 		public bool IsUnderway()
 		{
-			if(tResult == ResultType.none)
+			if(tResult == ResultType.RESULT_TYPE_INIT)
 			{
 				// Underway only with no result yet and an end time that is set and still in the
 				// future.
@@ -241,7 +241,7 @@ public class FollowerExplore
 		//时间外
 		public bool IsGetReward()
 		{
-			if(tResult == ResultType.none)
+			if(tResult == ResultType.RESULT_TYPE_INIT)
 			{
 				return false;
 			}

@@ -114,12 +114,12 @@ public class FollowerHeroManager : HotFixBridge
 
         // When this flag is set, heroes in a troop are also left out. Otherwise every hero except
         // the main hero is listed.
-        if ((int)DownLoadDataManager.Instance.intDic[(int)IntValueKey.FOLLOWER_ORDER_BY].tValue == (int)BoolEnum.BOOL_TRUE)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.FOLLOWER_ORDER_BY].tValue == (int)BoolEnum.BOOL_TRUE)
         {
             List<HeroData> noMainHeroList = new List<HeroData>();
             foreach (var item in Singleton<UserDataManager>.Instance.mHeroDataManager.mHeroMap.Values)
             {
-                if (item.mIsMainHero != BoolEnum.BOOL_TRUE && item.mIfTroop == BoolEnum.BOOL_FALSE)
+                if (item.mIsMainHero != BoolEnum.BOOL_TRUE && item.mIfTroop == (int)BoolEnum.BOOL_FALSE)
                 {
                     noMainHeroList.Add(item);
                 }
@@ -261,7 +261,7 @@ public class FollowerHeroManager : HotFixBridge
         // free state returns false.
         if (heroList.Contains(mheroData.mHeroId))
         {
-            if (mheroData.mHeroState == HeroState.HSTATE_FREE)
+            if (mheroData.mHeroState == HeroState.HERO_STATE_INIT)
             {
                  return false;   
             }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Lists the player's non-main heroes in a wrapped scroll view, six per row, with a filter per role
 /// group.
 /// </summary>
-[JumpCalculation.LuaExportAttribute]
+[LuaExportAttribute]
 public class FollowerHeroRoleChangeMgr : HotFixBridge
 {
     public GameObject closeBtn;
@@ -90,8 +90,8 @@ public class FollowerHeroRoleChangeMgr : HotFixBridge
             case HeroType.jinzhan:
                 mHeroMap = mHeroMap.FindAll((HeroData o) => {
                     return o.mIsMainHero == BoolEnum.BOOL_FALSE &&
-                    (DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_WARRIOR ||
-                    DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_PROTECTOR);
+                    (DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_FIGHTER ||
+                    DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_PALADIN);
                 });
                 if (isOnly)
                 {
@@ -103,8 +103,8 @@ public class FollowerHeroRoleChangeMgr : HotFixBridge
             case HeroType.yuancheng:
                 mHeroMap = mHeroMap.FindAll((HeroData o) => {
                     return o.mIsMainHero == BoolEnum.BOOL_FALSE &&
-                    (DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_RANGED ||
-                    DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_ROGUE);
+                    (DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_ARCHER ||
+                    DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_HUNTER);
                 });
                 if (isOnly)
                 {
@@ -117,8 +117,8 @@ public class FollowerHeroRoleChangeMgr : HotFixBridge
             case HeroType.zhiyuan:
                 mHeroMap = mHeroMap.FindAll((HeroData o) => {
                     return o.mIsMainHero == BoolEnum.BOOL_FALSE &&
-                    (DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_MAGE ||
-                    DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_DEPUTY);
+                    (DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_MAGE ||
+                    DownLoadDataManager.Instance.heroDic[o.mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_PRIEST);
                 });
                 if (isOnly)
                 {

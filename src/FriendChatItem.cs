@@ -243,10 +243,10 @@ public class FriendChatItem : ListItemBase {
     {
         System.Action<GameObject> callBack = (GameObject obj) =>
         {
-            PlayerInfoManage info = obj.GetComponent<PlayerInfoManage>();
-            // chatUser and ft come from the last GetUserInfo local message, not from this row's
+            ShowPlayerInfo info = obj.GetComponent<ShowPlayerInfo>();
+            // chatUser comes from the last GetUserInfo local message, not from this row's
             // message.
-            info.Init(chatUser, ft);
+            info.Init(chatUser);
         };
         PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_ShowPlayerInfoPanel, callBack);
     }

@@ -63,7 +63,7 @@ public class FriendNewShipManager : HotFixBridge
         foreach (var _item in active)
         {
             NewShipItem ActiveItem = NGUITools.AddChild(gridObj.gameObject, mItem.gameObject).GetComponent<NewShipItem>();
-            ActiveItem.Init(_item.Key, _item.Value, _type: 4);
+            ActiveItem.Init(_item.Key, _item.Value, 0, 4);
         }
 
         if (gridObj != null)
@@ -85,7 +85,7 @@ public class FriendNewShipManager : HotFixBridge
         foreach (var _item in unActive)
         {
             NewShipItem unActiveItem = NGUITools.AddChild(unGridObj.gameObject, mItem.gameObject).GetComponent<NewShipItem>();
-            unActiveItem.Init(_item.Key, _item.Value, _type: 4);
+            unActiveItem.Init(_item.Key, _item.Value, 0, 4);
         }
 
         if (unGridObj != null)

@@ -84,10 +84,10 @@ public class GetPathItem : HotFixBridge
 					descLab.text = LabelDescManager.GetStr("GetPathItem_AllGate");
 				}
 
-				// For gate sources the check is inverted: the button shows only when the function
-				// state equals CLOSEED, and with a gate id the player must also already have data
-				// for that gate; value 0 means any gate and counts as open.
-				if (Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == FunctionOpenType.CLOSEED)
+				// For gate sources the button shows only when the function is open, and with a gate
+				// id the player must also already have data for that gate; value 0 means any gate
+				// and counts as open.
+				if (Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == Errcode.ERR_SUCCESS)
 				{
 					if (value != 0)
 					{
@@ -122,7 +122,7 @@ public class GetPathItem : HotFixBridge
 				// Open here means the function is loaded and, when the maze table lists weekdays,
 				// today's weekday is among them; an empty weekday list, or no row for the maze
 				// type, leaves the loaded state as the answer.
-				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == FunctionOpenType.LOAD;
+				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == Errcode.ERR_SUCCESS;
 				if (isOpen)
 				{
 					Action<GroundMazeType> success = (GroundMazeType o) =>
@@ -154,14 +154,14 @@ public class GetPathItem : HotFixBridge
 			// lucky-box function, so a closed lucky box hides the button for both.
 			case FunctionType.FUNCTION_TYOE_BOX_EXTRACTHERO:// 提取将功能暂时取宝箱的开启情况。
 			case FunctionType.FUNCTION_TYPE_LUCKY_BOX:
-				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[FunctionType.FUNCTION_TYPE_LUCKY_BOX] == FunctionOpenType.LOAD;
+				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[FunctionType.FUNCTION_TYPE_LUCKY_BOX] == Errcode.ERR_SUCCESS;
 				break;
 			case FunctionType.FUNCTION_TYPE_HERO_DISMISS:
 			case FunctionType.FUNCTION_TYPE_HERO:
-				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[FunctionType.FUNCTION_TYPE_HERO] == FunctionOpenType.LOAD;
+				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[FunctionType.FUNCTION_TYPE_HERO] == Errcode.ERR_SUCCESS;
 				break;
 			case FunctionType.FUNCTION_TYPE_GOLDGOBLIN:
-				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == FunctionOpenType.LOAD;
+				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == Errcode.ERR_SUCCESS;
 				if (isOpen)
 				{
 					// The goblin source counts as open only while its trigger has time left, its
@@ -184,7 +184,7 @@ public class GetPathItem : HotFixBridge
 				isOpen = true;
 				break;
 			default:
-				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == FunctionOpenType.LOAD;
+				isOpen = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[type] == Errcode.ERR_SUCCESS;
 				break;
 		}
 

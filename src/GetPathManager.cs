@@ -107,7 +107,7 @@ public class GetPathManager : HotFixBridge
                 // least as long as getWayTypes. None entries are skipped, so rows are compacted.
                 for (int i = 0; i < useLength; i++)
                 {
-                    if (userAttrPro.getWayTypes[i] != FunctionType.None)
+                    if (userAttrPro.getWayTypes[i] != FunctionType.FUNCTION_TYPE_BASE)
                     {
                         getWayDic.Add(new KeyValuePair<FunctionType, int>(userAttrPro.getWayTypes[i], userAttrPro.getWayValues[i]));
                     }
@@ -123,7 +123,7 @@ public class GetPathManager : HotFixBridge
                 useLength = itemPro.getWayTypes.Length;
                 for (int i = 0; i < useLength; i++)
                 {
-                    if (itemPro.getWayTypes[i] != FunctionType.None)
+                    if (itemPro.getWayTypes[i] != FunctionType.FUNCTION_TYPE_BASE)
                     {
                         getWayDic.Add(new KeyValuePair<FunctionType, int>(itemPro.getWayTypes[i], itemPro.getWayValues[i]));
                     }
@@ -172,14 +172,14 @@ public class GetPathManager : HotFixBridge
                 }
                 // Buy row shows for formulation-buy items, exchange row for equip boxes; both can
                 // show at once.
-                ShowSpecialItem((ItemBuyType)itemPro.tItemBuyType == ItemBuyType.ITEM_FORMULATIONS_BUY, itemPro.tItemType == (int)ItemType.ITEM_EQUIP_BOX, itemPro);
+                ShowSpecialItem((CurrencyTypeEnum)itemPro.tItemBuyType == CurrencyTypeEnum.CURRENCY_TYPE_ENUM_COST_ID, itemPro.tItemType == (int)ItemType.ITEM_EQUIP_BOX, itemPro);
                 break;
             case ObjectTypeEnum.OBJECT_TYPE_EQUIP:
                 EquipPro equipPro = (EquipPro)mCard;
                 useLength = equipPro.getWayTypes.Length;
                 for (int i = 0; i < useLength; i++)
                 {
-                    if (equipPro.getWayTypes[i] != FunctionType.None)
+                    if (equipPro.getWayTypes[i] != FunctionType.FUNCTION_TYPE_BASE)
                     {
                         getWayDic.Add(new KeyValuePair<FunctionType, int>(equipPro.getWayTypes[i], equipPro.getWayValues[i]));
                     }
@@ -208,7 +208,7 @@ public class GetPathManager : HotFixBridge
         if (power.tAttItemId > 0)
         {
             ItemPro itempro = DownLoadDataManager.Instance.itemProList[power.tAttItemId];
-            if ((ItemBuyType)itempro.tItemBuyType == ItemBuyType.ITEM_FORMULATIONS_BUY)
+            if ((CurrencyTypeEnum)itempro.tItemBuyType == CurrencyTypeEnum.CURRENCY_TYPE_ENUM_COST_ID)
             {
                 addFeBtn.SetActive(true);
                 UIEventListener.Get(addFeBtn).onClick = (o) =>

@@ -119,7 +119,7 @@ public class GetPathStarMat : HotFixBridge
         }
         // The sweep ticket is the first configured item of challenge-card type; the click handler
         // uses it even when it cannot sweep.
-        itemPro = new List<ItemPro>(DownLoadDataManager.Instance.itemProList.Values).Find(o => { return o.tItemType == (int)ItemType.ITEM_CHALLENGE_CARD; });
+        itemPro = new List<ItemPro>(DownLoadDataManager.Instance.itemProList.Values).Find(o => { return o.tItemType == (int)ItemType.ITEM_SWEEP_ROLL; });
         int tiliTimes = 0;
         int challengeTimes = 0;
         if (canChallenge)

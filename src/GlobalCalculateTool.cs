@@ -350,7 +350,7 @@ public class GlobalCalculateTool
         Dictionary<int, int> tempFactorAttMapMulti = new Dictionary<int, int>();
         // Pre-fills every attribute id from LIFE to LCK with zero, because later steps add to
         // these keys without checking them.
-        for (int i = (int)HeroFightAttrEnum.ENUM_LIFE; i <= (int)HeroFightAttrEnum.ENUM_LCK; i++)
+        for (int i = (int)HeroFightAttrEnum.HERO_ATTR_LIFE; i <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH; i++)
         {
             tempAttMapMulti[i] = 0;
             tempFactorAttMapMulti[i] = 0;
@@ -508,12 +508,12 @@ public class GlobalCalculateTool
         }
 
         //天赋加成
-        for (int i = (int)SkillTypeEnum.Skill_Type_Enum_Active_5; i <= (int)SkillTypeEnum.Skill_Type_Enum_Max - 1; i++)
+        for (int i = (int)SkillTypeEnum.Skill_Type_Enum_Passive_1; i <= (int)SkillTypeEnum.Skill_Type_Enum_Max - 1; i++)
         {
             if (!herodata.mHeroSkill.ContainsKey((SkillTypeEnum)i))
                 continue;
             // This talent counts only while the super month card is in effect.
-            if ((SkillTypeEnum)i == SkillTypeEnum.Skill_Type_Enum_Good_Card)
+            if ((SkillTypeEnum)i == SkillTypeEnum.Skill_Type_Enum_Month)
             {
                 int cardId = Singleton<UserDataManager>.Instance.mRechargeDataManager.GetSuperMonthCardId();
                 if (!Singleton<UserDataManager>.Instance.mRechargeDataManager.CheckRechargeEffect(cardId))
@@ -541,7 +541,7 @@ public class GlobalCalculateTool
             }
         }
 
-        for (int i = (int)HeroFightAttrEnum.ENUM_LIFE; i <= (int)HeroFightAttrEnum.ENUM_LCK; i++)
+        for (int i = (int)HeroFightAttrEnum.HERO_ATTR_LIFE; i <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH; i++)
         {
             tempAttMapMulti[i] += tempAttMap[i];
             // Accumulated factors from marks, runes, team bonuses and star maps are in
@@ -646,7 +646,7 @@ public class GlobalCalculateTool
         HeroStarsPro heroStarProPro = GlobalCommonFunc.GetValue(DownLoadDataManager.Instance.heroStarsProList, (int)herodata.mStarLv, false);
         if (heroStarProPro != null)
             tempFactor += heroStarProPro.tFactor;
-        for (int i = (int)HeroFightAttrEnum.ENUM_LIFE; i <= (int)HeroFightAttrEnum.ENUM_LCK; i++)
+        for (int i = (int)HeroFightAttrEnum.HERO_ATTR_LIFE; i <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH; i++)
         {
             // Attributes with ids up to 10 also get the grade and star factor; higher ids get only
             // their own summed factor. Factors are in millionths: a base of 1000 with a summed
@@ -689,7 +689,7 @@ public class GlobalCalculateTool
         HeroAttributeAdjustPro adjust = list.Find( ( o ) => { return o.tHeroProId == herodata.mHeroProId; } );
         if ( adjust != null )
         {
-            for ( int kvpAttr = (int)HeroFightAttrEnum.ENUM_LIFE ; kvpAttr <= (int)HeroFightAttrEnum.ENUM_LCK ; kvpAttr++ )
+            for ( int kvpAttr = (int)HeroFightAttrEnum.HERO_ATTR_LIFE ; kvpAttr <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH ; kvpAttr++ )
             {
                 herodata.mHeroFightAttrMap[kvpAttr] += adjust.mAttMap[kvpAttr];
             }
@@ -1076,7 +1076,7 @@ public class GlobalCalculateTool
         Dictionary<int, int> tempFactorAttMap = new Dictionary<int, int>();
         Dictionary<int, int> tempAttMap = new Dictionary<int, int>();
         Dictionary<HeroFightAttrEnum, int> gemFactorDic = new Dictionary<HeroFightAttrEnum, int>();//用于给英雄加宝石带来的增幅值
-        for (int i = (int)HeroFightAttrEnum.ENUM_LIFE; i <= (int)HeroFightAttrEnum.ENUM_LCK; i++)
+        for (int i = (int)HeroFightAttrEnum.HERO_ATTR_LIFE; i <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH; i++)
         {
             equipValueDic.Add((HeroFightAttrEnum)i, 0);
             gemFactorDic[(HeroFightAttrEnum)i] = 0;
@@ -1108,24 +1108,24 @@ public class GlobalCalculateTool
             switch (item.Key)
             {
                 case EquipGemTypeEnum.EQUIP_GEM_TYPE_MANUAL:
-                    gemFactorDic[HeroFightAttrEnum.ENUM_LIFE] += item.Value.tAttFactor;
-                    tempAttMap[(int)HeroFightAttrEnum.ENUM_LIFE] += item.Value.tAttValue;
+                    gemFactorDic[HeroFightAttrEnum.HERO_ATTR_LIFE] += item.Value.tAttFactor;
+                    tempAttMap[(int)HeroFightAttrEnum.HERO_ATTR_LIFE] += item.Value.tAttValue;
                     break;
                 case EquipGemTypeEnum.EQUIP_GEM_TYPE_POWER:
-                    gemFactorDic[HeroFightAttrEnum.ENUM_PHYSICS_AP] += item.Value.tAttFactor;
-                    tempAttMap[(int)HeroFightAttrEnum.ENUM_PHYSICS_AP] += item.Value.tAttValue;
+                    gemFactorDic[HeroFightAttrEnum.HERO_ATTR_PHYSICS_ATTACK] += item.Value.tAttFactor;
+                    tempAttMap[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_ATTACK] += item.Value.tAttValue;
                     break;
                 case EquipGemTypeEnum.EQUIP_GEM_TYPE_AGILITY:
-                    gemFactorDic[HeroFightAttrEnum.ENUM_PHYSICS_DP] += item.Value.tAttFactor;
-                    tempAttMap[(int)HeroFightAttrEnum.ENUM_PHYSICS_DP] += item.Value.tAttValue;
+                    gemFactorDic[HeroFightAttrEnum.HERO_ATTR_PHYSICS_DEFENCE] += item.Value.tAttFactor;
+                    tempAttMap[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_DEFENCE] += item.Value.tAttValue;
                     break;
                 case EquipGemTypeEnum.EQUIP_GEM_TYPE_MENTALILY:
-                    gemFactorDic[HeroFightAttrEnum.ENUM_MAGIC_AP] += item.Value.tAttFactor;
-                    tempAttMap[(int)HeroFightAttrEnum.ENUM_MAGIC_AP] += item.Value.tAttValue;
+                    gemFactorDic[HeroFightAttrEnum.HERO_ATTR_MAGIC_ATTACK] += item.Value.tAttFactor;
+                    tempAttMap[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_ATTACK] += item.Value.tAttValue;
                     break;
                 case EquipGemTypeEnum.EQUIP_GEM_TYPE_ENDURANCE:
-                    gemFactorDic[HeroFightAttrEnum.ENUM_MAGIC_DP] += item.Value.tAttFactor;
-                    tempAttMap[(int)HeroFightAttrEnum.ENUM_MAGIC_DP] += item.Value.tAttValue;
+                    gemFactorDic[HeroFightAttrEnum.HERO_ATTR_MAGIC_DEFENCE] += item.Value.tAttFactor;
+                    tempAttMap[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_DEFENCE] += item.Value.tAttValue;
                     break;
 
                 default:
@@ -1138,7 +1138,7 @@ public class GlobalCalculateTool
         {
             // Only factors for LIFE through MAGIC_DP carry into the equipment scaling. Other ids
             // are dropped.
-            if (item.Key < (int)HeroFightAttrEnum.ENUM_LIFE || item.Key > (int)HeroFightAttrEnum.ENUM_MAGIC_DP)
+            if (item.Key < (int)HeroFightAttrEnum.HERO_ATTR_LIFE || item.Key > (int)HeroFightAttrEnum.HERO_ATTR_MAGIC_DEFENCE)
                 continue;
 
             HeroFightAttrEnum data = (HeroFightAttrEnum)item.Key;
@@ -1155,7 +1155,7 @@ public class GlobalCalculateTool
         CalGemBig(herodata, tempFactorColor, gemFactorDic, heroWearEquipMap, mBagEquipData);
         CalEquipStar(herodata, tempFactorColor, gemFactorDic, heroWearEquipMap, mBagEquipData);
 
-        for (int i = (int)HeroFightAttrEnum.ENUM_LIFE; i <= (int)HeroFightAttrEnum.ENUM_LCK; i++)
+        for (int i = (int)HeroFightAttrEnum.HERO_ATTR_LIFE; i <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH; i++)
         {
             
             // The equipment main stat is scaled by the gem and combine factor in millionths. 500
@@ -1201,7 +1201,7 @@ public class GlobalCalculateTool
                 continue;
             AttributePro pro = DownLoadDataManager.Instance.attributeDic[proActive];
 
-            for (int i = (int)HeroFightAttrEnum.ENUM_LIFE; i <= (int) HeroFightAttrEnum.ENUM_LCK; ++i)
+            for (int i = (int)HeroFightAttrEnum.HERO_ATTR_LIFE; i <= (int) HeroFightAttrEnum.HERO_ATTR_TOUGH; ++i)
             {
                 herodata.mHeroFightAttrMap[i] += pro.mAttMap[i];
             }

@@ -338,7 +338,7 @@ public static class GlobalCommonFunc
 		// server to create them and returns false. It returns true only when none are missing.
 		List<int> buildTypeList = new List<int>();
 		foreach (var build in DownLoadDataManager.Instance.mBuildingCreateProDic.Values) {
-			if (build.tIfSiege == (int)BuildIfOpen.IfOpen_No)
+			if (build.tIfSiege == (int)BoolEnum.BOOL_FALSE)
             {
                 continue;
             }

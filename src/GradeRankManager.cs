@@ -552,7 +552,7 @@ public class GradeRankManager :HotFixBridge
 
             HeroMainManager mHeroInfoScript = obj.GetComponent<HeroMainManager>();
 
-            mHeroInfoScript.Init(heroData, tInfo.mBagEquipDataDic, tInfo.mHeroWearEquipDic, TroopTypeEnum.TROOP_TYPE_ARENA, true, heroDataList , true);
+            mHeroInfoScript.Init(heroData, tInfo.mBagEquipDataDic, tInfo.mHeroWearEquipDic, (int)TroopTypeEnum.TROOP_TYPE_ARENA, true, heroDataList , true);
 
         };
 

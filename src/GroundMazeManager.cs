@@ -66,7 +66,7 @@ public class GroundMazeManager:HotFixBridge
         PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_InstructionPanel, dlt);
     }
 
-    public void KeyPathShow(GameObject go)
+    public void KeyPathShow(GameObject go = null)
     {
         if(UseLua("KeyPathShow", go)) return;
         // Shows the key source only when keyProId is a known item. keyProId is set only in the
@@ -118,7 +118,7 @@ public class GroundMazeManager:HotFixBridge
     /// the tip is open. The five forest-type branches skip the HaveItem check, and each one sends
     /// its own activity id.
     /// </summary>
-    public void AddTimes(GameObject go)
+    public void AddTimes(GameObject go = null)
     {
         if(UseLua("AddTimes", go)) return;
         string descStr = LabelDescManager.GetStr("ManyActivities_ShowTips_ChallengeNum");
@@ -287,7 +287,7 @@ public class GroundMazeManager:HotFixBridge
     }
 
     //精力不够界面随便弹出就可以啦
-    public void AddLife(GameObject go)
+    public void AddLife(GameObject go = null)
     {
         if(UseLua("AddLife", go)) return;
         // The purchase popup is built once under this panel and then only reactivated. Its own

@@ -218,7 +218,7 @@ public class GuideManager
                 switch (guide_Pro.tGuidePanel)
                 {
                     case "TaskPanel":
-                        TaskManager.ShowTask();
+                        TaskManager.ShowTask(0);
                         break;
                     case "HeroAdvancedPanel":
                         System.Action<GameObject> obj = (prefab) =>

@@ -185,7 +185,7 @@ public class HeroAdvancedEffectManager : HotFixBridge
     {
         if (UseLua("RefreshHeroAttrs")) return;
         HeroPro pro = DownLoadDataManager.Instance.heroDic[herodata.mHeroProId];
-        attrItems[0].GetComponent<HeroAttrItem>().Init(HeroAttrEnum.MAXLIFE, herodata.mLife.ToString());
+        attrItems[0].GetComponent<HeroAttrItem>().Init(HeroAttrEnum.LIFE, herodata.mLife.ToString());
         // Slot 1 depends on the profession's attack type: 1 shows physical and 2 shows magic
         // attack, while any other value leaves slot 1 as it was.
         switch (DownLoadDataManager.Instance.professionDic[pro.tProfession].tAttackType)
@@ -199,7 +199,7 @@ public class HeroAdvancedEffectManager : HotFixBridge
             default:
                 break;
         }
-        attrItems[2].GetComponent<HeroAttrItem>().Init(HeroAttrEnum.PHYSICSDEFENCE, herodata.mPhysicsDefence.ToString());
+        attrItems[2].GetComponent<HeroAttrItem>().Init(HeroAttrEnum.PHYSICDEFENCE, herodata.mPhysicsDefence.ToString());
         attrItems[3].GetComponent<HeroAttrItem>().Init(HeroAttrEnum.MAGICDEFENCE, herodata.mMagicDefence.ToString());
     }
 

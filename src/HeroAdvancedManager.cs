@@ -360,7 +360,7 @@ public class HeroAdvancedManager : HotFixBridge {
 
         attrItems[0].Init(HeroAttrEnum.LIFE, herodata.mLife + "  >>  " + nextHero.mLife);
 
-        HeroProfessionPro heroProfessionPro = DownLoadDataManager.Instance.professionDic[heroPro.tProfession];
+        ProfessionPro heroProfessionPro = DownLoadDataManager.Instance.professionDic[heroPro.tProfession];
         // Attack type 1 shows physical attack and type 2 shows magic attack. For any other type,
         // slot 1 keeps whatever it showed before.
         switch (heroProfessionPro.tAttackType) {

@@ -29,7 +29,7 @@ public class HeroData
 	public int mColorSubStep = 0;                           //小阶
 	public Dictionary<int, int> mHeroSoulMap = new Dictionary<int, int>();     //(位置ID，星魂ID)
 	public ObscuredInt mIfTroop = 0;                          //是否在阵容
-	public HeroTypeEnum mHeroType = HeroTypeEnum.HERO_TYPE_HERO;
+	public HeroTypeEnum mHeroType = HeroTypeEnum.HERO_TYPE_CONMMON;
 	public List<RunesSeat> mRunesSeatList = new List<RunesSeat>();
 	public MarkInHero mMarkInHero = new MarkInHero();   //印记信息
 	public List<int> mPassivitySkillList = new List<int>();

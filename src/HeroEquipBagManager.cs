@@ -55,7 +55,7 @@ public class HeroEquipBagManager : HotFixBridge
         // Only equipment not worn by any hero and matching the chosen class is listed.
         List<EquipData> noWearEquipList = equipList.Values.Where(equipData => 
         {
-            ItemEquipPro iEPro = DownLoadDataManager.Instance.equipProList[equipData.tEquipProID];
+            EquipPro iEPro = DownLoadDataManager.Instance.equipProList[equipData.tEquipProID];
             //未被穿戴,和装备的职业未选择的职业需一致
             return equipData.tEuqipWearHeroID == 0 && iEPro.tProfession == (int)profession;
         }).ToList();
@@ -80,7 +80,7 @@ public class HeroEquipBagManager : HotFixBridge
         // Same filter as the class-only overload, plus a match on equipment slot.
         List<EquipData> noWearEquipList = equipList.Values.Where(equipData =>
         {
-            ItemEquipPro iEPro = DownLoadDataManager.Instance.equipProList[equipData.tEquipProID];
+            EquipPro iEPro = DownLoadDataManager.Instance.equipProList[equipData.tEquipProID];
             //未被穿戴，部位需一致、装备的职业未选择的职业需一致
             return equipData.tEuqipWearHeroID == 0 && iEPro.tPart == (int)equipEnum && iEPro.tProfession == (int)profession;
         }).ToList();

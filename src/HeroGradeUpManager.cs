@@ -231,13 +231,13 @@ public class HeroGradeUpManager : HotFixBridge {
 
         // The "+" button appears when the item has buy type 9 or has any acquisition path other
         // than type 0.
-        bool enough = essenceItemPro.tItemBuyType == (int)ItemBuyType.ITEM_BUY_TYPE_9;
+        bool enough = essenceItemPro.tItemBuyType == (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_COST_ID;
         bool enableGetWay = false;
         int GetItemGetWayLen = essenceItemPro.getWayTypes.Length;
         for (int i = 0; i < GetItemGetWayLen; ++i)
         {
             //显示“+”的条件就是INT不为0
-            if ((int)essenceItemPro.getWayTypes[i] != (int)ItemGetPathType.ITEM_GET_PATH_TYPE_0)
+            if ((int)essenceItemPro.getWayTypes[i] != (int)FunctionType.FUNCTION_TYPE_BASE)
             {
                 enableGetWay = true;
                 break;
@@ -315,13 +315,13 @@ public class HeroGradeUpManager : HotFixBridge {
 
 
                 //判断物品是否可以添加点击事件
-                enough = needItemPro.tItemBuyType == (int)ItemBuyType.ITEM_BUY_TYPE_9;
+                enough = needItemPro.tItemBuyType == (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_COST_ID;
                 enableGetWay = false;
                 GetItemGetWayLen = needItemPro.getWayTypes.Length;
                 for (int i = 0; i < GetItemGetWayLen; ++i)
                 {
                     //显示“+”的条件就是INT不为0
-                    if ((int)needItemPro.getWayTypes[i] != (int)ItemGetPathType.ITEM_GET_PATH_TYPE_0)
+                    if ((int)needItemPro.getWayTypes[i] != (int)FunctionType.FUNCTION_TYPE_BASE)
                     {
                         enableGetWay = true;
                         break;
@@ -376,10 +376,10 @@ public class HeroGradeUpManager : HotFixBridge {
         //根据英雄职业类型判断是那种加成，虽然写死，但不是要进阶的英雄出场模型数值，所以不存在播錯問題
         switch (DownLoadDataManager.Instance.professionDic[heroPro.tProfession].tAttackType)
         {
-            case (int)ProfessionType.PROFESSIONTYEP_1:
+            case (int)AttackTypeEnum.PHYSIC:
                 attrItems[1].Init(HeroAttrEnum.PHYSICATTACK, factorStr, true);
                 break;
-            case (int)ProfessionType.PROFESSIONTYEP_2:
+            case (int)AttackTypeEnum.MAGIC:
                 attrItems[1].Init(HeroAttrEnum.MAGICATTACK, factorStr, true);
                 break;
         }

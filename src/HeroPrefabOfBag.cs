@@ -109,7 +109,7 @@ public class HeroPrefabOfBag : HotFixBridge
     /// Fills the card for heroId, or clears it when heroId is 0. isInBag controls the black
     /// overlay: in the bag it follows the troop rules below, outside the bag it is always off.
     /// </summary>
-    public void InitHero(IHeroClick heroClick, int heroId, bool isInBag)
+    public void InitHero(IHeroClick heroClick, int heroId, bool isInBag = false)
     {
         if (UseLua<IHeroClick, int, bool>("InitHero", heroClick, heroId, isInBag)) return;
         

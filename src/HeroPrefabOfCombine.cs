@@ -99,7 +99,7 @@ public class HeroPrefabOfCombine : HotFixBridge
                 // A hero with no current mark level leaves nowNumber at 0.
                 if (heroData.mMarkInHero.mNowMarkLvUpPro != null)
                 {
-                    int layerLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_MARK_LAYER_NEED_LV].tValue;
+                    int layerLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_MARK_MAX_LV].tValue;
                     // Counts mark levels across layers: with layerLv 10, layer 3 level 4 gives (3
                     // - 1) * 10 + 4 = 24.
                     nowNumber = (heroData.mMarkInHero.mNowMarkLvUpPro.tLayer - 1) * layerLv + heroData.mMarkInHero.mNowMarkLvUpPro.tLv;

@@ -1,5 +1,5 @@
 using UnityEngine;
-[JumpCalculation.LuaExportAttribute]
+[LuaExportAttribute]
 public class HeroRole : HotFixBridge
 {
     public UILabel lvDemandLabel;

@@ -183,7 +183,7 @@ public class HeroStarMapManager : HotFixBridge
                     // Only common and elite gates count, and only when their function is open and
                     // the gate id is non-zero.
                     if (itemPro.getWayValues[i] != 0 &&
-                        Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[itemPro.getWayTypes[i]] == BoolType.BOOL_BE)
+                        Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[itemPro.getWayTypes[i]] == Errcode.ERR_SUCCESS)
                     {
                         if (Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic.ContainsKey(itemPro.getWayValues[i]))
                         {

@@ -82,7 +82,7 @@ public class HeroStarSoulNeedMat:HotFixBridge
 			    break;
 		    case ObjectTypeEnum.OBJECT_TYPE_GATE:
 			    break;
-		    case ObjectTypeEnum.OBJECT_TYPE_FAIRY:
+		    case ObjectTypeEnum.OBJECT_MARK:
 			    break;
         }
         // The click handler is reassigned on every Init, so repeated calls replace it instead of

@@ -28,7 +28,7 @@ public class HeroTalking : HotFixBridge
 	/// All fields are set only when no Lua override handles Init; Start and Update then rely on
 	/// them being non-null.
 	/// </summary>
-	public void Init(NpcPro pro,GameObject widget,GameObject shadow,string idelName,Action<int> linkAction)
+	public void Init(NpcPro pro,GameObject widget,GameObject shadow,string idelName,Action<int> linkAction = null)
 	{
 		if (UseLua<NpcPro, GameObject, GameObject,Action<int>> ("Init", pro, widget, shadow, linkAction))
 			return;

@@ -75,6 +75,19 @@ public class HotFixBridge : MonoBehaviour
         return UseLua<object>(methodName, null);
     }
 
+    // UseLua(args) and UseLua(out result, args) call the Lua function named after the calling method.
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public bool UseLua(params object[] args)
+    {
+        return UseLua(new System.Diagnostics.StackFrame(1).GetMethod(), args);
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public bool UseLua<retrunType>(out retrunType returnValue, params object[] args)
+    {
+        return UseLua(new System.Diagnostics.StackFrame(1).GetMethod().Name, out returnValue, args);
+    }
+
     public bool UseLua<argsType>(string methodName, argsType args)
     {
         // Unused slots are padded with ArgsHolder.mArgs so every overload reaches the one

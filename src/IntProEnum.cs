@@ -260,6 +260,7 @@ public enum IntProEnum
 	/// The unit is per ten thousand, so 2500 means 25%.
 	/// </summary>
 	INT_FOLLOWER_EXPLORE_PER_LIMIT = 1434,				//随从探索概率限制比例（单位万分比）
+	FOLLOWER_ORDER_BY = 1435,							// 随从列表是否排除上阵英雄（1排除）
 
 	//邮件
 	INT_MAX_MAIL_NUM = 1500,					//最大邮件保存数量

@@ -34,4 +34,5 @@ public enum ItemType
 	ITEM_MONEY_GIFT					= 15,	// 铜币礼包 el:{"type":6}
 
 	ITEM_EQUIP_SCROLL				= 16,	// 装备卷轴藏宝图
+	ITEM_EQUIP_BOX					= 17,	// 装备宝箱：按职业去装备商店兑换
 }

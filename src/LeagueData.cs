@@ -155,8 +155,8 @@ public class UserLeague
         {
             if (Singleton<UserDataManager>.Instance.mUserAttr.tUserId == tUserId)
             {
-                // The indexer throws KeyNotFoundException if the map has no LeagueSneak entry.
-                return Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap[(int)DailyActivity.LeagueSneak];
+                // The indexer throws KeyNotFoundException if the map has no tLeagueOtherChallengeCount entry.
+                return Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap[(int)UserActionEnum.User_Action_Enum_tLeagueOtherChallengeCount];
             }
             else
             {
@@ -197,11 +197,11 @@ public class UserLeague
         get
         {
             // For the logged-in player this comes from the daily activity map entry for
-            // LeagueRadeo, not from a war result field.
+            // tLeagueWarWinCount, not from a war result field.
             if (Singleton<UserDataManager>.Instance.mUserAttr.tUserId == tUserId)
             {
-                // The indexer throws KeyNotFoundException if the map has no LeagueRadeo entry.
-                return Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap[(int)DailyActivity.LeagueRadeo];
+                // The indexer throws KeyNotFoundException if the map has no tLeagueWarWinCount entry.
+                return Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap[(int)UserActionEnum.User_Action_Enum_tLeagueWarWinCount];
             }
             else
             {

@@ -63,8 +63,8 @@ public class LobbyManager
     /// <param name="popEnum">弹窗类型</param>
     /// <param name="successCallBack">成功回掉函数</param>
     /// <param name="failedCallBack">失败回掉函数</param>
-    public void SwitchPopView (LobbyPopEnum popEnum, Action<GameObject> successCallBack,
-        Action<string> failedCallBack,
+    public void SwitchPopView (LobbyPopEnum popEnum, Action<GameObject> successCallBack = null,
+        Action<string> failedCallBack = null,
         List<object> objs = null)
     {
         // When the Lua side handles this call, UseLua returns true and the C# switch below is

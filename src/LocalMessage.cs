@@ -9,7 +9,7 @@ public class LocalMessage
     /// <summary>
     /// Throws if no handler is attached to OnLocalRecive.
     /// </summary>
-    public static void SendLocalMessage(LocalOpcodes localOpcodes, string func, object[] parameter)
+    public static void SendLocalMessage(LocalOpcodes localOpcodes, string func, params object[] parameter)
     {
         OnLocalRecive(localOpcodes, func, parameter);
     }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// AllowMultiple lets a type carry several of these; Inherited = false keeps subclasses unmarked.
 /// </summary>
-[AttributeUsageAttribute(AttributeTargets.Class | AttributeTargets.Struct, Inherited = false, AllowMultiple = true)]
+[AttributeUsageAttribute(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Field, Inherited = false, AllowMultiple = true)]
 public class LuaExportAttribute : Attribute
 {
     private readonly string positionalString;
@@ -12,6 +12,17 @@ public class LuaExportAttribute : Attribute
     public LuaExportAttribute(string positionalString)
     {
         this.positionalString = positionalString;
+    }
+
+    /// <summary>
+    /// The name with a description of the member, and for a method the names, descriptions and types of its parameters.
+    /// </summary>
+    public LuaExportAttribute(string positionalString, string description) : this(positionalString)
+    {
+    }
+
+    public LuaExportAttribute(string positionalString, string description, string[] paramNames, string[] paramDescriptions, string[] paramTypes) : this(positionalString)
+    {
     }
 
     /// <summary>

@@ -49,7 +49,7 @@ public partial class MailMananger : MonoBehaviour
     public GameObject unionBtnEff;
     public GameObject siegeBtnEff;
     // 当前选中页签
-    public MailTagCurrType currTag = MailTagCurrType.System;
+    public MailTagCurrType currTag = MailTagCurrType.SystemMail;
     // 页签选中背景
     public GameObject systemBg;
     public GameObject arenaBg;
@@ -71,46 +71,43 @@ public partial class MailMananger : MonoBehaviour
         siegeList.Clear();
         mMailAllRwardId.Clear();
         mMailAllReadId.Clear();
-        // Rebuilds the four tab lists and the two reward lists from MailManager.mailDataList,
-        // which must not be null. Mail whose fromType is none of the four goes into no tab but
-        // still lands in one of the two reward lists.
-        List<MailData> tmpList = MailManager.mailDataList;
+        // Rebuilds the four tab lists and the two reward lists from MailDataManager's mail list.
+        // A mail's tab is the tag of its mail type (a type without one goes to the system tab).
+        List<MailData> tmpList = Singleton<UserDataManager>.Instance.mMailDataManager.mMailList;
         long rewardsId = 0;
         // 邮件分类，邮件排序
         for (int i = 0; i < tmpList.Count; i++) 
         {
-            switch (tmpList[i].fromType)
+            switch (DownLoadDataManager.Instance.mMailProDic.ContainsKey(tmpList[i].tType) ? (MailTagCurrType)DownLoadDataManager.Instance.mMailProDic[tmpList[i].tType].tTag : MailTagCurrType.SystemMail)
             {
-                case MailData.MailFromType.MFT_SYSTEM:
+                case MailTagCurrType.SystemMail:
                     systemList.Add(tmpList[i]);
                     break;
-                case MailData.MailFromType.MFT_GUILD:
+                case MailTagCurrType.UnionMail:
                     unionList.Add(tmpList[i]);
                     break;
-                case MailData.MailFromType.MFT_ARENA:
+                case MailTagCurrType.ArenaMail:
                     arenaList.Add(tmpList[i]);
                     break;
-                case MailData.MailFromType.MFT_SIEGE:
+                case MailTagCurrType.SiegeMail:
                     siegeList.Add(tmpList[i]);
                     break;
                 default:
                     break;
             }
-            // Only hasReward == 1 counts as having an attachment; any other value puts the mail in
-            // mMailAllReadId.
-            if (tmpList[i].hasReward == 1)
+            // A mail with attachments goes to mMailAllRwardId, any other to mMailAllReadId.
+            if (tmpList[i].mRewardDataList.Count > 0)
             {
                 mMailAllRwardId.Add(tmpList[i]);
-                // The claim target is the first mail in list order with hasReward == 1 and state
-                // MS_READ or MS_DEFAULT. Example: for A without reward, B with reward in another
-                // state, C with reward and read, and D with reward and default, C is picked.
-                if (tmpList[i].state == MailData.MailState.MS_READ || tmpList[i].state == MailData.MailState.MS_DEFAULT)
+                // The claim target is the first mail in list order whose attachments are not yet
+                // received.
+                if (tmpList[i].tIsReceive == ReceiveFlag.NOT_RECEIVE)
                 {
                     // 0 doubles as "nothing found", so a mail whose id is 0 is never held, and
                     // once an id is set later matches are skipped.
                     if (rewardsId == 0)
                     {
-                        rewardsId = tmpList[i].id;
+                        rewardsId = tmpList[i].tMailId;
                     }
                 }
             }
@@ -135,13 +132,13 @@ public partial class MailMananger : MonoBehaviour
         UILabel titleID = _mMailBg.transform.Find("Sprite/Label_biaoti").GetComponent<UILabel>();
         string mailTitle = titleID.GetComponent<UILabel>().text;
         string mailKnot = "邮件";
-        List<MailData> tmpList = MailManager.mailDataList;
+        List<MailData> tmpList = Singleton<UserDataManager>.Instance.mMailDataManager.mMailList;
         for (int i = 0; i < tmpList.Count; i++) 
         {
             MailData tmpMail = tmpList[i];
-            if(mailTitle == tmpMail.title+mailKnot) 
+            if(mailTitle == tmpMail.tTitle+mailKnot) 
             {
-                MailManager.GetInstance().OnDeleReadMailRequest(tmpMail.id);      
+                Singleton<SendPacket>.Instance.MAIL_DELETE_ONE(tmpMail.tMailId);      
                 break;
             }
         }
@@ -156,23 +153,22 @@ public partial class MailMananger : MonoBehaviour
         // Claims a single mail, the one SeparateData stored in mMailRewadId, so SeparateData must
         // have run on the current list first. No request is sent when the list is empty or no mail
         // qualified.
-        if (MailManager.mailDataList == null || MailManager.mailDataList.Count==0)
+        if (Singleton<UserDataManager>.Instance.mMailDataManager.mMailList.Count==0)
         {
             return;
         }
         long id = mMailRewadId;
         if (id == 0) return;
-        MailManager.GetInstance().OnReceiveMailReward(id);
+        Singleton<SendPacket>.Instance.MAIL_RECEIVE_REWARDS(id);
     }
     /// <summary>
     /// 显示奖励
     /// </summary>
     public void ShowReward(object ret)  
     {
-        // Handles a claim result. For each returned item, the first attachment with the same
-        // itemId on the mail with the same mailId is marked received, then the full mail list is
-        // requested again. Only mail held by mMailDataTmp rows is updated, and every row needs a
-        // MailItemCtrl.
+        // Handles a claim result. For each returned item, the mail with the same mailId that has
+        // an attachment with that item id is marked received, then the mail lists are rebuilt.
+        // Only mail held by mMailDataTmp rows is updated, and every row needs a Maildatainfo.
         RetSystemRewardItem[] retSys=ret as RetSystemRewardItem[];
         bool flag = false;
         // A null or non-array result returns before RequestAllMail, so no refresh follows.
@@ -185,15 +181,15 @@ public partial class MailMananger : MonoBehaviour
             {
                 // 判断哪个邮件领取附件成功了
                 GameObject tmp = mMailDataTmp[i];
-                MailData mailData = tmp.GetComponent<MailItemCtrl>().mailData;
-                if (mailData.id == tmpRsr.mailId)
+                MailData mailData = tmp.GetComponent<Maildatainfo>().saveMailData;
+                if (mailData.tMailId == tmpRsr.mailId)
                 {
-                    for (int j = 0; j < mailData.getList.Count; j++) 
+                    for (int j = 0; j < mailData.mRewardDataList.Count; j++) 
                     {
                         // 修改附件领取状态
-                        if (mailData.getList[j].itemId == tmpRsr.itemId) 
+                        if (mailData.mRewardDataList[j].mRewardProId == tmpRsr.itemId) 
                         {
-                            mailData.getList[j].isGeted = 1;
+                            mailData.tIsReceive = ReceiveFlag.HAS_RECEIVE;
                             flag = true;
                             break;
                         }
@@ -209,6 +205,6 @@ public partial class MailMananger : MonoBehaviour
             }
             index++;
         }
-        MailManager.GetInstance().RequestAllMail();
+        SeparateData();
     }
 }

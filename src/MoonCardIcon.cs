@@ -230,7 +230,7 @@ public class MoonCardIcon : HotFixBridge
 
         // Without an SDK platform the purchase confirms with a tip and sends RECHARGE; otherwise
         // an order id is requested from the server.
-        if (Singleton<PlatDataManager>.Instance.SdkPlatEnum == SdkPlatformEnum.SDK_PLATFORM_NULL)
+        if (Singleton<PlatDataManager>.Instance.SdkPlatEnum == PlatEnum.PlatEnumOffLine)
         {
             GlobalModule.Instance.ShowTips(LabelDescManager.GetStr("MoonCard_BuyLab"),()=> 
             {

@@ -343,7 +343,7 @@ public class NewGateManager : HotFixBridge {
 	/// chapterId 0 means only open the chapter list; elite falls back to normal when no elite
 	/// chapters exist.
 	/// </summary>
-	public void AllControlChangeSen(CommonGateDiffcultyType gateType,int chapterId, int gateId,bool jump,float changeTime){//current gateId
+	public void AllControlChangeSen(CommonGateDiffcultyType gateType,int chapterId, int gateId,bool jump = false,float changeTime = 0f){//current gateId
 		
 		if (this.UseLua("AllControlChangeSen", (int)gateType, chapterId, gateId,jump,changeTime)) {
 			return;

@@ -81,18 +81,18 @@ public class OA_Value
                 // For the two day-based systems the open column is a day number. The show-ahead
                 // seconds are converted to whole days and subtracted, e.g. open 3 with ahead 86400
                 // gives day 2. Other systems parse the column as a full time string instead.
-                if (tOASystem == (int)OASysType.OA_OP)
+                if (tOASystem == (int)OASystemType.OA_OPEN_SERVER)
                     tOpenDay = int.Parse(open) - (int)(Mathf.Ceil(tPanelShowAheadTime) / 86400f);
-                else if (tOASystem == (int)OASysType.OA_VIPOP)
+                else if (tOASystem == (int)OASystemType.OA_CREAT_PLAYER)
                     tOpenDay = int.Parse(open) - (int)(Mathf.Ceil(tPanelShowAheadTime) / 86400f);
                 else
                     tOpenUT = TimeManager.GetUTFromFullTimeString(open);
                 // The delay column must be read before the close column is turned into days,
                 // because the close day adds the delay in whole days.
                 tPanelShowDelayTime = int.Parse(customStringReader.ReadTab().Trim());
-                if (tOASystem == (int)OASysType.OA_OP)
+                if (tOASystem == (int)OASystemType.OA_OPEN_SERVER)
                     tCloseDay = int.Parse(close) + (int)(Mathf.Ceil(tPanelShowDelayTime) / 86400f);
-                else if (tOASystem == (int)OASysType.OA_VIPOP)
+                else if (tOASystem == (int)OASystemType.OA_CREAT_PLAYER)
                     tCloseDay = int.Parse(close) + (int)(Mathf.Ceil(tPanelShowDelayTime) / 86400f);
                 else
                     tCloseUT = TimeManager.GetUTFromFullTimeString(close);
@@ -171,9 +171,9 @@ public class OA_Value
         public static int GetOpenTime(OAPro mOAPro)
         {
             int tOpenTime = 0;
-            if (mOAPro.tOASystem == (int)OASysType.OA_OP)
+            if (mOAPro.tOASystem == (int)OASystemType.OA_OPEN_SERVER)
                 tOpenTime = TimeManager.GetStartDay(Singleton<UserDataManager>.Instance.mOADataManager.mOpenSvrUT) + mOAPro.tOpenDay * 86400 - 1;
-            else if(mOAPro.tOASystem == (int)OASysType.OA_VIPOP)
+            else if(mOAPro.tOASystem == (int)OASystemType.OA_CREAT_PLAYER)
                 tOpenTime = TimeManager.GetStartDay(Singleton<UserDataManager>.Instance.mUserAttr.tCreateTime) + mOAPro.tOpenDay * 86400 - 1;
             else
                 tOpenTime = mOAPro.tOpenUT;
@@ -185,9 +185,9 @@ public class OA_Value
         public static int GetCloseTime(OAPro mOAPro)
         {
             int tCloseTime = 0;
-            if (mOAPro.tOASystem == (int)OASysType.OA_OP)
+            if (mOAPro.tOASystem == (int)OASystemType.OA_OPEN_SERVER)
                 tCloseTime = TimeManager.GetStartDay(Singleton<UserDataManager>.Instance.mOADataManager.mOpenSvrUT) + mOAPro.tCloseDay * 86400 - 1;
-            else if (mOAPro.tOASystem == (int)OASysType.OA_VIPOP)
+            else if (mOAPro.tOASystem == (int)OASystemType.OA_CREAT_PLAYER)
                 tCloseTime = TimeManager.GetStartDay(Singleton<UserDataManager>.Instance.mUserAttr.tCreateTime) + mOAPro.tCloseDay * 86400 - 1;
             else
                 tCloseTime = mOAPro.tCloseUT;

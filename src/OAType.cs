@@ -1,5 +1,5 @@
 /// <summary>
-/// Codes 1 to 43 are explicit and contiguous, so a new type takes 44. Zero has no member, so
+/// Codes 1 to 47 are explicit and contiguous, so a new type takes 48. Zero has no member, so
 /// default(OAType) names no activity.
 /// </summary>
 public enum OAType
@@ -55,4 +55,8 @@ public enum OAType
     /// the two are not adjacent values.
     /// </summary>
     OA_Type_SingleChongzhi_No_Reset = 43,//单服充值(玩家当前累计充值额度读取不可升级不重置)
+    OA_Type_SevenActivity = 44,//开服七天活动
+    OA_Type_OSSevenReward = 45,//开服亲王
+    OA_Type_UnlockGate = 46,
+    OA_Type_DiscountTask = 47,
 }

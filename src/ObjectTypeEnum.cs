@@ -1,5 +1,5 @@
 /// <summary>
-/// Implicit from 0: NONE = 0, ITEM = 1, through RUNES = 9 and MAX = 10. Insert new kinds before MAX
+/// Implicit from 0: NONE = 0, ITEM = 1, through GATE = 10 and MAX = 11. Insert new kinds before MAX
 /// so it stays the bound.
 /// </summary>
 public enum ObjectTypeEnum
@@ -14,5 +14,6 @@ public enum ObjectTypeEnum
     OBJECT_MARK,
     OBJECT_TYPE_HERO_AUTO_ITEM,
     OBJECT_TYPE_RUNES,
+    OBJECT_TYPE_GATE,
     OBJECT_TYPE_MAX,
 }

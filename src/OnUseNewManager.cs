@@ -184,7 +184,7 @@ public class OnUseNewManager : HotFixBridge {
         if (UseLua("UseFunc", sender)) return;
 
         // Red bag items open their own panel instead, and skip the zero-count check below.
-        if (itemPro.tItemUseEffectType == (int)ItemUseEffectTypeEnum.ITEM_USE_EFFECT_RED_BAG)
+        if (itemPro.tItemUseEffectType == (int)GiveTypeEnum.GIVE_OPENPOP)
         {
             // Finds a bag entry with the same prop ID as this item.
             ItemData moneydata = new List<ItemData>(Singleton<UserDataManager>.Instance.mBagDataManager.mBagItemData.Values).Find(o => o.tItemProID == itemPro.GetProID());

@@ -76,7 +76,7 @@ public class PacketManager : Singleton<PacketManager>
         {
             GlobalModule.Instance.CloseLoading();
         }
-        else if (Singleton<SendPacket>.Instance.mWaitOpCode == protocal)
+        else if (Singleton<SendPacket>.Instance.mWaitOpCode == (Opcodes)protocal)
         {
             GlobalModule.Instance.CloseLoading();
         }

@@ -1,9 +1,12 @@
 /// <summary>
-/// Values are fixed channel ids. The SDK entries jump to 100 and 101, which leaves 21 to 99 unused.
+/// Values are fixed channel ids. The SDK entries jump to 100 and 101, which leaves 22 to 99 unused.
+/// The self platform without an SDK answers to three names (Self_NoFB, Self, OffLine): it starts
+/// without SDK init and logs in with account and password over LOGIN.
 /// </summary>
 public enum PlatEnum
 {
 	PlatEnumBase		= 0,			// DEfault
+	PlatEnumNULL		= 0,			// 未设置的目标平台（Config的默认值），按默认平台走
 	PlatEnumMi			= 1,			// 小米
 	PlatEnumIOS91		= 2,			// IOS 91
 	PlatEnumBDY			= 3,			// 百度云
@@ -24,6 +27,9 @@ public enum PlatEnum
 	PlatEnumTW_CL		= 18,			// TW_CL
 	PlatEnumSelfFB		= 19,			// 自平台
 	PlatEnumSelf_NoFB	= 20,			// 自平台不带封包
+	PlatEnumSelf		= 20,			// 自平台：账号和密码登录
+	PlatEnumOffLine		= 20,			// 不接SDK的平台，直接进CheckAssets
+	PlatEnumJ369		= 21,
 
 	PlatEnumOneSdk		= 100,			// 1sdk
 	PlatEnumSelfSdk		= 101,			// 自平台sdk

@@ -32,7 +32,7 @@ public class PlayerInfoManage : HotFixBridge
         // Only Black changes button state here; every other type leaves the buttons as they were.
         switch (type)
         {
-            case FriendType.Black:
+            case FriendType.FriendTypeBlack:
                 ButtonSetActive(new Transform[] {
                     addBlackListBtn.transform
                 });
@@ -59,7 +59,7 @@ public class PlayerInfoManage : HotFixBridge
             {
                 break;
             }
-            mEnemyHeroDataIdList.Add(GameDataMgr.heroDataDic[item].id);
+            mEnemyHeroDataIdList.Add(DownLoadDataManager.Instance.heroDic[item].tId);
             position++;
         }
     }

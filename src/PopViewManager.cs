@@ -131,7 +131,7 @@ public class PopViewManager : MonoBehaviour
 
     }
     //-------------------------------------------------------------------
-    public static void CreatePopPanel(string path, Action<GameObject> callBack)
+    public static void CreatePopPanel(string path, Action<GameObject> callBack = null)
     {
         CreatePopPanel(path, callBack, null);
     }
@@ -184,7 +184,7 @@ public class PopViewManager : MonoBehaviour
 
     }
 
-    public static void CreatePopPanel(LobbyPopEnum path, PopViewInOutAnim inAnim, Action<GameObject> successCallBack, Action<string> failedCallBack)
+    public static void CreatePopPanel(LobbyPopEnum path, PopViewInOutAnim inAnim, Action<GameObject> successCallBack = null, Action<string> failedCallBack = null)
     {
         // A closed function silently does nothing, and neither callback fires.
         if (!LobbyManager.Instance.CheckFunOpen(path))
@@ -312,7 +312,7 @@ public class PopViewManager : MonoBehaviour
         }
     }
 
-    public static void CreatePopPanel(LobbyPopEnum path, Action<GameObject> successCallBack, Action<string> failedCallBack)
+    public static void CreatePopPanel(LobbyPopEnum path, Action<GameObject> successCallBack = null, Action<string> failedCallBack = null)
     {
         if (!LobbyManager.Instance.CheckFunOpen(path))
             return;
@@ -347,7 +347,7 @@ public class PopViewManager : MonoBehaviour
         CreateChildPopPanel(path, PopViewInOutAnim.ZoomInOut, parent, successCallBack, failedCallBack);
     }
 
-    public static void CreateChildPopPanel(LobbyPopEnum path, PopViewInOutAnim inAnim, Transform parent, Action<GameObject> successCallBack, Action<string> failedCallBack)
+    public static void CreateChildPopPanel(LobbyPopEnum path, PopViewInOutAnim inAnim, Transform parent, Action<GameObject> successCallBack, Action<string> failedCallBack = null)
     {
         string popPath = GetPopViewName(path);
         string[] names = popPath.Split('/');

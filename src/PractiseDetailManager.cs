@@ -49,7 +49,7 @@ public class PractiseDetailManager : HotFixBridge
         {
             return;
         }
-        FaceShareBridge.FaceBookShare();
+        SdkBridge.Instance.ShowFbShare();
     }
     void ClosePop(GameObject go)
     {

@@ -205,7 +205,7 @@ public class QuestDataManager
         QuestPro tQuestPro = DownLoadDataManager.Instance.mQuestProDic[questId];
         // Activity and achievement quests stay listed as complete; every other type is dropped
         // from both maps.
-        if (tQuestPro.tType == (int)TaskTypeEnum.TASK_TYPE_ACTIVITY || tQuestPro.tType == (int)TaskTypeEnum.TASK_TYPE_ACHIEVE)
+        if (tQuestPro.tType == (int)TaskTypeEnum.DayTask || tQuestPro.tType == (int)TaskTypeEnum.AchieveTask)
         {
             mQuestLogMap[questId].mStatus = QuestState.QUEST_STATUS_FLAG_COMPLETE;
         }

@@ -300,7 +300,7 @@ public class RankManager : HotFixBridge
                 // subId is 1-based; with subId 2 the group's second entry is used, and an id
                 // beyond the group size throws.
                 rankLastString = rankDic[item.Key][subId - 1].tLanString;
-                if (rankDic[item.Key][subId - 1].tRankType.Equals((int)RankType.PLAYER_BATTLE_ARENA))
+                if (rankDic[item.Key][subId - 1].tRankType.Equals((int)RankTypeEnum.RANK_TYPE_ARENA))
                 {
                     isArenaRank = true;
                 }
@@ -308,7 +308,7 @@ public class RankManager : HotFixBridge
                 {
                     isArenaRank = false;
                 }
-                if (rankDic[item.Key][subId - 1].tRankType.Equals((int)RankType.PLAYER_BATTLE_COMPETION))
+                if (rankDic[item.Key][subId - 1].tRankType.Equals((int)RankTypeEnum.RANK_TYPE_MAX_BATTLE_EFFECT))
                 {
                     isGradeRank = true;
                 }
@@ -376,7 +376,7 @@ public class RankManager : HotFixBridge
             // selected and the menu does not scroll.
             if (!parentId.Equals(1))//如果不是的竞技场
             {
-                if (subType.Equals((int)RankType.UNION_LEVELS))//如果是刺客特殊处理
+                if (subType.Equals((int)RankTypeEnum.RANK_ATTACK_CITY_SCORE))//如果是刺客特殊处理
                 {
                     SetMuneView(subMarkDic[subType].gameSpri.height, subMarkDic[subType].transform.position, true);
                 }

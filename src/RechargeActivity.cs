@@ -94,7 +94,7 @@ public class RechargeActivity : HotFixBridge
 		
 		// On this platform the player confirms a tip first, and the payment is sent through
 		// RECHARGE. Other platforms request an order id straight away.
-		if (Singleton<PlatDataManager>.Instance.SdkPlatEnum == SDKPlatEnum.QuanoLorGame)
+		if (Singleton<PlatDataManager>.Instance.SdkPlatEnum == PlatEnum.PlatEnumOffLine)
         {
             GlobalModule.Instance.ShowTips(LabelDescManager.GetStr("Recharge_IsRecharge"), () => 
             {

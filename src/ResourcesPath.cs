@@ -74,6 +74,11 @@ public static class ResourcesPath
     public static string temporaryCachePath = Application.temporaryCachePath;
 
     public static string streamingAssetsPath = Application.streamingAssetsPath;
+
+    /// <summary>
+    /// streamingAssetsPath as a file URL, for WWW.
+    /// </summary>
+    public static string streamingAssetsFilePath = "file://" + Application.streamingAssetsPath;
 	/// <summary>
 	/// Creates a resource channel using the specified paths.
 	/// </summary>

@@ -41,7 +41,7 @@ public class RewardItem : ItemBase
     {
         // isGet switches the count to a "+N" form for rewards just received. Without it, only the
         // plain amount is shown.
-        if (this.UseLua<RewardGoodPro, bool>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             rewardGoodPro,
             isGet

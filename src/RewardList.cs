@@ -9,7 +9,7 @@ public class RewardList : HotFixBridge
     {
         // Labels a bracket from the previous bracket's upper rank. A gap of 1 is a single rank, a
         // larger gap is a range, and isLast overrides both with the open-ended text.
-        if (this.UseLua<int, int, ArenaRankRewardPro, bool>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             lastRank,
             rank,
@@ -60,7 +60,7 @@ public class RewardList : HotFixBridge
     {
         // Labels a bracket from its own upper rank and the previous bracket's. A null predecessor
         // means the first bracket.
-        if (this.UseLua<ArenaRankRewardPro, ArenaRankRewardPro>("Init", new object[]
+        if (this.UseLua("Init", new object[]
         {
             mReward,
             mReward1

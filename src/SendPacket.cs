@@ -3120,7 +3120,7 @@ public class SendPacket : Singleton<SendPacket>
     /// </summary>
     /// <param name="index">运营活动index</param>
     /// <param name="subIndex">第几档的物品</param>
-    public void OA_RECEIVE_REWARDS(int index, int subIndex, int[] addedIntDataList)
+    public void OA_RECEIVE_REWARDS(int index, int subIndex, int[] addedIntDataList = null)
     {
         SendPacketIni(Opcodes.OA_RECEIVE_REWARDS);
 

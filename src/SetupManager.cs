@@ -409,7 +409,7 @@ public class SetUpManager : HotFixBridge
 
         // Without an SDK, or on the self-FB platform, logout is simply loading the login scene;
         // other platforms log out through the SDK.
-        if (Singleton<PlatDataManager>.Instance.SdkPlatEnum == SdkPlatEnum.SdkPlatEnumNone)
+        if (Singleton<PlatDataManager>.Instance.SdkPlatEnum == PlatEnum.PlatEnumOffLine)
         {
             GlobalModule.Instance.LoadLevel("Login");
         }

@@ -24,4 +24,5 @@ public enum ShopEnum
 	SHOP_TYPE_PREROGATIVE   = 18,   // 特权
 	SHOP_TYPE_EXPEDITION    = 19,   // 远征商店
 	SHOP_TYPE_TIGHTRUNSHOP  = 20,   // 秘武商店
+	RUNECHIP_SHOP           = 21,   // 符文商店
 }

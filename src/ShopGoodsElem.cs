@@ -298,34 +298,34 @@ public class ShopGoodsElem : HotFixBridge
     // This picks the currency icon from the consume type. Unlisted types leave the icon as it was.
     switch (shopGoodsPro.tConsumeType)
     {
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_GOLD:
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_GOLD:
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_GOLD].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_COIN:
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_COIN:
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_COIN].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOOD_PURCHASE_TYPE_HONOUR:
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_HONOR:
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_HONOR].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_GRADE:
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_GRADE:
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_EQUIP_GRADE].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_MARK_CHIP:
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_MARK_CHIP:
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_MARK_CHIP].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_SOUL_STONE:    //魂石
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_SOUL_STONE:    //魂石
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_SOUL_STONE].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_LEAGUE_DONATE:
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_LEAGUE_DONATE:
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_LEAGUE_DONATE].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_LOTTERY_POINT:
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_LOTTERY_POINT:
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_LOTTERY_POINT].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_CRUSADE_COIN:    //符文密令
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_CRUSADE_COIN:    //符文密令
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_CRUSADE_COIN].GetIcon();
         break;
-      case (int)GoodsPurchaseEnum.GOODS_PURCHASE_TYPE_RUNECHIP:    //符文
+      case (int)CurrencyTypeEnum.CURRENCY_TYPE_RUNECHIP:    //符文
         coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_RUNES_CHIP].GetIcon();
         break;
       default:
@@ -394,7 +394,7 @@ public class ShopGoodsElem : HotFixBridge
 			return isNeed;
 		}
 
-		List<Hero> markHeroList = Singleton<UserDataManager>.Instance.mHeroDataManager.highestBattleEffectHeroList();
+		List<HeroData> markHeroList = Singleton<UserDataManager>.Instance.mHeroDataManager.highestBattleEffectHeroList();
 		for (int i = 0; i < markHeroList.Count; i++) {
 			if (markHeroList[i].CanWearMark(mshopGoodsPro.tObjectId, false)) {
 				return true;
@@ -493,7 +493,7 @@ public class ShopGoodsElem : HotFixBridge
       //金魔方预览处理
       ItemPro itempro = DownLoadDataManager.GetDicValue<int, ItemPro>(mshopGoodsPro.tObjectId, DownLoadDataManager.Instance.itemProList);
         //金魔方的标识是7
-      if (itempro.tItemUseEffectType == (int)ItemUseType.ITEM_BUYGOODS && mshopGoodsPro.tChestShow != (int)ShopChestEnum.HIDE_CHEST_ENUM_FALSE)//前端预览二次弹窗
+      if (itempro.tItemUseEffectType == (int)GiveTypeEnum.GIVE_REWARD && mshopGoodsPro.tChestShow != (int)ShopGoodsEnum.SHOP_GOODS_FALSE)//前端预览二次弹窗
       {
         System.Action<GameObject> ProcAfterLoadCompleted_1 = delegate(GameObject obj)
         {

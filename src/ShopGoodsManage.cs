@@ -121,24 +121,15 @@ public class ShopGoodsManage : HotFixBridge
         Transform angleUIRoot = transform.Find("Background");
         if (null != angleUIRoot)
         {
-            GuideStage stage = GuideModule.Instance.GetTag("shopPanel", "shopGoodsManage").GetStage(GuideModule.Instance.GetStep());
+            // A guide step whose target is a goods item of this shop scrolls the list to it, so
+            // the guide finger finds it in view.
+            GuideSubPro stage = GuideManager.Instance.CurrentGuide;
             if (null != stage)
             {
-                GameObject obj = null;
-                TutorialUIUtility.GetFullPath(angleUIRoot, stage.name, out obj);
-                if (null != obj)
+                GameObject obj = GameObject.Find(stage.tGuideTarget);
+                if (null != obj && obj.GetComponentInParent<ShopGoodsManage>() == this)
                 {
-                    GuideProtocol.GuideBeginEvent e = new GuideProtocol.GuideBeginEvent();
-                    e.type = ConstDefineGM2.GUIDE_UI_TYPE_SCROLL;
-                    e.guideID = stage.guideId;
-                    // Maps the target's world position into the guide's normalised scroll space
-                    // using fixed offsets and spans. For example, x = 1500 gives (1500 - 900) /
-                    // 1200 = 0.5.
-                    e.v2 = new Vector2((obj.transform.position.x - 900f) / 1200f, (obj.transform.position.y + 350f) / 700f);
-                    e.panelName = GuideProtocol.PanelNameEnum.Lobby_ShopPanel.ToString();
-                    e.panelIndex = 0;
-                    e.nodePath = string.Format("Background/scrollView/goodsGrid/{0}", stage.name);
-                    GuideModule.Instance.SendGuideEvent(e);
+                    SpringPanel.Begin(mScrollView.gameObject, mScrollView.transform.localPosition - mScrollView.transform.InverseTransformPoint(obj.transform.position), 8f);
                 }
             }
         }
@@ -434,13 +425,13 @@ public class ShopGoodsManage : HotFixBridge
             refreshSprite.gameObject.SetActive(true);
             switch (shopInfo.tActiveRefreshType)
             {
-                case (int)RefreshType.REFRESH_TYPE_CURRENCY:
+                case (int)ShopRefreshTypeEnum.ACTIVE_REFRESH_TYPE_GOLD:
                     AttrType attrEnum = currencyAttrDic[DownLoadDataManager.Instance.GetCostCurrencyType(consumeId)];
                     UserAttrPro attrPro = DownLoadDataManager.Instance.userAttrDic[attrEnum];
                     KitBagAtlasManager.SetSprite(refreshCoinIcon, attrPro.GetIcon());
                     affordlab.text = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(attrEnum).ToString();
                     break;
-                case (int)RefreshType.REFRESH_TYPE_CONSUME:
+                case (int)ShopRefreshTypeEnum.ACTIVE_REFRESH_TYPE_OTHER:
                     foreach (ConsumePro consume in DownLoadDataManager.Instance.mConsumeProDic.Values)
                     {
                         if (consumeId == consume.tID)
@@ -515,8 +506,8 @@ public class ShopGoodsManage : HotFixBridge
         }
         switch (DownLoadDataManager.Instance.mShopProDic[mShopID].tActiveRefreshType)
         {
-            case (int)RefreshType.REFRESH_TYPE_CURRENCY:
-            case (int)RefreshType.REFRESH_TYPE_CONSUME:
+            case (int)ShopRefreshTypeEnum.ACTIVE_REFRESH_TYPE_GOLD:
+            case (int)ShopRefreshTypeEnum.ACTIVE_REFRESH_TYPE_OTHER:
                 // When the player cannot refresh, the get-path panel opens for the cost item
                 // stored in card by CheckRefreshBtn. For currency refresh, canRefresh is never
                 // set, so it keeps its previous value.
@@ -543,8 +534,8 @@ public class ShopGoodsManage : HotFixBridge
         }
         switch (DownLoadDataManager.Instance.mShopProDic[idInType].tShopType)
         {
-            case (int)ShopEnum.SHOPTIMER_SHOP:
-            case (int)ShopEnum.FORTUNE_SHOP:
+            case (int)ShopTypeEnum.SHOP_TYPE_TIME:
+            case (int)ShopTypeEnum.SHOP_TYPE_GOBLIN:
                 CheckShopOpen(idInType);
                 break;
             default:
@@ -561,7 +552,7 @@ public class ShopGoodsManage : HotFixBridge
         ShopPro shopPro = DownLoadDataManager.Instance.mShopProDic[Id];
         switch (shopPro.tOpenConditionType)
         {
-            case (int)ShopConditionType.SHOP_TIME:
+            case (int)ShopOpenTypeEnum.SHOP_OPEN_CONDITION_DATE:
                 if (shopPro.tOpenConditionValue != 0)
                 {
                     // The shop is open from the opening date-time, inclusive, to the closing
@@ -581,7 +572,7 @@ public class ShopGoodsManage : HotFixBridge
                     isOn = true;
                 }
                 break;
-            case (int)ShopConditionType.SHOP_LEVEL:
+            case (int)ShopOpenTypeEnum.SHOP_OPEN_CONDITION_LV:
                 int Level = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_LV);
                 if (Level < shopPro.tOpenConditionValue)
                 {
@@ -594,9 +585,9 @@ public class ShopGoodsManage : HotFixBridge
                 break;
             // The server condition leaves isOn unchanged, so it keeps the result of the previous
             // check.
-            case (int)ShopConditionType.SHOP_SERVER:
+            case (int)ShopOpenTypeEnum.SHOP_OPEN_CONDITION_QUEST:
                 break;
-            case (int)ShopConditionType.SHOP_VIP:
+            case (int)ShopOpenTypeEnum.SHOP_OPEN_CONDITION_VIP_LV:
                 int vipLevel = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_VIP_LV);
                 // The check uses <=, so the player's VIP level must be strictly above the
                 // configured value. Level checks use < and so accept equality.
@@ -811,7 +802,7 @@ public class ShopGoodsManage : HotFixBridge
             instance.EnterShop((int)ShopEnum.RUNECHIP_SHOP);
         }
     }
-    [LuaExport(GlobalEvent.PUBLIC_TOP_INFO_EVENT_ClosePop, "用于关闭商店界面")]
+    [LuaExport("TopInfo_ClosePop", "用于关闭商店界面")]
     private void TopInfo_ClosePop()
     {
         ClosePanel(null);

@@ -74,9 +74,9 @@ public class SkillData
     {
         bool res;
         if (mhander.UseLua("SetLvSkill", out res, iSkillTypeEnum, iSkillId)) return res;
-        // Types up to Active_4 read the active combo table; every later type reads the passive
+        // Types up to Sp read the active combo table; every later type reads the passive
         // table and its linked talent entry, and returns true only when both are found.
-        if (iSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Active_4)
+        if (iSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Sp)
         {
             mSkillCombosPro = DownLoadDataManager.GetDicValue<int, SkillCombosPro>(iSkillId, DownLoadDataManager.Instance.skillCombosDic);
             if (mSkillCombosPro != null)
@@ -141,7 +141,7 @@ public class SkillData
     {
         string res;
         if (mhander.UseLua("GetIcon", out res)) return res;
-        if (mSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Active_4)
+        if (mSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Sp)
         {
             return mSkillCombosPro.tButton;
         }
@@ -154,7 +154,7 @@ public class SkillData
     {
         string res;
         if (mhander.UseLua("GetName", out res)) return res;
-        if (mSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Active_4)
+        if (mSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Sp)
         {
             return mSkillCombosPro.tName;
         }
@@ -168,7 +168,7 @@ public class SkillData
         string res;
         if (mhander.UseLua("GetDesc", out res)) return res;
         string desc = string.Empty;
-        if (mSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Active_4)
+        if (mSkillTypeEnum <= SkillTypeEnum.Skill_Type_Enum_Sp)
         {
             desc = mSkillCombosPro.tDesc;
         }

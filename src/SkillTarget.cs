@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using System;
-using static TableManager;
 
 /// <summary>
 /// Builds the target list for one skill cast. targetList holds every chosen person;

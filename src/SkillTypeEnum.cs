@@ -1,6 +1,6 @@
 /// <summary>
 /// Values 1 to 3 are tap skills, 4 is the sp skill, 5 to 7 are passives and 8 is the privilege
-/// skill.
+/// skill; Max is one past the last.
 /// </summary>
 public enum SkillTypeEnum
 {
@@ -12,4 +12,5 @@ public enum SkillTypeEnum
     Skill_Type_Enum_Passive_2 = 6,     //被动2
     Skill_Type_Enum_Passive_3 = 7,     //被动3
     Skill_Type_Enum_Month = 8,     //特权加成技能
+    Skill_Type_Enum_Max,
 }

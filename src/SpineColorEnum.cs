@@ -11,4 +11,7 @@ public enum SpineColorEnum
     GRAY	= 5,
     PURPLE	= 6,
     WHITE	= 7,
+    ADDALPHA	= 8,	// 带烟雾的boss
+    ENEMYNORMAL	= 9,	// 敌方常态
+    MYNORMAL	= 10,	// 我方常态
 }

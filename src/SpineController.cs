@@ -111,7 +111,7 @@ public class SpineController:FightEffectBase
 		}
 	}
 
-	public void PlayAnimation (bool iBreak,string name, bool loop)
+	public void PlayAnimation (bool iBreak,string name, bool loop = true)
     {
 		if (UseLua("PlayAnimation",iBreak,name,loop))
 		{

@@ -135,8 +135,8 @@ public class TalentDataManager {
         get {
 
             // The selected tree id comes from the daily action map; 0 means none is recorded.
-            if (Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap.ContainsKey((int)DailyActionEnum.TALENT)) 
-                return Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap[(int)DailyActionEnum.TALENT];
+            if (Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap.ContainsKey((int)UserActionEnum.User_Action_Enum_tTalentTreeId)) 
+                return Singleton<UserDataManager>.Instance.mDailyActivityData.mUserActionMap[(int)UserActionEnum.User_Action_Enum_tTalentTreeId];
 
             return 0;
         }

@@ -331,7 +331,7 @@ public class TeamBatBoosEve : HotFixBridge {
             GameObject mSpine = NGUITools.AddChild(spineObj, objPrefab);
             mSpine.layer = LayerMask.NameToLayer("UI");
             mSpine.name = model.ModelName;
-            Spine.Unity.SkeletonAnimation spineAni = mSpine.GetComponent<Spine.Unity.SkeletonAnimation>();
+            SkeletonAnimation spineAni = mSpine.GetComponent<SkeletonAnimation>();
             spineAni.state.SetAnimation(0, "idle", true);
             spineAni.transform.localPosition = new Vector3(0, -60, 0);
             // The scale follows the larger collider side: side / 140 * 120, so a side of 140 gives

@@ -99,7 +99,7 @@ public class TreasureBuyTimeMan : HotFixBridge
     /// </summary>
     /// <param name="costId">消费ID</param>
     /// <param name="str">物品文本：您要消费{0}次体力值吗？</param>
-    public void Init(int costId, string str, string titleStr, AttrType attrTpye, Action onConfirm)
+    public void Init(int costId, string str, string titleStr, AttrType attrTpye, Action onConfirm = null)
     {
         if (UseLua("Init", costId, str, onConfirm))
             return;

@@ -211,7 +211,7 @@ public class Troops : HotFixBridge, IHeroClick {
             }
             // The config value is used as a cost-table key, and GetNextCostNum maps it to the gold
             // price of the next purchase.
-            int gate = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GATE_MACROSS_REST_CHALLENGE_COST].tValue;
+            int gate = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SUPER_SPACE_BUY_RESET_HERO_COUNT_COSTID].tValue;
             int needGold = DownLoadDataManager.Instance.GetNextCostNum(gate);
 
             if (GlobalCommonFunc.GetIsNeedToVip(gate)) {
@@ -366,7 +366,7 @@ public class Troops : HotFixBridge, IHeroClick {
         nowGuideId = Singleton<UserDataManager>.Instance.mNormalDataManager.mGuideId;
         // The minimum team size comes from config, but it is lowered to 1 while the current guide
         // step belongs to this gate and for expedition troops.
-        troopHeroMinNum = (int)(DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INT_TROOP_NUM)].tValue);
+        troopHeroMinNum = (int)(DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INI_TROOPS_HERO_MIN_NUMBER)].tValue);
         Dictionary<int, GuidePro> guideDic = DownLoadDataManager.Instance.mGuideProDic;
         if (guideDic.ContainsKey(nowGuideId)) {
             if (guideDic[nowGuideId].tCommGateId == commgateId) {
@@ -422,7 +422,7 @@ public class Troops : HotFixBridge, IHeroClick {
         // One cell is created for each slot allowed by the team limit config. Names count down,
         // e.g. with a limit of 5 they are 0005 down to 0001, so the grid's name sort does not
         // follow creation order.
-        maxTroopsCell = (int)(DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INT_TEAM_LIMIT)].tValue);
+        maxTroopsCell = (int)(DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INT_TROOP_HERO_MAX)].tValue);
         for (int i = 0; i < maxTroopsCell; i++) {
             HeroPrefabOfBag heroPrefabOfBag = NGUITools.AddChild(troopsGrid.gameObject, heroPrefab.gameObject).GetComponent<HeroPrefabOfBag>();
             // InitTroops is meant to run once, since each call adds another full set of cells to
@@ -474,22 +474,22 @@ public class Troops : HotFixBridge, IHeroClick {
         foreach (int heroId in troopsHeroIdList) {
             // Melee counts melee and defense professions, ranged counts ranged and support, and
             // magic counts healer and magic. A profession outside these six is not counted at all.
-            if (DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfessionEnum.jin_zhan ||
-                DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfessionEnum.fang_yu) {
+            if (DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_FIGHTER ||
+                DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_PALADIN) {
                 meLeeNum++;
                 meLeeLab.gameObject.SetActive(true);
                 meLeeLab.text = "x" + meLeeNum;
             }
 
-            if (DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfessionEnum.yuan_cheng ||
-                DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfessionEnum.zhi_yuan) {
+            if (DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_ARCHER ||
+                DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_HUNTER) {
                 remoteNum++;
                 remoteLab.gameObject.SetActive(true);
                 remoteLab.text = "x" + remoteNum;
             }
 
-            if (DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfessionEnum.zhi_liao ||
-                DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfessionEnum.mo_fa) {
+            if (DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_PRIEST ||
+                DownLoadDataManager.Instance.heroDic[mHeroMap[heroId].mHeroProId].tProfession == (int)ProfressionEnum.PROFRESSION_TYPE_ENUM_MAGE) {
                 magicNum++;
                 magicLab.gameObject.SetActive(true);
                 magicLab.text = "x" + magicNum;
@@ -725,16 +725,16 @@ public class Troops : HotFixBridge, IHeroClick {
             case BattleType.GroundMaze:
                 // These cases cast manager to the type set by whoever called InitEnemy. A wrong or
                 // missing manager makes the cast null and throws.
-                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)PveEntranceType.GroundMaze, (manager as GroundMazeInfo).tCommGateId);
+                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)GroundMazeType.Ground_Maze, (manager as GroundMazeInfo).tCommGateId);
                 break;
             case BattleType.MysteryHouse:
-                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)PveEntranceType.MysteryHouse, (manager as GroundMazeInfo).tCommGateId);
+                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)GroundMazeType.Mystery_House, (manager as GroundMazeInfo).tCommGateId);
                 break;
             case BattleType.ElixirHouse:
-                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)PveEntranceType.ElixirHouse, (manager as GroundMazeInfo).tCommGateId);
+                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)GroundMazeType.Elixir_House, (manager as GroundMazeInfo).tCommGateId);
                 break;
             case BattleType.EvolveHouse:
-                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)PveEntranceType.EvolveHouse, (manager as GroundMazeInfo).tCommGateId);
+                Singleton<SendPacket>.Instance.GROUND_MAZE_ENTER((int)GroundMazeType.Evolve_House, (manager as GroundMazeInfo).tCommGateId);
                 break;
             case BattleType.WORLD_BOSS:
                 Singleton<SendPacket>.Instance.WORLD_BOSS_BATTLE_ENTER((manager as WorldBossManager).mBossId);
@@ -1330,7 +1330,7 @@ public class Troops : HotFixBridge, IHeroClick {
             CallMethod("InitBaseEnemy");
             return;
         }
-        int maxCount = (int)DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INT_TEAM_LIMIT)].tValue;
+        int maxCount = (int)DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INT_TROOP_HERO_MAX)].tValue;
         int count = 0;
         // Every slot up to the team limit is shown empty, ready for an opponent's heroes to be
         // placed in order.
@@ -1405,7 +1405,7 @@ public class Troops : HotFixBridge, IHeroClick {
             return;
         }
 
-        int maxCount = (int)DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INT_TEAM_LIMIT)].tValue;
+        int maxCount = (int)DownLoadDataManager.Instance.intDic[(int)(IntProEnum.INT_TROOP_HERO_MAX)].tValue;
         int count = 0;
         for (int i = 0; i < maxCount; i++) {
             if (count >= enemyList.Count) {

@@ -89,7 +89,7 @@ public class UserChatDataManager
 	/// This reads one chat message from br. The field order here must match the server packet
 	/// exactly.
 	/// </summary>
-	public void ChatMsgAddOne( BinaryReader br,List<UserChatData> list )
+	public void ChatMsgAddOne( BinaryReader br,List<UserChatData> list = null )
 	{
 		long tMsgId = br.ReadInt64();
 		ChannelTypeEnum tChannel = (ChannelTypeEnum)br.ReadInt32();
@@ -421,6 +421,8 @@ public class UserDataManager : Singleton<UserDataManager>
 
         [NoToLua]
         public LuaHander mHJQLuaHander;
+        // the quest and count-recovery managers reach the same handler under this name
+        public LuaHander mPELVATOLuaHander { get { return mHJQLuaHander; } }
         public bool isAnounced = false;
         public RecommendServerManager recommendServerManager = new RecommendServerManager();
         public UserAttr mUserAttr = new UserAttr();

@@ -858,7 +858,7 @@ public class VIPManage : HotFixBridge
                 nowDiamondLabel.text = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_GOLD).ToString();
                 break;
             case Opcodes.VIP_GET_REWARD:
-                RewardPanelManager.Show(isDouble: false, isDiret: true);
+                RewardPanelManager.Show();
                 GetCanGetRewardNum();
                 break;
             case Opcodes.GET_GOODS:

@@ -105,7 +105,7 @@ public class WeekActivityManager : HotFixBridge
         }
         // The first entry of the day list becomes the starting day; with an empty list, day keeps
         // its default of 1.
-        if (mOASystem == (int)OASystemType.OPEN && mEntrancePanel == (int)EntrancePanelType.OA)//开服活动
+        if (mOASystem == (int)OASystemType.OA_OPEN_SERVER && mEntrancePanel == (int)OAEntranceType.OA_OA_ACTIVITY)//开服活动
         {
             if (Singleton<UserDataManager>.Instance.mOADataManager.mOpenSvrOADayList.Count != 0)
             {
@@ -116,7 +116,7 @@ public class WeekActivityManager : HotFixBridge
                 Debuger.LogError("开服活动天数为0");
             }
         }
-        if (mOASystem == (int)OASystemType.CREATE_ROLE && mEntrancePanel == (int)EntrancePanelType.CHUANGJUE)//创角活动
+        if (mOASystem == (int)OASystemType.OA_CREAT_PLAYER && mEntrancePanel == (int)OAEntranceType.OA_CREATPLAYER)//创角活动
         {
             if (Singleton<UserDataManager>.Instance.mOADataManager.mCreateRoleOADayList.Count != 0)
             {
@@ -180,11 +180,11 @@ public class WeekActivityManager : HotFixBridge
         // The local list deliberately shadows the field: the local holds every configured day,
         // while this.dayList holds only the days that have matching tasks.
         List<int> dayList = new List<int>();
-        if (mOASystem == (int)OASystemType.OPEN && mEntrancePanel == (int)EntrancePanelType.OA)//开服活动
+        if (mOASystem == (int)OASystemType.OA_OPEN_SERVER && mEntrancePanel == (int)OAEntranceType.OA_OA_ACTIVITY)//开服活动
         {
             dayList = Singleton<UserDataManager>.Instance.mOADataManager.mOpenSvrOADayList;
         }
-        if (mOASystem == (int)OASystemType.CREATE_ROLE && mEntrancePanel == (int)EntrancePanelType.CHUANGJUE)//创角活动
+        if (mOASystem == (int)OASystemType.OA_CREAT_PLAYER && mEntrancePanel == (int)OAEntranceType.OA_CREATPLAYER)//创角活动
         {
             dayList = Singleton<UserDataManager>.Instance.mOADataManager.mCreateRoleOADayList;
         }

@@ -366,7 +366,7 @@ public partial class ZipHelper
 					if (size > 0)
 					{
 						streamWriter.Write(data, 0, size);
-						process(s.Position, theEntry.Size);
+						process.SetProgress(s.Position, theEntry.Size);
 					}
 					else
 						break;

@@ -155,7 +155,7 @@ public class ZipHelperWrap
 			string second = LuaScriptMgr.GetLuaString(L, 3);
 			string third = LuaScriptMgr.GetLuaString(L, 4);
 			bool flag = LuaScriptMgr.GetBoolean(L, 5);
-			helper.UnZip(first, second, third, flag);
+			ZipHelper.UnZip(first, second, null, out third);
 			return 0;
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: ZipHelper.UnZip");

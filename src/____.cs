@@ -638,10 +638,10 @@ public class GoblinGoods : HotFixBridge
 
         switch (shopGoodsPro.tConsumeType)
         {
-            case (int)ConsumeType.CONSUME_TYPE_GOLD:
+            case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_GOLD:
                 coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_GOLD].GetIcon();
                 break;
-            case (int)ConsumeType.CONSUME_TYPE_COIN:
+            case (int)CurrencyTypeEnum.CURRENCY_TYPE_ENUM_COIN:
                 coinIcon_1.spriteName = DownLoadDataManager.Instance.userAttrDic[AttrType.ATTR_COIN].GetIcon();
                 break;
             default:

@@ -1,0 +1,60 @@
+// The hot-fix Lua job: in asset-down mode a script calls the game's classes through the bindings and overrides a HotFixBridge method.
+using System;
+using System.IO;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+public class LuaTests : IDisposable
+{
+    readonly string dir = Path.Combine(Path.GetTempPath(), "LuaTests-" + Guid.NewGuid().ToString("N"));
+
+    public LuaTests()
+    {
+        Directory.CreateDirectory(Path.Combine(dir, "HotFixAssets", "lua", "logic"));
+        Environment.SetEnvironmentVariable("GAME_PERSISTENT_DATA", dir);
+        Config.Instance.jsConfig.isTestAssetDown = true;
+        LuaScriptMgr.Instance.Init();
+    }
+
+    public void Dispose()
+    {
+        LuaScriptMgr.Instance.Destroy();
+        Config.Instance = null;
+    }
+
+    [Fact]
+    public void ScriptCallsBoundClassesAndOverridesAHotFixBridgeMethod()
+    {
+        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "Gift_Lua.lua"), @"
+parsed = StringParse.StringToInt('42')
+reward = RewardGoodPro.New()
+reward.mRewardNum = reward.mRewardNum + 5
+ok, err = pcall(StringParse.StringToInt, {})
+Gift_Lua = {}
+function Gift_Lua.new()
+  return { Init = function(self, giftID) shown = giftID .. ' ' .. self.hotFixBridge.logicClassName return true end }
+end");
+        GameObject go = new GameObject("gift");
+        go.SetActive(false);
+        Gift gift = go.AddComponent<Gift>();
+        gift.isUseLua = true;  // the prefab's serialized useLua
+        go.SetActive(true);    // Awake runs logic/Gift_Lua and makes the Lua instance
+        gift.Init(7);          // the C# body would look up a gift table that is not loaded
+
+        object[] r = LuaScriptMgr.Instance.DoString("return parsed, reward, ok, err, shown");
+        Assert.Equal(42.0, r[0]);
+        Assert.Equal(5, ((RewardGoodPro)r[1]).mRewardNum);
+        Assert.False((bool)r[2]);
+        Assert.Contains("bad argument #1 (string expected, got table)", (string)r[3]);
+        Assert.Equal("7 Gift_Lua", r[4]);
+        UnityEngine.Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void AnExceptionInABoundMethodComesBackAsALuaError()
+    {
+        LuaException e = Assert.Throws<LuaException>(() => LuaScriptMgr.Instance.DoString("StringParse.StringToInt('x')"));
+        Assert.Contains("Parse x to int error!", e.Message);
+    }
+}
