@@ -47,8 +47,9 @@ public class BagDataManager
     public bool IsItemOutDate(ItemData _ItemData)
     {
         // Throws when the prototype is absent from itemProList; expiry compares the current time
-        // with the prototype limit.
-        return TimeManager.GetEpochSyn() > DownLoadDataManager.Instance.itemProList[_ItemData.tItemProID].tLimitDataStr;
+        // with the prototype limit, where 0 means no limit.
+        int limit = DownLoadDataManager.Instance.itemProList[_ItemData.tItemProID].tLimitDataStr;
+        return limit > 0 && TimeManager.GetEpochSyn() > limit;
     }
     public int GetItemNumByProId(int iProId)
     {
@@ -107,8 +108,8 @@ public class BagDataManager
             }
             mBagItemData[item.tItemID] = item;
         }
-        // Each call adds another subscription, so repeated inits make the countdown run several
-        // times per tick.
+        // Subscribed once however many inits arrive, so the countdown runs once per tick.
+        GlobalModule.Instance.timer -= TimeCountDown;
         GlobalModule.Instance.timer += TimeCountDown;
     }
 
@@ -191,8 +192,9 @@ public class BagDataManager
             {
                 mItemDelMap.Remove(mItemDelList[i]);
             }
-            // Sent on every tick while timed items exist, even when the list is empty.
-            Singleton<SendPacket>.Instance.BAG_ITEM_DEL(mItemDelList);
+            // Sent only on a tick where some item has expired.
+            if (mItemDelList.Count > 0)
+                Singleton<SendPacket>.Instance.BAG_ITEM_DEL(mItemDelList);
         }
     }
 }

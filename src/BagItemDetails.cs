@@ -126,7 +126,7 @@ public class BagItemDetails : HotFixBridge
 		synthBtn.SetActive(false);
 		sthengthenBtn.SetActive(false);
 		decomposeBtn.SetActive(false);
-		UILabel useTextLabel = useBtn.GetComponentInChildren<UILabel>();
+		UILabel useTextLabel = useBtn.GetComponentInChildren<UILabel>(true);
 		type = BagType.BAG_TYPE_NORMAL;
 		ItemPro itemPro = DownLoadDataManager.Instance.itemProList[itemData.tItemProID];
 		OtherLab.text = LabelDescManager.GetStr("BagManager_Stocks") + ":" + itemData.tNum.ToString();

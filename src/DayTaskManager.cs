@@ -290,11 +290,11 @@ public class DayTaskManager : HotFixBridge
         {
             // Each comparison is 1 when only oo is that meal quest and -1 when only o is. Lunch
             // weighs 1, dinner 2 and late snack 4. Example: lunch against an ordinary quest gives
-            // -(-1) = 1 when o is the lunch quest.
+            // -1 when o is the lunch quest, so the lunch quest comes first.
             int comp1 = Convert.ToInt32(oo.mQuestProId == QuestPro.mLunchQuestId).CompareTo(Convert.ToInt32(o.mQuestProId == QuestPro.mLunchQuestId));
             int comp2 = Convert.ToInt32(oo.mQuestProId == QuestPro.mDinnerQuestId).CompareTo(Convert.ToInt32(o.mQuestProId == QuestPro.mDinnerQuestId));
             int comp3 = Convert.ToInt32(oo.mQuestProId == QuestPro.mLateSnackQuestId).CompareTo(Convert.ToInt32(o.mQuestProId == QuestPro.mLateSnackQuestId));
-            return -(comp1 + comp2 * 2 + comp3 * 4);
+            return comp1 + comp2 * 2 + comp3 * 4;
         });
 
         // Final order: guide and 3021 first, then claimable, in progress, buy-back and fully

@@ -3602,9 +3602,8 @@ public class DownLoadDataManager : MonoBehaviour
     public CurrencyTypeEnum GetCostCurrencyType(int costId)
     {
         int costCurrencyType = 0;
-        // The table is consulted only when the Lua call returns true, and Lua's result is ignored.
-        // When Lua declines, the answer is always UNKNOW.
-        if (mLuaHander.UseLua<int, int>("GetCostCurrencyType", out costCurrencyType, costId) && mCostProDic.ContainsKey(costId))
+        // The table answers when Lua does not handle the call.
+        if (!mLuaHander.UseLua<int, int>("GetCostCurrencyType", out costCurrencyType, costId) && mCostProDic.ContainsKey(costId))
         {
             CostPro costPro = mCostProDic[costId];
             //消费

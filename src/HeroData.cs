@@ -944,8 +944,7 @@ public class HeroData
 		{
 			HeroLvUpPro nowUpPro = DownLoadDataManager.Instance.mHeroLvUpProDic[(int)mLv];
 			HeroLvUpPro nextUpPro = DownLoadDataManager.Instance.mHeroLvUpProDic[(int)mLv + 1];
-			// The comparison is strict, so owning exactly the needed experience returns false.
-			if ((int)mExp + mAddExp > nextUpPro.tUpNeedExp - nowUpPro.tUpNeedExp)
+			if ((int)mExp + mAddExp >= nextUpPro.tUpNeedExp - nowUpPro.tUpNeedExp)
 			{
 				return true;
 			}

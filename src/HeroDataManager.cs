@@ -174,19 +174,18 @@ public class HeroDataManager
                 mHeroMap[heroId] = data;
             }
 
+            mHeroProIdMap.Remove(data.mHeroProId);
             data.ReadHeroData(br);
 
             data.mLastmBattleEffect = data.mBattleEffect;
 
-            // The old mHeroProId key is not removed. If the profession id changed, the stale key
-            // still points at this hero.
             mHeroProIdMap[data.mHeroProId] = data;
         }
     }
 
     /// <summary>
-    /// Only the mHeroProId field changes; mHeroProIdMap keeps the old key. The troop reorder runs
-    /// even when the hero is unknown.
+    /// The hero moves to its new mHeroProId key. The troop reorder runs even when the hero is
+    /// unknown.
     /// </summary>
     public void HERO_CHANGE_PROFESSION_PACK(BinaryReader br)
     {
@@ -196,7 +195,9 @@ public class HeroDataManager
         if (mHeroMap.ContainsKey(mId))
         {
             HeroData data = mHeroMap[mId];
+            mHeroProIdMap.Remove(data.mHeroProId);
             data.mHeroProId = br.ReadInt32();
+            mHeroProIdMap[data.mHeroProId] = data;
         }
 
         Singleton<UserDataManager>.Instance.mTroopDataManager.OrderAllTroop();
@@ -209,7 +210,9 @@ public class HeroDataManager
         if (mHeroMap.ContainsKey(mHeroId))
         {
             HeroData data = mHeroMap[mHeroId];
+            mHeroProIdMap.Remove(data.mHeroProId);
             data.mHeroProId = br.ReadInt32();
+            mHeroProIdMap[data.mHeroProId] = data;
         }
 
         Singleton<UserDataManager>.Instance.mTroopDataManager.OrderAllTroop();

@@ -224,9 +224,10 @@ public class LeagueDataManager
 			mLeague.mImpeachUserList.Add (tUserId);
 		}
 		
-		// MemberNum still holds the impeachment count here, and that count sets how many extra
-		// request records are read. Each id must already be in mRequestUserMap, or the indexer
+		// The request extras (hero star, head) come with their own count, as in
+		// LEAGUE_GET_REQUEST_LIST_PACK. Each id must already be in mRequestUserMap, or the indexer
 		// throws KeyNotFoundException.
+		MemberNum = br.ReadInt32 ();
 		for (int i = 0; i < MemberNum; i ++)
 		{
 			int tUserId = br.ReadInt32 ();

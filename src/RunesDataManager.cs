@@ -190,12 +190,10 @@ public class RunesDataManager  {
             }
             // Each hero record carries exactly heroWearRunesMax seat ids.
             for (int j = 0; j < CustomData.heroWearRunesMax; j++) {
-                // For an unknown hero no seat ids are read, so the stream only stays aligned when
-                // the hero exists.
+                int runesid = br.ReadInt32();
                 if (heroData == null) {
                     continue;
                 }
-                int runesid = br.ReadInt32();
                 // The seat is cleared before lookup, so an id of 0 or one that is not found leaves
                 // it empty.
                 heroData.mRunesSeatList[j].mRunesData = null;

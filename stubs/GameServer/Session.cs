@@ -224,6 +224,8 @@ public class Session
             .Int(0).Int(0).Int(0).Int(0).Int(0));
         // TroopDataManager.TroopDataInit: one troop type (common, 1) with troop 1 led by hero 1
         Send(Opcodes.TROOP_SEAT_INIT, ErrSuccess, w => w.Int(1).Int(1).Int(1).Int(1).Int(1).Int(1).Int(1).Int(1).Int(0));
+        // FunctionDataManager.FunctionDataInit: the functions open from level 1 (daily quests, 14), none opened before
+        Send(Opcodes.FUNCTION_DATA_INIT, ErrSuccess, w => w.Int(1).Int(14).Int(ErrSuccess).Int(0));
         Send(Opcodes.USER_ENTER_LOBBY);
     }
 

@@ -56,11 +56,8 @@ namespace UnityEngine
 
         public static RuntimePlatform platform
         {
-            get
-            {
-                if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows)) return RuntimePlatform.WindowsPlayer;
-                return RuntimeInformation.IsOSPlatform(OSPlatform.OSX) ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
-            }
+            // the game ships for Android and iPhone: the player stands for an Android device
+            get { return RuntimePlatform.Android; }
         }
 
         public static SystemLanguage systemLanguage

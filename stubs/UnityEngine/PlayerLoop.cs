@@ -96,7 +96,7 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type, true);
             c.go = go;
             go.components.Add(c);
-            if (depth < 2) Placeholders.Fill(c, depth);
+            if (depth < 4) Placeholders.Fill(c, depth);
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb != null && !go.asset)
             {
@@ -602,13 +602,24 @@ namespace UnityEngine
             foreach (FieldInfo f in Cloner.Serialized(c.GetType()))
             {
                 Type t = f.FieldType;
-                if (f.Name.EndsWith("k__BackingField") || f.IsDefined(typeof(HideInInspector), false) || f.GetValue(c) != null) continue;
+                if (f.Name.EndsWith("k__BackingField") || f.GetValue(c) != null) continue;
+                // the engine serializes hidden fields too: a hidden array or list comes back empty
                 if (t.IsArray && t.GetArrayRank() == 1) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
                 else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(t));
+                // the engine deserializes a field of a [Serializable] class as an instance with its defaults
+                else if (t.IsClass && !t.IsAbstract && t != typeof(string) && !typeof(Object).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t)
+                    && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null) f.SetValue(c, Activator.CreateInstance(t));
+                else if (f.IsDefined(typeof(HideInInspector), false)) continue;
                 else if (t == typeof(GameObject)) f.SetValue(c, PlayerLoop.Placeholder(f.Name, c.transform));
                 else if (t == typeof(Transform)) f.SetValue(c, PlayerLoop.Placeholder(f.Name, c.transform).transform);
                 else if (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract)
-                    f.SetValue(c, PlayerLoop.AddComponent(PlayerLoop.Placeholder(f.Name, c.transform), t, depth + 1));
+                {
+                    // a placeholder's reference to a component that its owners carry is that component, as the scene has it
+                    Component owner = null;
+                    for (Transform p = depth > 0 ? c.transform.parent : null; p != null && owner == null; p = p.parent)
+                        foreach (Component o in p.gameObject.components) if (owner == null && !o.destroyed && t.IsInstanceOfType(o)) owner = o;
+                    f.SetValue(c, owner != null ? owner : PlayerLoop.AddComponent(PlayerLoop.Placeholder(f.Name, c.transform), t, depth + 1));
+                }
             }
         }
     }

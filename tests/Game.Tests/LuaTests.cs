@@ -5,6 +5,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
+[Collection("Game")]
 public class LuaTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "LuaTests-" + Guid.NewGuid().ToString("N"));
