@@ -612,7 +612,7 @@ namespace UnityEngine
                 else if (f.IsDefined(typeof(HideInInspector), false)) continue;
                 else if (t == typeof(GameObject)) f.SetValue(c, PlayerLoop.Placeholder(f.Name, c.transform));
                 else if (t == typeof(Transform)) f.SetValue(c, PlayerLoop.Placeholder(f.Name, c.transform).transform);
-                else if (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract)
+                else if (typeof(Component).IsAssignableFrom(t) && (t = Concrete(t)) != null)
                 {
                     // a placeholder's reference to a component that its owners carry is that component, as the scene has it
                     Component owner = null;
@@ -621,6 +621,16 @@ namespace UnityEngine
                     f.SetValue(c, owner != null ? owner : PlayerLoop.AddComponent(PlayerLoop.Placeholder(f.Name, c.transform), t, depth + 1));
                 }
             }
+        }
+
+        // a reference of an abstract kind (a UITweener) is, in a scene, some concrete kind of it: the first by name
+        static Type Concrete(Type t)
+        {
+            if (!t.IsAbstract) return t;
+            Type found = null;
+            foreach (Type k in t.Assembly.GetTypes())
+                if (!k.IsAbstract && t.IsAssignableFrom(k) && (found == null || string.CompareOrdinal(k.Name, found.Name) < 0)) found = k;
+            return found;
         }
     }
 }
