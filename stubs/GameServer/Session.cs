@@ -226,6 +226,14 @@ public class Session
         Send(Opcodes.TROOP_SEAT_INIT, ErrSuccess, w => w.Int(1).Int(1).Int(1).Int(1).Int(1).Int(1).Int(1).Int(1).Int(0));
         // FunctionDataManager.FunctionDataInit: the functions open from level 1 (daily quests, 14), none opened before
         Send(Opcodes.FUNCTION_DATA_INIT, ErrSuccess, w => w.Int(1).Int(14).Int(ErrSuccess).Int(0));
+        // DailyActivityDataManager.DailyActivityInit: each UserActionEnum id (1..34) with its value; a new player's day counts
+        // and flags are 0, and the monster nest runs today's gate (weekday 1..7, Monday 1)
+        Send(Opcodes.DAILY_ACTIVITY_SC_INIT, ErrSuccess, w =>
+        {
+            w.Int(34);
+            for (int id = 1; id <= 34; id++)
+                w.Int(id).Int(id == 2 ? ((int)DateTime.Now.DayOfWeek + 6) % 7 + 1 : 0);
+        });
         Send(Opcodes.USER_ENTER_LOBBY);
     }
 

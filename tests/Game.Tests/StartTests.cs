@@ -35,6 +35,7 @@ public class StartTests
             };
             game.BeginOutputReadLine();
             bool reached = inLobby.WaitOne(TimeSpan.FromSeconds(90));
+            Thread.Sleep(2000);    // the lobby's Start and first frames
             game.Kill();
             Assert.True(reached, string.Join("\n", log));
         }
@@ -43,5 +44,6 @@ public class StartTests
         Assert.Matches("login back accountName = guest\\d+", all);
         Assert.True(all.IndexOf("Loaded scene CreatCharacter") < all.IndexOf("HeadlessPlayer taps startBtn"));
         Assert.Contains("USER_ENTER_LOBBY", all.Substring(all.IndexOf("HeadlessPlayer taps startBtn")));
+        Assert.DoesNotContain("Exception:", all.Substring(all.IndexOf("Loaded scene Lobby")));
     }
 }
