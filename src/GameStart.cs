@@ -67,8 +67,7 @@ public static class GameStart
                 AddRoot<FightController>(uiRoot);
                 break;
             case SceneName.teamBattle:
-                AddRoot<TeamBttleMap>(uiRoot);
-                AddRoot<TeamBattleUiManager>(uiRoot);
+                // its map, UI and event managers are the play manager's own parts
                 AddRoot<TeamBattlePlayManager>(uiRoot);
                 break;
         }

@@ -115,11 +115,11 @@ public class MonsterNestManager : HotFixBridge
         int nowWeekDay = Singleton<UserDataManager>.Instance.mDailyActivityData.tMonsterNestWeekDayID;
         Dictionary<int, MonsterNestPro> monsterNestDic = DownLoadDataManager.Instance.monsterNestProList;
         Dictionary<int, MonsterNestPro> lastestThreeDayDic = new Dictionary<int, MonsterNestPro>();
-        // Weekdays wrap modulo 7, e.g. today 5 gives ids 5, 6, 0; days missing from the table are
-        // skipped, so fewer than three items may show.
+        // Weekdays 1 to 7 wrap after Sunday, e.g. today 6 gives ids 6, 7, 1; days missing from the
+        // table are skipped, so fewer than three items may show.
         for (int i = 0; i < 3; i++)
         {
-            int nextWeekDay = (nowWeekDay + i) % 7;
+            int nextWeekDay = (nowWeekDay + i - 1) % 7 + 1;
             if (monsterNestDic.ContainsKey(nextWeekDay))
                 lastestThreeDayDic.Add(nextWeekDay, monsterNestDic[nextWeekDay]);
         }

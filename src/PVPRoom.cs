@@ -119,8 +119,8 @@ public class PVPRoom : MonoBehaviour {
                 // other player left, so the countdown stops.
                 if (Singleton<UserDataManager>.Instance.mFightRoomDataManager.mNowRoom.iRoomID == 0)
                 {
-                    // This assumes userId is still in the user map; a missing key throws.
-                    if( Singleton<UserDataManager>.Instance.mFightRoomDataManager.mNowRoom.mFightUserMap[userId].iState==FightRoomUserStateEnum.FightRoomUserFight)
+                    // The player's own quit has emptied the user map (FightRoomUserQuit).
+                    if( Singleton<UserDataManager>.Instance.mFightRoomDataManager.mNowRoom.mFightUserMap.ContainsKey(userId) && Singleton<UserDataManager>.Instance.mFightRoomDataManager.mNowRoom.mFightUserMap[userId].iState==FightRoomUserStateEnum.FightRoomUserFight)
                     {
                         return;
                     }

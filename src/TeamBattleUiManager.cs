@@ -240,10 +240,10 @@ public class TeamBattleUiManager : HotFixBridge
         if (UseLua("InitPlay")) return;
         int teamIndex = 0;
         mTeamRoomSeatList = Singleton<UserDataManager>.Instance.mTeamBattleDataManager.mTeamRoomSeatList;
-        // Rows are matched by raw seat index, empty seats included, unlike Init, which skips empty
-        // seats.
+        // Rows are matched to the occupied seats, as Init built them.
         foreach (TeamRoomSeat ts in mTeamRoomSeatList)
         {
+            if (ts.tTeamRoomStatus == TeamRoomStatus.TeamRoomStatusNoUser) continue;
             if (teamIndex < mPlayerInfoList.Count)
             {
                 mPlayerInfoList[teamIndex].InitPlayInfo(ts);

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The team battle (notes/start-and-jobs.md §4.15): in the TeamBattle scene the play manager builds
+// the dice board (TeamBttleMap) and the players' rows (TeamBattleUiManager) from what the server's
+// TEAM_BATTLE_* packets put in TeamBattleDataManager; the dice button sends TEAM_BATTLE_DICE and
+// the server's move event walks the figure.
+[Collection("Game")]
+public class TeamBattleTests
+{
+    static string Row(params object[] cells) { return string.Join("\t", cells); }
+
+    // an occupied seat of the team room (seat 1 the leader), as ChangeTeamRoomSeat reads it
+    static void WriteSeat(BinaryWriter bw, int seatId, int userId, string name, int life)
+    {
+        bw.Write(seatId); bw.Write((int)TeamRoomStatus.TeamRoomStatusReady);
+        bw.Write(userId); Harness.WriteString(bw, name); bw.Write(900); bw.Write(seatId == 1 ? 1 : 0);
+        bw.Write(0); Harness.WriteString(bw, ""); bw.Write(30); Harness.WriteString(bw, "head_1");
+        bw.Write(1);                                   // star
+        bw.Write(0); bw.Write(0);                      // not left, leave status
+        bw.Write(life);
+    }
+
+    // a board of four cells (start, fight, question, boss), boss 1 with its music, and the room's seats
+    static void EnterBoard(Action<BinaryWriter> seats)
+    {
+        SocialTests.Setup();
+        Singleton<UserDataManager>.Instance.mTeamBattleDataManager = new TeamBattleDataManager();
+        Harness.LoadTables(
+            "HeroStarsPro", Row(1, 100, "b", 0, 0, 0, 0, 0, 0, "star_1", "one star", 0),
+            "AudioClipPro", Row(1006, "bg", 0, 0, 0, 0, 0, 1000, "t"),
+            "TeamBattleBossPro", Row(1, 30, 30, 0, "Dragon", 1000, 1, "dragon", 0, "h", "u", "s", "f", "b", "d", 1006),
+            "TeamBattleEventPro", string.Join("\n",
+                Row(1, 1, 0, 1, 0, "kaishi", 0, 0, "m1"), Row(2, 1, 0, 2, 0, "zhandou", 0, 0, "m2"),
+                Row(3, 1, 0, 9, 0, "dati", 0, 0, "m3"), Row(4, 1, 0, 16, 0, "BOSS", 0, 0, "m4")));
+        Harness.Receive(Opcodes.TEAM_BATTLE_ROOM_INIT, seats);
+        Harness.Receive(Opcodes.TEAM_BATTLE_EVENT_PRO, bw => { bw.Write(4); foreach (int id in new[] { 1, 2, 3, 4 }) bw.Write(id); });
+        Harness.Receive(Opcodes.TEAM_BATTLE_SC_BOS_INIT, bw => bw.Write(1));
+        Harness.Receive(Opcodes.TEAM_BATTLE_DICE_INIT, bw => bw.Write(3));
+    }
+
+    static TeamBattlePlayManager open;
+
+    // the TeamBattle scene's play manager, with the board and the UI it holds (a failed test's one closed first)
+    static TeamBattlePlayManager OpenScene()
+    {
+        if (open != null) Close(open);
+        TeamBattlePlayManager play = open = new GameObject("TeamBattlePlayManager").AddComponent<TeamBattlePlayManager>();
+        play.transform.parent = PopViewManager.Instance.transform;
+        PlayerLoop.Step();
+        return play;
+    }
+
+    static void Close(Component screen)
+    {
+        UnityEngine.Object.Destroy(screen.gameObject);
+        PlayerLoop.Step();
+    }
+
+    [Fact]
+    public void BoardShowsTheServersCellsAndSeatsAndTheDiceSendsItsRequest()
+    {
+        EnterBoard(bw => { bw.Write(2); WriteSeat(bw, 1, 7, "Me", 5); WriteSeat(bw, 2, 8, "Mate", 3); });
+        TeamBattlePlayManager play = OpenScene();
+
+        // the board's cells are the event list's seats; each player has a row and a figure
+        List<GameObject> cells = play.mTeamBttleMap.allCellParent.transform.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeSelf).ToList();
+        Assert.Equal(new[] { 1, 2, 9, 16 }, cells.Select(c => c.GetComponent<TeamBatCell>().seatId));
+        List<TeamBatPlayerInfo> rows = play.mUiManager.mPlayerGrid.GetComponentsInChildren<TeamBatPlayerInfo>().ToList();
+        Assert.Equal(new[] { "Me", "Mate" }, rows.Select(r => r.nameLab.text));
+        Assert.Equal("SiceNum03", play.mUiManager.siceSpr.spriteName);
+        Harness.Sent();
+
+        UICamera.Click(play.mUiManager.siceBtn);
+        Assert.Equal(Opcodes.TEAM_BATTLE_DICE, Harness.Sent().Single().Key);
+
+        // the server's move: seat 1 goes two steps on, and the own figure walks there
+        Harness.Receive(Opcodes.TEAM_BATTLE_MOVE_EVENT, bw => { bw.Write(1); bw.Write(2); });
+        TeamPlayer me = play.mTeamBttleMap.playerParent.GetComponentsInChildren<TeamPlayer>().Single(p => p.teamRoomSeat.tUserId == 7);
+        Assert.Equal(2, me.stopSeat);
+        Close(play);
+    }
+
+    // Seat 2 of three was left empty in the room (its player left before the start). A life change
+    // on the board (the mate's life synced, then the event's end) refreshes the players' rows: each
+    // row keeps its player, as the rows were built for the occupied seats only.
+    [Fact]
+    public void LifeChangeRefreshesTheRowsOfTheOccupiedSeatsPastAnEmptyOne()
+    {
+        EnterBoard(bw =>
+        {
+            bw.Write(3);
+            WriteSeat(bw, 1, 7, "Me", 5);
+            bw.Write(2); bw.Write((int)TeamRoomStatus.TeamRoomStatusNoUser);
+            WriteSeat(bw, 3, 8, "Mate", 3);
+        });
+        TeamBattlePlayManager play = OpenScene();
+
+        Harness.Receive(Opcodes.TEAM_BATTLE_INSPIRE_SYNC_LIFE, bw => { bw.Write(3); bw.Write(1); });
+        Harness.Receive(Opcodes.TEAM_BATTLE_FINISH_LIFE_CHANGE, null);
+
+        List<TeamBatPlayerInfo> rows = play.mUiManager.mPlayerGrid.GetComponentsInChildren<TeamBatPlayerInfo>().ToList();
+        Assert.Equal(new[] { "Me", "Mate" }, rows.Select(r => r.nameLab.text));
+        Assert.Equal("1", rows[1].lifeLab.text);
+        Close(play);
+    }
+}
