@@ -13,7 +13,7 @@ public class BuildingTests
 {
     public BuildingTests()
     {
-        SocialTests.Setup();
+        Harness.NewGame();
     }
 
     // a BuildingPro row: pro id, type, level, endurance, output, output limit factor, wood/mineral/metal (id, count), next pro id, coin cost
@@ -55,7 +55,7 @@ public class BuildingTests
         UICamera.Click(tips.ensureQuitBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.BUILDING_UP_LV, sent.Key);
-        Assert.Equal(new[] { SocialTests.Crypt(5), SocialTests.Crypt(0), SocialTests.Crypt(0), SocialTests.Crypt(0) }, SocialTests.Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(5), Harness.Crypt(0), Harness.Crypt(0), Harness.Crypt(0) }, SocialTests.Fields(sent.Value));
         UnityEngine.Object.Destroy(upgrade.gameObject);
         UnityEngine.Object.Destroy(tips.gameObject);
         PlayerLoop.Step();

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using UnityEngine;
 
 // Test harness: a loopback peer in the game server's place. Requests that SendPacket sends are read
 // back here; replies go in through PacketManager.OnRecive, as UnitySocket hands them on; tables go in
@@ -14,6 +15,32 @@ public static class Harness
 {
     static Socket peer;
     static List<byte> pending = new List<byte>();
+
+    // the program's own GlobalModule with its table manager (its first frames load the CheckAssets scene,
+    // which would take the screens made here with it), a UI root with its pop-up manager, emptied tables,
+    // the player's data afresh (crypt key 0), and a fresh peer
+    public static void NewGame()
+    {
+        if (GlobalModule.Instance == null) new GameObject("GlobalModule").AddComponent<GlobalModule>();
+        if (DownLoadDataManager.Instance == null) GlobalModule.Instance.gameObject.AddComponent<DownLoadDataManager>();
+        for (int i = 0; i < 3; i++) PlayerLoop.Step();
+        if (PopViewManager.Instance == null)
+        {
+            GameObject uiRoot = new GameObject("UI Root");
+            uiRoot.AddComponent<UIPanel>();
+            uiRoot.AddComponent<PopViewManager>();
+        }
+        if (PopViewManager.Instance.GetComponent<AudioControlManager>() == null) PopViewManager.Instance.gameObject.AddComponent<AudioControlManager>();
+        DownLoadDataManager.Instance.ClearData();
+        Singleton<UserDataManager>.Instance.ClearData();
+        Connect();
+    }
+
+    // a table row, tab-separated as the table classes parse it
+    public static string Row(params object[] cells) { return string.Join("\t", cells); }
+
+    // a "crypt" field as SendPacket writes it, with the player's key
+    public static string Crypt(object value) { return Cryptop.Encrypt(value.ToString(), Singleton<UserDataManager>.Instance.key); }
 
     // connects UnitySocket to a fresh loopback peer
     public static void Connect()

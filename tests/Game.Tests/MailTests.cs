@@ -10,32 +10,12 @@ using Xunit;
 [Collection("Game")]
 public class MailTests
 {
-    static string Row(params object[] cells) { return string.Join("\t", cells) + "\n"; }
-
     public MailTests()
     {
-        if (GlobalModule.Instance == null)
-        {
-            GameObject global = new GameObject("GlobalModule");
-            global.AddComponent<GlobalModule>();
-            global.AddComponent<DownLoadDataManager>();
-        }
-        // GlobalModule's first frame loads the CheckAssets scene, which would take the screens made here with it
-        for (int i = 0; i < 3; i++) PlayerLoop.Step();
-        if (PopViewManager.Instance == null) new GameObject("UIRoot").AddComponent<PopViewManager>();
-        DownLoadDataManager.Instance.ClearData();
-        Singleton<UserDataManager>.Instance.Reset();
-        Singleton<UserDataManager>.Instance.key = 0;
-        Singleton<UserDataManager>.Instance.mEncryptType = 0;
-        Harness.Connect();
-        Harness.LoadTables("ItemPro", Row(5001, "Potion", "Heals", "icon_potion", "c1", 0, 0, 0, 5, 15, 1, 99, 0, 0, 0, 0, 0, 0, 0,
+        Harness.NewGame();
+        Harness.LoadTables("ItemPro", Harness.Row(5001, "Potion", "Heals", "icon_potion", "c1", 0, 0, 0, 5, 15, 1, 99, 0, 0, 0, 0, 0, 0, 0,
                 (int)ItemType.ITEM_TYPE_COMMON, 0, 0, "0", "0", 0, 0, 0, 0, "0"),
-            "IntPro", Row((int)IntProEnum.INT_MAX_MAIL_HOLD_DAY, 7, "mail hold days"));
-    }
-
-    static string Crypt(object value)
-    {
-        return Cryptop.Encrypt(value.ToString(), Singleton<UserDataManager>.Instance.key);
+            "IntPro", Harness.Row((int)IntProEnum.INT_MAX_MAIL_HOLD_DAY, 7, "mail hold days"));
     }
 
     static List<string> Fields(BinaryReader br)
@@ -78,13 +58,13 @@ public class MailTests
         UICamera.Click(row.gameObject);
         var read = SentOne();
         Assert.Equal(Opcodes.MAIL_READ_MAIL, read.Key);
-        Assert.Equal(new[] { Crypt(9001L) }, Fields(read.Value));
+        Assert.Equal(new[] { Harness.Crypt(9001L) }, Fields(read.Value));
         Assert.Equal("Here is a gift", popup.mailDescLab.text);
 
         UICamera.Click(popup.getRewardBtn);
         var take = SentOne();
         Assert.Equal(Opcodes.MAIL_RECEIVE_REWARDS, take.Key);
-        Assert.Equal(new[] { Crypt(9001L) }, Fields(take.Value));
+        Assert.Equal(new[] { Harness.Crypt(9001L) }, Fields(take.Value));
 
         Harness.Receive(Opcodes.MAIL_RECEIVE_REWARDS, bw => bw.Write(9001L));
         Assert.Equal(ReceiveFlag.HAS_RECEIVE, mail.tIsReceive);
@@ -103,7 +83,7 @@ public class MailTests
         list.GetAllReward(null);
         var take = SentOne();
         Assert.Equal(Opcodes.MAIL_RECEIVE_REWARDS, take.Key);
-        Assert.Equal(new[] { Crypt(3L) }, Fields(take.Value));
+        Assert.Equal(new[] { Harness.Crypt(3L) }, Fields(take.Value));
 
         Harness.Receive(Opcodes.MAIL_DELETE, bw => { bw.Write(1); bw.Write(2L); });
         Assert.Equal(new[] { 1L, 3L }, Singleton<UserDataManager>.Instance.mMailDataManager.mMailList.Select(m => m.tMailId));

@@ -61,12 +61,12 @@ public class PvpTests
         Assert.Equal(new[] { "Open", "Locked" }, rows.Select(r => r.roomNameLabel.text));
         Harness.Sent();
         UICamera.Click(rows[0].gameObject);
-        Assert.Equal(new[] { SocialTests.Crypt(11), SocialTests.Crypt("") }, SentFields(Opcodes.PROROOM_JOIN_FIGHT_ROOM));
+        Assert.Equal(new[] { Harness.Crypt(11), Harness.Crypt("") }, SentFields(Opcodes.PROROOM_JOIN_FIGHT_ROOM));
         UICamera.Click(rows[1].gameObject);
         Assert.True(lobby.passwordPart.gameObject.activeSelf);
         lobby.passwordPart.input.value = "abc";
         UICamera.Click(lobby.passwordPart.enterBtn);
-        Assert.Equal(new[] { SocialTests.Crypt(12), SocialTests.Crypt("abc") }, SentFields(Opcodes.PROROOM_JOIN_FIGHT_ROOM));
+        Assert.Equal(new[] { Harness.Crypt(12), Harness.Crypt("abc") }, SentFields(Opcodes.PROROOM_JOIN_FIGHT_ROOM));
         Close(lobby);
     }
 
@@ -83,7 +83,7 @@ public class PvpTests
         Assert.Equal("Me", ui.creatRoomPart.nameInput.value);
         ui.creatRoomPart.passwordInput.value = "pw";
         UICamera.Click(ui.creatRoomPart.creatBtn);
-        Assert.Equal(new[] { SocialTests.Crypt("Me"), SocialTests.Crypt("pw") }, SentFields(Opcodes.PROROOM_CREATE_FIGHT_ROOM));
+        Assert.Equal(new[] { Harness.Crypt("Me"), Harness.Crypt("pw") }, SentFields(Opcodes.PROROOM_CREATE_FIGHT_ROOM));
         Assert.False(ui.creatRoomPart.gameObject.activeSelf);
         Harness.Receive(Opcodes.PROROOM_CREATE_FIGHT_ROOM, bw => WriteRoom(bw, 13, 7, "Me", 1));
         Assert.Equal(13, Singleton<UserDataManager>.Instance.mFightRoomDataManager.mNowRoom.iRoomID);
@@ -154,7 +154,7 @@ public class PvpTests
         creat.passWard.value = " 123 ";
         creat.powerLimit.value = " ";
         UICamera.Click(creat.creatRoomBtn);
-        Assert.Equal(new[] { SocialTests.Crypt(1), SocialTests.Crypt("123"), SocialTests.Crypt(0) }, SentFields(Opcodes.TEAM_BATTLE_CREATE_ROOM));
+        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt("123"), Harness.Crypt(0) }, SentFields(Opcodes.TEAM_BATTLE_CREATE_ROOM));
 
         Harness.Receive(Opcodes.TEAM_BATTLE_BATTLE_CREAT_ROOM, bw => { bw.Write(31); Harness.WriteString(bw, "123"); });
         Assert.Equal(31, Singleton<UserDataManager>.Instance.mTeamBattleDataManager.mSelfRoomData.tRoomId);

@@ -20,34 +20,11 @@ public class SocialTests
             "HeroStarsPro", "1\t100\tb\t0\t0\t0\t0\t0\t0\tstar_1\tone star\t0\n");
     }
 
-    // what these job tests rely on, reset: the global module with its tables emptied, a UI root with
-    // its pop-up manager, the player's data (player 7, key 0), and a fresh loopback server
+    // a new game with the player as player 7 (other test classes start from it too)
     internal static void Setup()
     {
-        if (GlobalModule.Instance == null) new GameObject("GlobalModule").AddComponent<GlobalModule>();
-        if (DownLoadDataManager.Instance == null) GlobalModule.Instance.gameObject.AddComponent<DownLoadDataManager>();
-        // the global module's start loads the first scene; let that happen before a screen is made
-        PlayerLoop.Step();
-        PlayerLoop.Step();
-        DownLoadDataManager.Instance.ClearData();
-        if (PopViewManager.Instance == null)
-        {
-            GameObject uiRoot = new GameObject("UI Root");
-            uiRoot.AddComponent<UIPanel>();
-            uiRoot.AddComponent<PopViewManager>();
-        }
-        if (PopViewManager.Instance.GetComponent<AudioControlManager>() == null) PopViewManager.Instance.gameObject.AddComponent<AudioControlManager>();
-        Singleton<UserDataManager>.Instance.Reset();
-        Singleton<UserDataManager>.Instance.key = 0;
-        Singleton<UserDataManager>.Instance.mEncryptType = 0;
+        Harness.NewGame();
         Singleton<UserDataManager>.Instance.mUserAttr.tUserId = 7;
-        Singleton<UserDataManager>.Instance.mUserAttr.ResetAttr();
-        Harness.Connect();
-    }
-
-    internal static string Crypt(object value)
-    {
-        return Cryptop.Encrypt(value.ToString(), Singleton<UserDataManager>.Instance.key);
     }
 
     internal static List<string> Fields(BinaryReader br)
@@ -109,7 +86,7 @@ public class SocialTests
         UICamera.Click(chat.sendBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.USER_CHAT, sent.Key);
-        Assert.Equal(new[] { Crypt(1), Crypt(0), Crypt("hello") }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt(0), Harness.Crypt("hello") }, Fields(sent.Value));
         UnityEngine.Object.Destroy(chat.gameObject);
         PlayerLoop.Step();
     }
@@ -139,7 +116,7 @@ public class SocialTests
         UICamera.Click(search.allApplyBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.CHAT_CS_FRIEND_ADD_ALL, sent.Key);
-        Assert.Equal(new[] { Crypt(""), Crypt(2), Crypt(21), Crypt(22) }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(""), Harness.Crypt(2), Harness.Crypt(21), Harness.Crypt(22) }, Fields(sent.Value));
         UnityEngine.Object.Destroy(search.gameObject);
         PlayerLoop.Step();
     }
@@ -230,7 +207,7 @@ public class SocialTests
         UICamera.Click(row.upBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.LEAGUE_SCIENCE_UP_LV, sent.Key);
-        Assert.Equal(new[] { Crypt(101), Crypt(2) }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(101), Harness.Crypt(2) }, Fields(sent.Value));
         UnityEngine.Object.Destroy(science.gameObject);
         PlayerLoop.Step();
     }
@@ -266,7 +243,7 @@ public class SocialTests
         rank.SetData(1, 1);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.RANK_GET_RANK_INFO, sent.Key);
-        Assert.Equal(new[] { Crypt(1) }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(1) }, Fields(sent.Value));
 
         Harness.Receive(Opcodes.RANK_GET_RANK_INFO, bw =>
         {

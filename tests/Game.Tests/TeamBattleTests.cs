@@ -12,8 +12,6 @@ using Xunit;
 [Collection("Game")]
 public class TeamBattleTests
 {
-    static string Row(params object[] cells) { return string.Join("\t", cells); }
-
     // an occupied seat of the team room (seat 1 the leader), as ChangeTeamRoomSeat reads it
     static void WriteSeat(BinaryWriter bw, int seatId, int userId, string name, int life)
     {
@@ -31,12 +29,12 @@ public class TeamBattleTests
         SocialTests.Setup();
         Singleton<UserDataManager>.Instance.mTeamBattleDataManager = new TeamBattleDataManager();
         Harness.LoadTables(
-            "HeroStarsPro", Row(1, 100, "b", 0, 0, 0, 0, 0, 0, "star_1", "one star", 0),
-            "AudioClipPro", Row(1006, "bg", 0, 0, 0, 0, 0, 1000, "t"),
-            "TeamBattleBossPro", Row(1, 30, 30, 0, "Dragon", 1000, 1, "dragon", 0, "h", "u", "s", "f", "b", "d", 1006),
+            "HeroStarsPro", Harness.Row(1, 100, "b", 0, 0, 0, 0, 0, 0, "star_1", "one star", 0),
+            "AudioClipPro", Harness.Row(1006, "bg", 0, 0, 0, 0, 0, 1000, "t"),
+            "TeamBattleBossPro", Harness.Row(1, 30, 30, 0, "Dragon", 1000, 1, "dragon", 0, "h", "u", "s", "f", "b", "d", 1006),
             "TeamBattleEventPro", string.Join("\n",
-                Row(1, 1, 0, 1, 0, "kaishi", 0, 0, "m1"), Row(2, 1, 0, 2, 0, "zhandou", 0, 0, "m2"),
-                Row(3, 1, 0, 9, 0, "dati", 0, 0, "m3"), Row(4, 1, 0, 16, 0, "BOSS", 0, 0, "m4")));
+                Harness.Row(1, 1, 0, 1, 0, "kaishi", 0, 0, "m1"), Harness.Row(2, 1, 0, 2, 0, "zhandou", 0, 0, "m2"),
+                Harness.Row(3, 1, 0, 9, 0, "dati", 0, 0, "m3"), Harness.Row(4, 1, 0, 16, 0, "BOSS", 0, 0, "m4")));
         Harness.Receive(Opcodes.TEAM_BATTLE_ROOM_INIT, seats);
         Harness.Receive(Opcodes.TEAM_BATTLE_EVENT_PRO, bw => { bw.Write(4); foreach (int id in new[] { 1, 2, 3, 4 }) bw.Write(id); });
         Harness.Receive(Opcodes.TEAM_BATTLE_SC_BOS_INIT, bw => bw.Write(1));
