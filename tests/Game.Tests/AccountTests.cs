@@ -24,12 +24,6 @@ public class AccountTests
         if (File.Exists(HistoryFile)) File.Delete(HistoryFile);
     }
 
-    static List<string> Fields(BinaryReader br)
-    {
-        List<string> fields = new List<string>();
-        while (br.BaseStream.Position < br.BaseStream.Length) fields.Add(Harness.ReadString(br));
-        return fields;
-    }
 
     // the login scene's root, without its first-frame connect to the login server (the harness is the server)
     static LoginManager Login()
@@ -75,7 +69,7 @@ public class AccountTests
         UICamera.Click(register.registerAndLoginBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.REGISTER_ACCOUNT, sent.Key);
-        Assert.Equal(new[] { "tom", "pw1", SystemInfo.deviceUniqueIdentifier }, Fields(sent.Value));
+        Assert.Equal(new[] { "tom", "pw1", SystemInfo.deviceUniqueIdentifier }, Harness.Fields(sent.Value));
 
         LoginReply("tom", "pw1", 3, "S3", true);
         Assert.Equal("tom", login.accountLabel.text);

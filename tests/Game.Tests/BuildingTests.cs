@@ -55,7 +55,7 @@ public class BuildingTests
         UICamera.Click(tips.ensureQuitBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.BUILDING_UP_LV, sent.Key);
-        Assert.Equal(new[] { Harness.Crypt(5), Harness.Crypt(0), Harness.Crypt(0), Harness.Crypt(0) }, SocialTests.Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(5), Harness.Crypt(0), Harness.Crypt(0), Harness.Crypt(0) }, Harness.Fields(sent.Value));
         UnityEngine.Object.Destroy(upgrade.gameObject);
         UnityEngine.Object.Destroy(tips.gameObject);
         PlayerLoop.Step();

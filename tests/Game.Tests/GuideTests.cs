@@ -44,7 +44,7 @@ public class GuideTests
         PlayerLoop.Step();
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.GUIDE_SUB_FINISH, sent.Key);
-        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt(1) }, SocialTests.Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt(1) }, Harness.Fields(sent.Value));
         Assert.Equal(2, GuideManager.Instance.CurrentGuide.tStepId);
 
         UICamera.Click(panel.Bg);
@@ -52,7 +52,7 @@ public class GuideTests
         PlayerLoop.Step();
         var sentAfterKey = Harness.Sent();
         Assert.Equal(new[] { Opcodes.GUIDE_TRIGGER_FINISH, Opcodes.GUIDE_SUB_FINISH }, sentAfterKey.Select(p => p.Key));
-        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt(0) }, SocialTests.Fields(sentAfterKey[0].Value));
+        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt(0) }, Harness.Fields(sentAfterKey[0].Value));
         Assert.False(GuideManager.Instance.OnStart);
     }
 
@@ -92,7 +92,7 @@ public class GuideTests
         Assert.Equal(1, PlayerPrefs.GetInt("MusicSwitch"));
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.SYSTEM_SWITCH, sent.Key);
-        Assert.Equal(new[] { Harness.Crypt((int)SwitchTypeEnum.SWITCH_TYPE_MUSIC) }, SocialTests.Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt((int)SwitchTypeEnum.SWITCH_TYPE_MUSIC) }, Harness.Fields(sent.Value));
 
         Harness.Receive(Opcodes.SYSTEM_SWITCH, bw => { bw.Write((int)SwitchTypeEnum.SWITCH_TYPE_MUSIC); bw.Write(1); });
         Assert.Equal(BoolEnum.BOOL_TRUE, Singleton<UserDataManager>.Instance.mNormalDataManager.mUserSwitchMap[SwitchTypeEnum.SWITCH_TYPE_MUSIC].tSwitchState);

@@ -81,6 +81,14 @@ public static class Harness
         return Encoding.UTF8.GetString(br.ReadBytes(br.ReadInt16()));
     }
 
+    // the fields of a request whose fields are all strings (the crypt form)
+    public static List<string> Fields(BinaryReader br)
+    {
+        List<string> fields = new List<string>();
+        while (br.BaseStream.Position < br.BaseStream.Length) fields.Add(ReadString(br));
+        return fields;
+    }
+
     public static void WriteString(BinaryWriter bw, string text)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(text);

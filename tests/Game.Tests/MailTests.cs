@@ -18,12 +18,6 @@ public class MailTests
             "IntPro", Harness.Row((int)IntProEnum.INT_MAX_MAIL_HOLD_DAY, 7, "mail hold days"));
     }
 
-    static List<string> Fields(BinaryReader br)
-    {
-        List<string> fields = new List<string>();
-        while (br.BaseStream.Position < br.BaseStream.Length) fields.Add(Harness.ReadString(br));
-        return fields;
-    }
 
     // one mail as MAIL_INIT / MAIL_GET_NEW carry it: a player mail (type 0) with title, text and sender
     static void WriteMail(BinaryWriter bw, long id, ReceiveFlag received, params string[] rewards)
@@ -58,13 +52,13 @@ public class MailTests
         UICamera.Click(row.gameObject);
         var read = SentOne();
         Assert.Equal(Opcodes.MAIL_READ_MAIL, read.Key);
-        Assert.Equal(new[] { Harness.Crypt(9001L) }, Fields(read.Value));
+        Assert.Equal(new[] { Harness.Crypt(9001L) }, Harness.Fields(read.Value));
         Assert.Equal("Here is a gift", popup.mailDescLab.text);
 
         UICamera.Click(popup.getRewardBtn);
         var take = SentOne();
         Assert.Equal(Opcodes.MAIL_RECEIVE_REWARDS, take.Key);
-        Assert.Equal(new[] { Harness.Crypt(9001L) }, Fields(take.Value));
+        Assert.Equal(new[] { Harness.Crypt(9001L) }, Harness.Fields(take.Value));
 
         Harness.Receive(Opcodes.MAIL_RECEIVE_REWARDS, bw => bw.Write(9001L));
         Assert.Equal(ReceiveFlag.HAS_RECEIVE, mail.tIsReceive);
@@ -83,7 +77,7 @@ public class MailTests
         list.GetAllReward(null);
         var take = SentOne();
         Assert.Equal(Opcodes.MAIL_RECEIVE_REWARDS, take.Key);
-        Assert.Equal(new[] { Harness.Crypt(3L) }, Fields(take.Value));
+        Assert.Equal(new[] { Harness.Crypt(3L) }, Harness.Fields(take.Value));
 
         Harness.Receive(Opcodes.MAIL_DELETE, bw => { bw.Write(1); bw.Write(2L); });
         Assert.Equal(new[] { 1L, 3L }, Singleton<UserDataManager>.Instance.mMailDataManager.mMailList.Select(m => m.tMailId));

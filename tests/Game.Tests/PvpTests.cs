@@ -38,7 +38,7 @@ public class PvpTests
         Assert.True(all.Count == 1, string.Join(",", all.Select(a => a.Key)));
         var sent = all[0];
         Assert.Equal(opcode, sent.Key);
-        return SocialTests.Fields(sent.Value);
+        return Harness.Fields(sent.Value);
     }
 
     static void Close(Component screen)

@@ -27,12 +27,6 @@ public class SocialTests
         Singleton<UserDataManager>.Instance.mUserAttr.tUserId = 7;
     }
 
-    internal static List<string> Fields(BinaryReader br)
-    {
-        List<string> fields = new List<string>();
-        while (br.BaseStream.Position < br.BaseStream.Length) fields.Add(Harness.ReadString(br));
-        return fields;
-    }
 
     // one chat message as ChatMsgAddOne reads it
     internal static void WriteChat(BinaryWriter bw, long msgId, ChannelTypeEnum channel, int userId, string name, string text)
@@ -86,7 +80,7 @@ public class SocialTests
         UICamera.Click(chat.sendBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.USER_CHAT, sent.Key);
-        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt(0), Harness.Crypt("hello") }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(1), Harness.Crypt(0), Harness.Crypt("hello") }, Harness.Fields(sent.Value));
         UnityEngine.Object.Destroy(chat.gameObject);
         PlayerLoop.Step();
     }
@@ -116,7 +110,7 @@ public class SocialTests
         UICamera.Click(search.allApplyBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.CHAT_CS_FRIEND_ADD_ALL, sent.Key);
-        Assert.Equal(new[] { Harness.Crypt(""), Harness.Crypt(2), Harness.Crypt(21), Harness.Crypt(22) }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(""), Harness.Crypt(2), Harness.Crypt(21), Harness.Crypt(22) }, Harness.Fields(sent.Value));
         UnityEngine.Object.Destroy(search.gameObject);
         PlayerLoop.Step();
     }
@@ -207,7 +201,7 @@ public class SocialTests
         UICamera.Click(row.upBtn);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.LEAGUE_SCIENCE_UP_LV, sent.Key);
-        Assert.Equal(new[] { Harness.Crypt(101), Harness.Crypt(2) }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(101), Harness.Crypt(2) }, Harness.Fields(sent.Value));
         UnityEngine.Object.Destroy(science.gameObject);
         PlayerLoop.Step();
     }
@@ -243,7 +237,7 @@ public class SocialTests
         rank.SetData(1, 1);
         var sent = Harness.Sent().Single();
         Assert.Equal(Opcodes.RANK_GET_RANK_INFO, sent.Key);
-        Assert.Equal(new[] { Harness.Crypt(1) }, Fields(sent.Value));
+        Assert.Equal(new[] { Harness.Crypt(1) }, Harness.Fields(sent.Value));
 
         Harness.Receive(Opcodes.RANK_GET_RANK_INFO, bw =>
         {
