@@ -132,6 +132,56 @@ public class LobbyTests
         }
     }
 
+    // back from a campaign gate the player was forced out of: the lobby reports the gate as lost
+    // (GATE_COMMON_WIN with gate, 0, 0) and forgets the button, so a later entry does not report it again
+    [Fact]
+    public void LobbyBackFromAnAbortedCampaignGateSendsItsLossOnce()
+    {
+        Harness.LoadTables("VipLvAboutPro", Harness.Row(0, 0, "VIP 0", 0, 0, 0, 1, 0, "vip_0", "vip_0", "-"),
+            "IntPro", string.Join("\n", Harness.Row(1102, 360, "stamina"), Harness.Row(56, 1, "a"), Harness.Row(57, 10, "a"), Harness.Row(58, 1, "a"), Harness.Row(59, 10, "a")),
+            "HeroMouldPro", Harness.Row(1, "hero_1", 0, 0, 0, 0, 0, 0), "HeroPro", HeroRow(1001, 1),
+            "HeroLvUpPro", Harness.Row(1, 0, 100, 0, 0, 0, 0, 0, 0, 0, "1-0") + "\n" + Harness.Row(2, 100, 100, 0, 0, 0, 0, 0, 0, 0, "1-0"),
+            "UserAttrPro", string.Join("\n", Enumerable.Range(1, 6).Select(id => Harness.Row(id, 0, 0, 0, 0, 0, "attr", "img", "", 1, 0, 0, 0, 0, 0, 0, 0, 0))),
+            "FunctionSpecialPro", Harness.Row(1, 1), "VipAuthorityPro", Harness.Row(23, "strength limit added", 0));
+        Harness.Receive(Opcodes.USER_INFO, bw =>
+        {
+            bw.Write(9); Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
+            foreach (int v in new[] { 1, 1, 11, 0, 0, 0, 0, 0, 0, 0, 0, 0 }) bw.Write(v);
+        });
+        Harness.Receive(Opcodes.USER_INFO_CHANGE, bw =>
+        {
+            Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
+            foreach (int v in new[] { 0, 0, 0, 1, 0, 0, 0, 0 }) bw.Write(v);
+        });
+        Harness.Receive(Opcodes.USER_ATTR_INIT, bw => { bw.Write(6); foreach (int v in new[] { 1, 1, 2, 0, 3, 0, 4, 100, 5, 1000, 6, 60 }) bw.Write(v); });
+        Harness.Receive(Opcodes.HERO_DATA_INIT, bw => { bw.Write(1); HeroTests.WriteHero(bw, 11, 1001, 1); });
+        Harness.Receive(Opcodes.DAILY_ACTIVITY_SC_INIT, bw => { bw.Write(34); for (int id = 1; id <= 34; id++) { bw.Write(id); bw.Write(0); } });
+        BattleDataManager battle = Singleton<UserDataManager>.Instance.mBattleDataManager;
+        battle.mBattleType = BattleType.COMMON;
+        battle.mGateId = 101;
+        battle.mFightBtnType = AllFightType.FightAborted;
+        Lobby lobby = null;
+        try
+        {
+            lobby = new GameObject("Lobby").AddComponent<Lobby>();
+            new GameObject("Back").AddComponent<BackManager>().transform.parent = lobby.transform;
+            GameObject badge = new GameObject("TaskBadge");
+            badge.transform.parent = lobby.transform;
+            lobby.taskLeftNum.transform.parent = badge.transform;
+            Harness.Sent();
+            PlayerLoop.Step();
+
+            var sent = Harness.Sent().Where(p => p.Key == Opcodes.GATE_COMMON_WIN).Single();
+            Assert.Equal(new[] { Harness.Crypt(101), Harness.Crypt(0), Harness.Crypt(0) }, Harness.Fields(sent.Value));
+            Assert.Equal(AllFightType.None, battle.mFightBtnType);
+        }
+        finally
+        {
+            if (lobby != null) UnityEngine.Object.DestroyImmediate(lobby.gameObject);
+            PlayerLoop.Step();
+        }
+    }
+
     static string HeroRow(int id, int mouldId)
     {
         object[] cells = new object[66];
