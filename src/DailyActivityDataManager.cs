@@ -243,43 +243,19 @@ public class DailyActivityDataManager
     //已有结果，可领取奖励
     public List<FollowerExplore> MGetRewardList()
     {
-        List<FollowerExplore> list = new List<FollowerExplore>();
-        foreach (FollowerExplore explore in mFollowerExploreMap.Values)
-        {
-            if (explore.IsGetReward())
-            {
-                list.Add(explore);
-            }
-        }
-        return list;
+        return new List<FollowerExplore>(mFollowerExploreMap.Values).FindAll(explore => explore.IsGetReward());
     }
 
     //进行中
     public List<FollowerExplore> GetUnderwayList()
     {
-        List<FollowerExplore> list = new List<FollowerExplore>();
-        foreach (FollowerExplore explore in mFollowerExploreMap.Values)
-        {
-            if (explore.IsUnderway())
-            {
-                list.Add(explore);
-            }
-        }
-        return list;
+        return new List<FollowerExplore>(mFollowerExploreMap.Values).FindAll(explore => explore.IsUnderway());
     }
 
     //可探索
     public List<FollowerExplore> TeskNoUnderwayList()
     {
-        List<FollowerExplore> list = new List<FollowerExplore>();
-        foreach (FollowerExplore explore in mFollowerExploreMap.Values)
-        {
-            if (explore.IsTeskNoUnderway())
-            {
-                list.Add(explore);
-            }
-        }
-        return list;
+        return new List<FollowerExplore>(mFollowerExploreMap.Values).FindAll(explore => explore.IsTeskNoUnderway());
     }
 
     /// <summary>
