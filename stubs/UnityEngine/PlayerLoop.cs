@@ -624,13 +624,16 @@ namespace UnityEngine
         }
 
         // a reference of an abstract kind (a UITweener) is, in a scene, some concrete kind of it: the first by name
+        static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type>();
+
         static Type Concrete(Type t)
         {
             if (!t.IsAbstract) return t;
-            Type found = null;
+            Type found;
+            if (concrete.TryGetValue(t, out found)) return found;
             foreach (Type k in t.Assembly.GetTypes())
                 if (!k.IsAbstract && t.IsAssignableFrom(k) && (found == null || string.CompareOrdinal(k.Name, found.Name) < 0)) found = k;
-            return found;
+            return concrete[t] = found;
         }
     }
 }
