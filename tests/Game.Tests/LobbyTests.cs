@@ -84,37 +84,11 @@ public class LobbyTests
     [Fact]
     public void LobbyAsksForStaminaWhenARecoveryIntervalHasPassedBelowTheLimit()
     {
-        Harness.LoadTables("VipLvAboutPro", Harness.Row(0, 0, "VIP 0", 0, 0, 0, 1, 0, "vip_0", "vip_0", "-"),
-            "IntPro", string.Join("\n", Harness.Row(1102, 360, "stamina recovery seconds"), Harness.Row(56, 1, "arrow"), Harness.Row(57, 10, "arrow"),
-                Harness.Row(58, 1, "arrow"), Harness.Row(59, 10, "arrow")),
-            "HeroMouldPro", Harness.Row(1, "hero_1", 0, 0, 0, 0, 0, 0), "HeroPro", HeroRow(1001, 1),
-            "HeroLvUpPro", Harness.Row(1, 0, 100, 0, 0, 0, 0, 0, 0, 0, "1-0") + "\n" + Harness.Row(2, 100, 100, 0, 0, 0, 0, 0, 0, 0, "1-0"),
-            "UserAttrPro", string.Join("\n", Enumerable.Range(1, 6).Select(id => Harness.Row(id, 0, 0, 0, 0, 0, "attr", "img", "", 1, 0, 0, 0, 0, 0, 0, 0, 0))),
-            "FunctionSpecialPro", Harness.Row(1, 1), "VipAuthorityPro", Harness.Row(23, "strength limit added", 0));
-        Harness.Receive(Opcodes.USER_INFO, bw =>
-        {
-            bw.Write(9); Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
-            foreach (int v in new[] { 1, 1, 11, 0, 0, 0, 0, 0, 0, 0, 0, 0 }) bw.Write(v);
-        });
-        // the nickname was chosen already, so the lobby opens no naming panel
-        Harness.Receive(Opcodes.USER_INFO_CHANGE, bw =>
-        {
-            Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
-            foreach (int v in new[] { 0, 0, 0, 1, 0, 0, 0, 0 }) bw.Write(v);
-        });
-        Harness.Receive(Opcodes.USER_ATTR_INIT, bw => { bw.Write(6); foreach (int v in new[] { 1, 1, 2, 0, 3, 0, 4, 100, 5, 1000, 6, 60 }) bw.Write(v); });
-        Harness.Receive(Opcodes.HERO_DATA_INIT, bw => { bw.Write(1); HeroTests.WriteHero(bw, 11, 1001, 1); });
-        Harness.Receive(Opcodes.DAILY_ACTIVITY_SC_INIT, bw => { bw.Write(34); for (int id = 1; id <= 34; id++) { bw.Write(id); bw.Write(0); } });
+        NewPlayer();
         Lobby lobby = null;
         try
         {
-            lobby = new GameObject("Lobby").AddComponent<Lobby>();
-            // the scene's scrolling backdrop, which the lobby's MainManager pans
-            new GameObject("Back").AddComponent<BackManager>().transform.parent = lobby.transform;
-            // the task count sits in a badge of its own, which Start hides
-            GameObject badge = new GameObject("TaskBadge");
-            badge.transform.parent = lobby.transform;
-            lobby.taskLeftNum.transform.parent = badge.transform;
+            lobby = NewLobby();
             PlayerLoop.Step();
             Harness.Sent();
             // at the start of a second, so that the lobby's check a game second later reads the same clock
@@ -137,25 +111,7 @@ public class LobbyTests
     [Fact]
     public void LobbyBackFromAnAbortedCampaignGateSendsItsLossOnce()
     {
-        Harness.LoadTables("VipLvAboutPro", Harness.Row(0, 0, "VIP 0", 0, 0, 0, 1, 0, "vip_0", "vip_0", "-"),
-            "IntPro", string.Join("\n", Harness.Row(1102, 360, "stamina"), Harness.Row(56, 1, "a"), Harness.Row(57, 10, "a"), Harness.Row(58, 1, "a"), Harness.Row(59, 10, "a")),
-            "HeroMouldPro", Harness.Row(1, "hero_1", 0, 0, 0, 0, 0, 0), "HeroPro", HeroRow(1001, 1),
-            "HeroLvUpPro", Harness.Row(1, 0, 100, 0, 0, 0, 0, 0, 0, 0, "1-0") + "\n" + Harness.Row(2, 100, 100, 0, 0, 0, 0, 0, 0, 0, "1-0"),
-            "UserAttrPro", string.Join("\n", Enumerable.Range(1, 6).Select(id => Harness.Row(id, 0, 0, 0, 0, 0, "attr", "img", "", 1, 0, 0, 0, 0, 0, 0, 0, 0))),
-            "FunctionSpecialPro", Harness.Row(1, 1), "VipAuthorityPro", Harness.Row(23, "strength limit added", 0));
-        Harness.Receive(Opcodes.USER_INFO, bw =>
-        {
-            bw.Write(9); Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
-            foreach (int v in new[] { 1, 1, 11, 0, 0, 0, 0, 0, 0, 0, 0, 0 }) bw.Write(v);
-        });
-        Harness.Receive(Opcodes.USER_INFO_CHANGE, bw =>
-        {
-            Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
-            foreach (int v in new[] { 0, 0, 0, 1, 0, 0, 0, 0 }) bw.Write(v);
-        });
-        Harness.Receive(Opcodes.USER_ATTR_INIT, bw => { bw.Write(6); foreach (int v in new[] { 1, 1, 2, 0, 3, 0, 4, 100, 5, 1000, 6, 60 }) bw.Write(v); });
-        Harness.Receive(Opcodes.HERO_DATA_INIT, bw => { bw.Write(1); HeroTests.WriteHero(bw, 11, 1001, 1); });
-        Harness.Receive(Opcodes.DAILY_ACTIVITY_SC_INIT, bw => { bw.Write(34); for (int id = 1; id <= 34; id++) { bw.Write(id); bw.Write(0); } });
+        NewPlayer();
         BattleDataManager battle = Singleton<UserDataManager>.Instance.mBattleDataManager;
         battle.mBattleType = BattleType.COMMON;
         battle.mGateId = 101;
@@ -163,11 +119,7 @@ public class LobbyTests
         Lobby lobby = null;
         try
         {
-            lobby = new GameObject("Lobby").AddComponent<Lobby>();
-            new GameObject("Back").AddComponent<BackManager>().transform.parent = lobby.transform;
-            GameObject badge = new GameObject("TaskBadge");
-            badge.transform.parent = lobby.transform;
-            lobby.taskLeftNum.transform.parent = badge.transform;
+            lobby = NewLobby();
             Harness.Sent();
             PlayerLoop.Step();
 
@@ -180,6 +132,44 @@ public class LobbyTests
             if (lobby != null) UnityEngine.Object.DestroyImmediate(lobby.gameObject);
             PlayerLoop.Step();
         }
+    }
+
+    // a new player as the server's first packets give it, with the tables the lobby's start reads
+    static void NewPlayer()
+    {
+        Harness.LoadTables("VipLvAboutPro", Harness.Row(0, 0, "VIP 0", 0, 0, 0, 1, 0, "vip_0", "vip_0", "-"),
+            "IntPro", string.Join("\n", Harness.Row(1102, 360, "stamina recovery seconds"), Harness.Row(56, 1, "arrow"), Harness.Row(57, 10, "arrow"),
+                Harness.Row(58, 1, "arrow"), Harness.Row(59, 10, "arrow")),
+            "HeroMouldPro", Harness.Row(1, "hero_1", 0, 0, 0, 0, 0, 0), "HeroPro", HeroRow(1001, 1),
+            "HeroLvUpPro", Harness.Row(1, 0, 100, 0, 0, 0, 0, 0, 0, 0, "1-0") + "\n" + Harness.Row(2, 100, 100, 0, 0, 0, 0, 0, 0, 0, "1-0"),
+            "UserAttrPro", string.Join("\n", Enumerable.Range(1, 6).Select(id => Harness.Row(id, 0, 0, 0, 0, 0, "attr", "img", "", 1, 0, 0, 0, 0, 0, 0, 0, 0))),
+            "FunctionSpecialPro", Harness.Row(1, 1), "VipAuthorityPro", Harness.Row(23, "strength limit added", 0));
+        Harness.Receive(Opcodes.USER_INFO, bw =>
+        {
+            bw.Write(9); Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
+            foreach (int v in new[] { 1, 1, 11, 0, 0, 0, 0, 0, 0, 0, 0, 0 }) bw.Write(v);
+        });
+        // the nickname was chosen already, so the lobby opens no naming panel
+        Harness.Receive(Opcodes.USER_INFO_CHANGE, bw =>
+        {
+            Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
+            foreach (int v in new[] { 0, 0, 0, 1, 0, 0, 0, 0 }) bw.Write(v);
+        });
+        Harness.Receive(Opcodes.USER_ATTR_INIT, bw => { bw.Write(6); foreach (int v in new[] { 1, 1, 2, 0, 3, 0, 4, 100, 5, 1000, 6, 60 }) bw.Write(v); });
+        Harness.Receive(Opcodes.HERO_DATA_INIT, bw => { bw.Write(1); HeroTests.WriteHero(bw, 11, 1001, 1); });
+        Harness.Receive(Opcodes.DAILY_ACTIVITY_SC_INIT, bw => { bw.Write(34); for (int id = 1; id <= 34; id++) { bw.Write(id); bw.Write(0); } });
+    }
+
+    static Lobby NewLobby()
+    {
+        Lobby lobby = new GameObject("Lobby").AddComponent<Lobby>();
+        // the scene's scrolling backdrop, which the lobby's MainManager pans
+        new GameObject("Back").AddComponent<BackManager>().transform.parent = lobby.transform;
+        // the task count sits in a badge of its own, which Start hides
+        GameObject badge = new GameObject("TaskBadge");
+        badge.transform.parent = lobby.transform;
+        lobby.taskLeftNum.transform.parent = badge.transform;
+        return lobby;
     }
 
     static string HeroRow(int id, int mouldId)
