@@ -28,7 +28,7 @@ public static class GameStart
         SceneManager.LoadScene(SceneName.ini);
     }
 
-    static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
+    public static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
     {
         GameObject uiRoot = new GameObject("UI Root");
         uiRoot.AddComponent<UIPanel>();
@@ -64,7 +64,20 @@ public static class GameStart
                 lobby.mainManager.returnPanel.transform.parent = lobby.mainManager.transform;
                 break;
             case SceneName.fight:
-                AddRoot<FightController>(uiRoot);
+                FightController controller = AddRoot<FightController>(uiRoot);
+                // no pause pop-up and no camera person until the fight makes them
+                Object.DestroyImmediate(controller.fightUIController.fightPausePanel.gameObject);
+                Object.DestroyImmediate(controller.cameraPerson.gameObject);
+                // the person prefab's enemies and head are set in the fight
+                FightPersonController person = controller.personPrefab.GetComponent<FightPersonController>();
+                Object.DestroyImmediate(person.enemy.gameObject);
+                Object.DestroyImmediate(person.nearEnemy.gameObject);
+                Object.DestroyImmediate(person.heroHead.gameObject);
+                person.enemy = person.nearEnemy = null;
+                person.heroHead = null;
+                // the fight part and map start at the map's right limit, x -568 (FightController.SetMapWidth)
+                controller.SetNowPos(new Vector3(-568, 0, 0));
+                controller.fightMap.fightPartUI.localPosition = controller.fightMap.fightPratBg.localPosition = controller.mNowPos;
                 break;
             case SceneName.teamBattle:
                 // its map, UI and event managers are the play manager's own parts

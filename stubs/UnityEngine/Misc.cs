@@ -112,13 +112,13 @@ namespace UnityEngine
 
     public struct Resolution
     {
-        public int width, height, refreshRate;
+        public int width, height;
     }
 
     // no display: a fixed screen that SetResolution changes
     public static class Screen
     {
-        static Resolution res = new Resolution { width = 1280, height = 720, refreshRate = 60 };
+        static Resolution res = new Resolution { width = 1280, height = 720 };
 
         public static int width { get { return res.width; } }
         public static int height { get { return res.height; } }

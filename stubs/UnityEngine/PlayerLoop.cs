@@ -15,12 +15,11 @@ namespace UnityEngine
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
+        static readonly List<KeyValuePair<GameObject, Type>> requiring = new List<KeyValuePair<GameObject, Type>>();
         static string pendingScene;
         static AsyncOperation pendingLoad;
         static float fixedTime;
         internal static bool quit;
-
-        public static bool quitRequested { get { return quit; } }
 
         // runs frames in real time (at Application.targetFrameRate, 30 if unset) until Application.Quit,
         // or until maxFrames frames or maxSeconds seconds have run (0: no limit); then sends OnApplicationQuit if quitting
@@ -91,8 +90,11 @@ namespace UnityEngine
         {
             if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type == typeof(Transform))
                 throw new ArgumentException("AddComponent: " + type + " can't be added");
+            // components that require each other in a ring are added once each
+            requiring.Add(new KeyValuePair<GameObject, Type>(go, type));
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                if (go.GetComponent(req.m_Type0) == null) AddComponent(go, req.m_Type0, depth);
+                if (!requiring.Exists(r => r.Key == go && req.m_Type0.IsAssignableFrom(r.Value)) && go.GetComponent(req.m_Type0) == null) AddComponent(go, req.m_Type0, depth);
+            requiring.RemoveAt(requiring.Count - 1);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.go = go;
             go.components.Add(c);
@@ -107,11 +109,12 @@ namespace UnityEngine
         }
 
         // a blank child object standing in for a missing part
-        internal static GameObject Placeholder(string name, Transform parent)
+        internal static GameObject Placeholder(string name, Transform parent, bool prefab = false)
         {
-            GameObject go = new GameObject(name, parent.gameObject.asset);
+            GameObject go = new GameObject(name, prefab || parent.gameObject.asset);
             go.placeholder = true;
             go.layer = parent.gameObject.layer;
+            if (prefab) return go;
             go.transform.parentTr = parent;
             parent.children.Add(go.transform);
             return go;
@@ -462,7 +465,6 @@ namespace UnityEngine
 
     public static class Time
     {
-        static readonly Stopwatch clock = Stopwatch.StartNew();
         static float scale = 1f;
 
         public static float time { get; private set; }
@@ -470,7 +472,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static int frameCount { get; private set; }
         public static float fixedDeltaTime = 0.02f;
-        public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
 
         public static float timeScale
         {
@@ -602,25 +603,36 @@ namespace UnityEngine
             foreach (FieldInfo f in Cloner.Serialized(c.GetType()))
             {
                 Type t = f.FieldType;
-                if (f.Name.EndsWith("k__BackingField") || f.GetValue(c) != null) continue;
+                if (f.Name.EndsWith("k__BackingField")) continue;
+                object v = f.GetValue(c);
+                // a pre-sized array's empty slots are unset references like a null field
+                if (v is Array && t.GetArrayRank() == 1 && !f.IsDefined(typeof(HideInInspector), false))
+                    for (int i = 0; i < ((Array)v).Length; i++)
+                        if (((Array)v).GetValue(i) == null) ((Array)v).SetValue(Part(c, f.Name, t.GetElementType(), depth), i);
+                if (v != null) continue;
                 // the engine serializes hidden fields too: a hidden array or list comes back empty
                 if (t.IsArray && t.GetArrayRank() == 1) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
                 else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(t));
                 // the engine deserializes a field of a [Serializable] class as an instance with its defaults
                 else if (t.IsClass && !t.IsAbstract && t != typeof(string) && !typeof(Object).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t)
                     && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null) f.SetValue(c, Activator.CreateInstance(t));
-                else if (f.IsDefined(typeof(HideInInspector), false)) continue;
-                else if (t == typeof(GameObject)) f.SetValue(c, PlayerLoop.Placeholder(f.Name, c.transform));
-                else if (t == typeof(Transform)) f.SetValue(c, PlayerLoop.Placeholder(f.Name, c.transform).transform);
-                else if (typeof(Component).IsAssignableFrom(t) && (t = Concrete(t)) != null)
-                {
-                    // a placeholder's reference to a component that its owners carry is that component, as the scene has it
-                    Component owner = null;
-                    for (Transform p = depth > 0 ? c.transform.parent : null; p != null && owner == null; p = p.parent)
-                        foreach (Component o in p.gameObject.components) if (owner == null && !o.destroyed && t.IsInstanceOfType(o)) owner = o;
-                    f.SetValue(c, owner != null ? owner : PlayerLoop.AddComponent(PlayerLoop.Placeholder(f.Name, c.transform), t, depth + 1));
-                }
+                else if (!f.IsDefined(typeof(HideInInspector), false)) f.SetValue(c, Part(c, f.Name, t, depth));
             }
+        }
+
+        // a blank GameObject, Transform or component for a reference; a reference named as a prefab is one:
+        // an asset, out of the scene, whose parts run only in the copies that the game makes of it
+        static object Part(Component c, string name, Type t, int depth)
+        {
+            bool prefab = name.EndsWith("prefab", StringComparison.OrdinalIgnoreCase);
+            if (t == typeof(GameObject)) return PlayerLoop.Placeholder(name, c.transform, prefab);
+            if (t == typeof(Transform)) return PlayerLoop.Placeholder(name, c.transform, prefab).transform;
+            if (!typeof(Component).IsAssignableFrom(t) || (t = Concrete(t)) == null) return null;
+            // a placeholder's reference to a component that its owners carry is that component, as the scene has it
+            Component owner = null;
+            for (Transform p = depth > 0 && !prefab ? c.transform.parent : null; p != null && owner == null; p = p.parent)
+                foreach (Component o in p.gameObject.components) if (owner == null && !o.destroyed && t.IsInstanceOfType(o)) owner = o;
+            return owner != null ? owner : PlayerLoop.AddComponent(PlayerLoop.Placeholder(name, c.transform, prefab), t, depth + 1);
         }
 
         // a reference of an abstract kind (a UITweener) is, in a scene, some concrete kind of it: the first by name
