@@ -93,7 +93,7 @@ namespace UnityEngine
             // components that require each other in a ring are added once each
             requiring.Add(new KeyValuePair<GameObject, Type>(go, type));
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                if (!requiring.Exists(r => r.Key == go && req.m_Type0.IsAssignableFrom(r.Value)) && go.GetComponent(req.m_Type0) == null) AddComponent(go, req.m_Type0, depth);
+                if (!requiring.Exists(r => r.Key == go && req.m_Type0.IsAssignableFrom(r.Value)) && !go.components.Exists(o => !o.destroyed && req.m_Type0.IsInstanceOfType(o))) AddComponent(go, req.m_Type0, depth);
             requiring.RemoveAt(requiring.Count - 1);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.go = go;
@@ -628,9 +628,12 @@ namespace UnityEngine
             if (t == typeof(GameObject)) return PlayerLoop.Placeholder(name, c.transform, prefab);
             if (t == typeof(Transform)) return PlayerLoop.Placeholder(name, c.transform, prefab).transform;
             if (!typeof(Component).IsAssignableFrom(t) || (t = Concrete(t)) == null) return null;
-            // a placeholder's reference to a component that its owners carry is that component, as the scene has it
+            // a reference to a kind that the component requires is the one on its own object; a placeholder's
+            // reference to a component that its owners carry is that component, as the scene has it
+            bool required = false;
+            foreach (RequireComponent req in c.GetType().GetCustomAttributes(typeof(RequireComponent), true)) required |= t.IsAssignableFrom(req.m_Type0);
             Component owner = null;
-            for (Transform p = depth > 0 && !prefab ? c.transform.parent : null; p != null && owner == null; p = p.parent)
+            for (Transform p = required ? c.transform : depth > 0 && !prefab ? c.transform.parent : null; p != null && owner == null; p = p.parent)
                 foreach (Component o in p.gameObject.components) if (owner == null && !o.destroyed && t.IsInstanceOfType(o)) owner = o;
             return owner != null ? owner : PlayerLoop.AddComponent(PlayerLoop.Placeholder(name, c.transform, prefab), t, depth + 1);
         }

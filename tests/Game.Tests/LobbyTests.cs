@@ -172,7 +172,7 @@ public class LobbyTests
         return lobby;
     }
 
-    static string HeroRow(int id, int mouldId)
+    internal static string HeroRow(int id, int mouldId)
     {
         object[] cells = new object[66];
         for (int i = 0; i < cells.Length; i++) cells[i] = 0;

@@ -228,8 +228,6 @@ public class SocialTests
         rank.markGrid = new GameObject("markGrid");
         rank.markObj = new GameObject("markObj");
         rank.markObj.AddComponent<ParentMark>();
-        rank.panel = new[] { new GameObject("p0").AddComponent<UIPanel>(), new GameObject("p1").AddComponent<UIPanel>(), new GameObject("p2").AddComponent<UIPanel>() };
-        rank.rankIconPrefab.AddComponent<RankDataInfo>();
         panel.SetActive(true);
         PlayerLoop.Step();
         Harness.Sent();
