@@ -606,9 +606,10 @@ namespace UnityEngine
                 if (f.Name.EndsWith("k__BackingField")) continue;
                 object v = f.GetValue(c);
                 // a pre-sized array's empty slots are unset references like a null field
-                if (v is Array && t.GetArrayRank() == 1 && !f.IsDefined(typeof(HideInInspector), false))
-                    for (int i = 0; i < ((Array)v).Length; i++)
-                        if (((Array)v).GetValue(i) == null) ((Array)v).SetValue(Part(c, f.Name, t.GetElementType(), depth), i);
+                Array a = v as Array;
+                if (a != null && a.Rank == 1 && !f.IsDefined(typeof(HideInInspector), false))
+                    for (int i = 0; i < a.Length; i++)
+                        if (a.GetValue(i) == null) a.SetValue(Part(c, f.Name, t.GetElementType(), depth), i);
                 if (v != null) continue;
                 // the engine serializes hidden fields too: a hidden array or list comes back empty
                 if (t.IsArray && t.GetArrayRank() == 1) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
