@@ -96,6 +96,20 @@ public static class Harness
         bw.Write(bytes);
     }
 
+    // the texts that the action logs, of the given types (of any type if none is given)
+    public static List<string> Log(Action action, params LogType[] types)
+    {
+        List<string> log = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => { if (types.Length == 0 || Array.IndexOf(types, type) >= 0) log.Add(text); };
+        Application.logMessageReceived += onLog;
+        try
+        {
+            action();
+        }
+        finally { Application.logMessageReceived -= onLog; }
+        return log;
+    }
+
     // hands a server packet [Int32 length][Int16 opcode][Int32 errcode][payload] to PacketManager
     public static void Receive(Opcodes opcode, Action<BinaryWriter> payload, Errcode err = Errcode.ERR_SUCCESS)
     {
