@@ -761,8 +761,8 @@ public class Arena : HotFixBridge
     string GetCdTime()
     {
         string result = null;
-        // This looks up the Lua override under the name "OnReceive", not "GetCdTime".
-        if (UseLua("OnReceive",out result))
+        // This looks up the Lua override under the name "GetCdTime".
+        if (UseLua("GetCdTime",out result))
         {
             return result;
         }
