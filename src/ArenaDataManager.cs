@@ -153,6 +153,7 @@ public class ArenaDataManager
         enemyUserInfo.mArenaEnemyTroop.mHeroMap = enemyUserInfo.mArenaEnemyHeroMap;
         enemyUserInfo.mArenaEnemyTroop.OrderTroops(enemyUserInfo.mArenaEnemyHeroMap);
 
+        enemyUserInfo.mAttackCityTroopMap.Clear();
         arenaHeroCount = br.ReadInt32();
         if (GlobalCalculateTool.CheckCount(arenaHeroCount)) return;
         for (int i = 0; i < arenaHeroCount; ++i)
@@ -252,6 +253,7 @@ public class ArenaDataManager
 
         enemyUserInfo.mIsCloneUser = br.ReadInt32() != 0;
 
+        enemyUserInfo.mHeroHpPermilDic.Clear();
         int botHeroHpCount = br.ReadInt32();
         for (int i = 0; i < botHeroHpCount; ++i)
         {
