@@ -355,10 +355,14 @@ public class AudioControlManager : HotFixBridge
         }
 
         // If the clip is still loading this returns null and the play is skipped, and a hero added
-        // above stays in speekHeroList because no source exists to free it.
+        // above is removed from speekHeroList because no source exists to free it.
         AudioClip clip = GetAudioClip(audioClipPro);
         if (clip == null)
         {
+            if (audioClipPro.tType == (int)AudioClipType.HERO && DownLoadDataManager.Instance.mHeroSpeekDic.ContainsKey(audioClipPro.tId))
+            {
+                speekHeroList.Remove(DownLoadDataManager.Instance.mHeroSpeekDic[audioClipPro.tId]);
+            }
             return;
         }
 
