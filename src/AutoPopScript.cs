@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using LuaInterface;
 using UnityEngine;
 using dg = DG;
+using System.Globalization;
 
 /// <summary>
 /// Lobby pop-up queue: configured panels are queued once in Awake and shown one at a time, each
@@ -139,12 +140,9 @@ public class AutoPopScript : HotFixBridge
                         mask.SetActive(false);
                         Debuger.LogError("AUTOTYPE_URL");
                         SdkBridge.Instance.ShowWebView(currentPop.tURL);
-                        // A new handler is added every time a URL entry shows, and none is removed
-                        // here.
-                        SdkBridge.Instance.onWebViewClosed += () =>
-                        {
-                            ClosePop(null);
-                        };
+                        // The handler is added once per URL entry and removes itself when it runs.
+                        SdkBridge.Instance.onWebViewClosed -= OnWebViewClosed;
+                        SdkBridge.Instance.onWebViewClosed += OnWebViewClosed;
                     }
                     break;
                 case AutoPopType.AUTOTYPE_TEXTURE:
@@ -248,7 +246,7 @@ public class AutoPopScript : HotFixBridge
                 case ConditionEnum.Condition_CreateTime:
                     // Passes while the account is no more than minDay days old. For example,
                     // minDay 1.5 adds 129600 seconds to tCreateTime.
-                    float minDay = float.Parse(currentPop.getConditionValues[0]);
+                    float minDay = float.Parse(currentPop.getConditionValues[0], CultureInfo.InvariantCulture);
                     if (UserDataManager.Instance.mUserAttr.tCreateTime + minDay * 24 * 60 * 60 >= TimeManager.GetEpochSyn())
                     {
                         return true;
@@ -258,7 +256,7 @@ public class AutoPopScript : HotFixBridge
                         return false;
                     }
                 case ConditionEnum.Condition_ServeCreateTime:
-                    float serveMinDay = float.Parse(currentPop.getConditionValues[0]);
+                    float serveMinDay = float.Parse(currentPop.getConditionValues[0], CultureInfo.InvariantCulture);
                     // Same day window as above, measured from server open time.
                     if (UserDataManager.Instance.mOADataManager.mOpenSvrUT + serveMinDay * 24 * 60 * 60 >= TimeManager.GetEpochSyn())
                     {
@@ -320,9 +318,9 @@ public class AutoPopScript : HotFixBridge
                     if (OAPro.mFirstChargeOA != null)
                     {
 
-                        // If the sub-index is missing, neither branch runs and the queue stalls on
-                        // this entry.
-                        if (mOADataMap[OAPro.mFirstChargeOA.tIndex].mOneOADic.ContainsKey(OAPro.mFirstChargeOA.tSubIndex))
+                        // If the index or sub-index is missing, the entry is skipped.
+                        if (mOADataMap.ContainsKey(OAPro.mFirstChargeOA.tIndex) &&
+                            mOADataMap[OAPro.mFirstChargeOA.tIndex].mOneOADic.ContainsKey(OAPro.mFirstChargeOA.tSubIndex))
                         {
                             if (mOADataMap[OAPro.mFirstChargeOA.tIndex].mOneOADic[OAPro.mFirstChargeOA.tSubIndex].mButtonStatus !=
                                 OAButtonStatus.NOT_GET_AND_CAN_NOT_GET)
@@ -333,6 +331,10 @@ public class AutoPopScript : HotFixBridge
                             {
                                 JudgeToPop();
                             }
+                        }
+                        else
+                        {
+                            StartToPop();
                         }
                     }
                     else
@@ -428,6 +430,12 @@ public class AutoPopScript : HotFixBridge
     {
         pop.transform.localScale = Vector3.zero;
         StartToPop();
+    }
+
+    private void OnWebViewClosed()
+    {
+        SdkBridge.Instance.onWebViewClosed -= OnWebViewClosed;
+        ClosePop(null);
     }
     
     private void OnTipsBtn(GameObject go)
@@ -525,6 +533,7 @@ public class AutoPopScript : HotFixBridge
     protected override void OnDestroy()
     {
         base.OnDestroy();
+        SdkBridge.Instance.onWebViewClosed -= OnWebViewClosed;
         if (isUseOnDestroy)
             return;
 
