@@ -23,7 +23,7 @@ public class BlackListItem : HotFixBridge {
 
 	public void Init(ChatUser chatUser)
 	{
-		if (UseLua("Start", chatUser))
+		if (UseLua("Init", chatUser))
 			return;
 		mChatUser = chatUser;
 		id = chatUser.tUserId;
