@@ -106,9 +106,8 @@ public class BoxIntegralInCell : HotFixBridge
         KitBagAtlasManager.SetSprite(heroSprite, mainSprite);
         KitBagAtlasManager.SetSprite(frameHeroSprite, frameColor);
 
-        // The cost shown is consume value times discount over 1000; with integer fields, a factor
-        // below 1000 gives zero.
-        heroCostLab.text = string.Format(LabelDescManager.GetStr("BoxIntegral_NeedIntegral"), mShopGoodsPro.tConsumeValue * (mShopGoodsPro.tDiscounThoFactor / 1000) + "[-]");
+        // The cost shown is consume value times discount, divided by 1000 after multiplying.
+        heroCostLab.text = string.Format(LabelDescManager.GetStr("BoxIntegral_NeedIntegral"), mShopGoodsPro.tConsumeValue * mShopGoodsPro.tDiscounThoFactor / 1000 + "[-]");
         heroNameLab.text = goodsName;
     }
 
@@ -118,8 +117,7 @@ public class BoxIntegralInCell : HotFixBridge
         gradeSprite.enabled = false;
         professionSprite.enabled = false;
         frameProfessionSprite.enabled = false;
-        // Goods not in the reward hero table keep the previous fields, and StarShow then reads
-        // mRewardHeroPro, which may be null.
+        // Goods not in the reward hero table keep the previous fields and show no stars.
         if (DownLoadDataManager.Instance.mRewardHeroProDic.ContainsKey(mShopGoodsPro.tObjectId))
         {
             mRewardHeroPro = DownLoadDataManager.Instance.mRewardHeroProDic[mShopGoodsPro.tObjectId];
@@ -149,9 +147,9 @@ public class BoxIntegralInCell : HotFixBridge
                     break;
                 }
             }
+            starGrid.gameObject.SetActive(true);
+            StarShow();
         }
-        starGrid.gameObject.SetActive(true);
-        StarShow();
     }
  
     private void StarShow()
@@ -171,13 +169,13 @@ public class BoxIntegralInCell : HotFixBridge
     }
 
     /// <summary>
-    /// True when the stock limit is reached; remaining stock is measured against the buy limit.
+    /// True when the stock limit is reached; remaining stock is measured against the stock limit.
     /// </summary>
     private bool JudgeGoodsNum()
     {
         if (mShopGoodsPro.tGoodsNumLimit != 0)
         {
-            restNum = mShopGoodsPro.tBuyNumLimit - buyNum;
+            restNum = mShopGoodsPro.tGoodsNumLimit - buyNum;
             if (restNum <= 0)
             {
                 return true;
@@ -238,7 +236,7 @@ public class BoxIntegralInCell : HotFixBridge
             GlobalModule.Instance.ShowTextTips(LabelDescManager.GetStr("BoxIntegral_IsNumberLimit"));
             return;
         }
-        GlobalModule.Instance.ShowTips(LabelDescManager.GetStr(string.Format(LabelDescManager.GetStr("BoxIntegral_IsCostIntegral"), mShopGoodsPro.tConsumeValue * (mShopGoodsPro.tDiscounThoFactor / 1000), mHeroPro.GetName())), () =>
+        GlobalModule.Instance.ShowTips(string.Format(LabelDescManager.GetStr("BoxIntegral_IsCostIntegral"), mShopGoodsPro.tConsumeValue * mShopGoodsPro.tDiscounThoFactor / 1000, mHeroPro.GetName()), () =>
         {
             LoadBuyGoodsPanel();
         }
