@@ -132,9 +132,8 @@ public class BreadRoomDataManager
 				int iObjectID = br.ReadInt32();									//!< 道具ID
 				int iObjectCount = br.ReadInt32();								//!< 道具数量
 				RewardGoodPro rewardGoodPro = new RewardGoodPro(eObjectType, iObjectID, iObjectCount, (int)BoolEnum.False);
-				// Activity rewards are added to mReWardList_1 as well, so mReWardList_2 stays
-				// empty after this read.
-				breadRoomData.mReWardList_1.Add(DownLoadDataManager.Instance.CreateRewardPro(rewardGoodPro, 0));
+				// Activity rewards are kept in mReWardList_2, apart from the normal rewards.
+				breadRoomData.mReWardList_2.Add(DownLoadDataManager.Instance.CreateRewardPro(rewardGoodPro, 0));
 			}
 
 			mBreadRoomDataMap[breadRoomData.tStoveProID] = breadRoomData;
@@ -187,7 +186,7 @@ public class BreadRoomDataManager
 			int iObjectID = br.ReadInt32();									//!< 道具ID
 			int iObjectCount = br.ReadInt32();								//!< 道具数量
 			RewardGoodPro rewardGoodPro = new RewardGoodPro(eObjectType, iObjectID, iObjectCount, (int)BoolEnum.False);
-			breadRoomData.mReWardList_1.Add(DownLoadDataManager.Instance.CreateRewardPro(rewardGoodPro, 0));
+			breadRoomData.mReWardList_2.Add(DownLoadDataManager.Instance.CreateRewardPro(rewardGoodPro, 0));
 		}
 
 		// Position is read after both lists, so every list entry must be consumed first.
