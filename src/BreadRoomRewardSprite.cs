@@ -39,10 +39,10 @@ public class BreadRoomRewardSprite : ItemBase
         base.InitBase(mRewardGood.mCard);
         BreadRoomPro breadRoomPro = DownLoadDataManager.Instance.mBreadRoomProDic[BakeryElem.stoveFlag];
         int tFac = breadRoomPro.mTimeFacOutDic[Singleton<UserDataManager>.Instance.mBreadRoomDataManager.mBreadRoomDataMap[BakeryElem.stoveFlag].tPos];
-        // Integer division to whole multiples, e.g. a factor of 2500 gives 2, and a factor under
-        // 1000 shows 0.
-        int rate = tFac / 1000;
-        this.rewardNum.text = (mRewardGood.mRewardNum * rate).ToString();
+        // The factor is in thousandths and is applied before dividing, e.g. 20 bread at a factor
+        // of 2500 shows 50.
+        int rate = tFac;
+        this.rewardNum.text = (mRewardGood.mRewardNum * rate / 1000).ToString();
     }
 
     public void Init(RewardGoodPro mRewardGood = null)
