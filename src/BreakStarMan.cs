@@ -36,6 +36,7 @@ public class BreakStarMan : HotFixBridge {
 	private int owerNum;
 	private Dictionary<int, List<HeroBreakThroughPro>> HeroBreakThrough = new Dictionary<int, List<HeroBreakThroughPro>>();
 	List<HeroBreakThroughPro> leftBreakDataList = new List<HeroBreakThroughPro>();
+	List<GameObject> leftBreakItemList = new List<GameObject>();
 	
 	// Use this for initialization
 	void Start () 
@@ -86,7 +87,7 @@ public class BreakStarMan : HotFixBridge {
 	}
 	void Init()
 	{
-		leftBreakDataList.Clear ();
+		leftBreakDataList = new List<HeroBreakThroughPro>();
 		// count is the current breakthrough level, and it selects the row with tLv equal to count.
 		count = data.GetHeroUpAtt(HeroAttEnum.HeroAttEnumtBreakThrough);
 		HeroPro heroPro = DownLoadDataManager.Instance.heroDic[data.mHeroProId];
@@ -168,7 +169,6 @@ public class BreakStarMan : HotFixBridge {
 	
 	void InitMailInfo()
 	{
-		List<GameObject> leftBreakItemList = new List<GameObject>();
 		UIPanel panel = wrap.GetComponentInParent<UIPanel>();
 		// Creates only enough items to fill the visible height plus 2 spare items for wrapping,
 		// and never more than there are data rows.
