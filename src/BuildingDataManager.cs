@@ -38,8 +38,9 @@ public class BuildingDataManager
 	//!< 初始化建筑数据
 	public void BuildingInitData(BinaryReader br)
 	{
-		// mBuildingTypeDataMap is not cleared here, so type entries from an earlier init stay.
+		// Both maps are cleared here, so no entries from an earlier init stay.
 		mBuildingDataMap.Clear();
+		mBuildingTypeDataMap.Clear();
 
 		int iCount = br.ReadInt32();					//!< 建筑物数量
 		if (GlobalCalculateTool.CheckCount(iCount))
@@ -77,8 +78,14 @@ public class BuildingDataManager
 		
 		if (mBuildingDataMap.ContainsKey(iBuildingID))
 		{
-			// Only the id map loses the entry; the type map still points to the removed building.
+			BuildingData buildingData = mBuildingDataMap[iBuildingID];
+			// The id map loses the entry; the type map loses it too if it points to this building.
 			mBuildingDataMap.Remove(iBuildingID);
+			BuildingData typeData;
+			if (mBuildingTypeDataMap.TryGetValue(buildingData.tBuildingType, out typeData) && typeData == buildingData)
+			{
+				mBuildingTypeDataMap.Remove(buildingData.tBuildingType);
+			}
 		}
 	}
 	
