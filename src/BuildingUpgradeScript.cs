@@ -402,6 +402,16 @@ public class BuildingUpgradeScript : HotFixBridge
             {
                 GlobalModule.Instance.IsRequestEnough(AttrType.ATTR_COIN, UserDataManager.Instance.mUserAttr.GetAttr(AttrType.ATTR_COIN));
             }
+            //三种或全部缺少
+            else if (UserDataManager.Instance.mUserAttr.GetAttr(AttrType.ATTR_COIN) < bPro.tUpConsCoin)
+            {
+                GlobalModule.Instance.IsRequestEnough(AttrType.ATTR_COIN, UserDataManager.Instance.mUserAttr.GetAttr(AttrType.ATTR_COIN));
+            }
+            else if (DownLoadDataManager.Instance.CheckResource(bPro.tUpConsWoodID) < bPro.tUpConsWoodNum)
+            {
+                //弹出获取材料路径
+                GetPathManager.Show(DownLoadDataManager.Instance.itemProList[bPro.tUpConsWoodID], false);
+            }
             #endregion
         };
 
@@ -507,6 +517,11 @@ public class BuildingUpgradeScript : HotFixBridge
         else if (DownLoadDataManager.Instance.CheckResource(bPro.tUpConsWoodID) >= bPro.tUpConsWoodNum &&
             DownLoadDataManager.Instance.CheckResource(bPro.tUpConsMineralID) < bPro.tUpConsMineralNum &&
             DownLoadDataManager.Instance.CheckResource(bPro.tUpConsMetalID) < bPro.tUpConsMetalNum &&
+            UserDataManager.Instance.mUserAttr.GetAttr(AttrType.ATTR_COIN) < bPro.tUpConsCoin)
+        {
+            GlobalModule.Instance.ShowTips(LabelDescManager.GetStr("BuildingUpgrade_coin"), confirmCB, true);
+        }
+        else if (DownLoadDataManager.Instance.CheckResource(bPro.tUpConsWoodID) < bPro.tUpConsWoodNum &&
             UserDataManager.Instance.mUserAttr.GetAttr(AttrType.ATTR_COIN) < bPro.tUpConsCoin)
         {
             GlobalModule.Instance.ShowTips(LabelDescManager.GetStr("BuildingUpgrade_coin"), confirmCB, true);
