@@ -157,6 +157,11 @@ public class ChangePropertyShow : HotFixBridge
                         // case.
                         if (ownItem > 0)
                         {
+                            if (ownItem < costItem)
+                            {
+                                int consumeLabel = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_COST_ID].tValue;
+                                costNum = DownLoadDataManager.Instance.GetNextCostNum(DownLoadDataManager.Instance.mCostProDic[consumeLabel].tCostId);
+                            }
                             itemNum.text = " X " + costItem.ToString();
                             KitBagAtlasManager.SetSprite(itemSprite, item1.IconName);
                             costDiamondLabel.gameObject.SetActive(false);
@@ -341,12 +346,16 @@ public class ChangePropertyShow : HotFixBridge
                 // Works on a shallow copy, so changing the level, grade and pro id below never
                 // touches the bag's own EquipData.
                 EquipData tempEquipdata = currentBagEquipData.ShallowCopy();
-                // Finds the same suit and part for the target profession. If no row matches, Find
-                // returns null and the icon lookup below has nothing to use.
+                // Finds the same suit and part for the target profession. If no row matches, the
+                // currently worn pro is kept.
                 EquipPro curEquipPro = equipProList.Find((EquipPro o) =>
                 {
                     return o.tSuit == changeBagEquipPro.tSuit && o.tPart == changeBagEquipPro.tPart && o.tProfession == professionID;
                 });
+                if (curEquipPro == null)
+                {
+                    curEquipPro = changeBagEquipPro;
+                }
                 // Config value 0 replaces the matched pro with its initial version, so the preview
                 // shows a fresh item.
                 if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_RETAIN_EQUIP_EVOLUTION].tValue == 0)
