@@ -323,6 +323,7 @@ public class CheckAssets : MonoBehaviour
 
         string info = csr.ReadAll();
         Dictionary<string, AssetsInfo> assetInfoDic = ReadAssetsInfo(info);
+        newFileInfoDic = assetInfoDic;
 
         int totalCount = assetInfoDic.Count;
         int curCount = 0;
@@ -636,6 +637,13 @@ public class CheckAssets : MonoBehaviour
 
             thread = null;
 
+            if (downloadError != null)
+            {
+                Debug.LogError(downloadError.ToString());
+                ShowErrorTips(LabelDescManager.GetStr("CheckAssets_CheckMD5"), url, totalSize, version, md5, versionCode, isForceUpdate);
+                yield break;
+            }
+
             if (downloadedSize < totalDownSize)
             {
                 StopAllCoroutines();
@@ -647,13 +655,6 @@ public class CheckAssets : MonoBehaviour
                 File.Delete(tmpZipPath);
                 StopAllCoroutines();
                 StartCoroutine(DownloadUpdatePackage(url, totalSize, version, md5, versionCode, isForceUpdate));
-                yield break;
-            }
-
-            if (downloadError != null)
-            {
-                Debug.LogError(downloadError.ToString());
-                ShowErrorTips(LabelDescManager.GetStr("CheckAssets_CheckMD5"), url, totalSize, version, md5, versionCode, isForceUpdate);
                 yield break;
             }
 
@@ -706,6 +707,7 @@ public class CheckAssets : MonoBehaviour
             StartCoroutine(PrepareLocalAsset());
         }
 
+        this.versionCode = versionCode;
         WriteFileMd5(version);
 
         File.Delete(tmpZipPath);
@@ -790,6 +792,7 @@ public class CheckAssets : MonoBehaviour
 
         try
         {
+            downloadError = null;
             if (File.Exists(savedPath))
             {
                 fs = new FileStream(savedPath, FileMode.Append, FileAccess.Write, FileShare.None);
@@ -828,8 +831,6 @@ public class CheckAssets : MonoBehaviour
         {
             downloadError = ex;
         }
-
-        downloadError = null;
 
         if (rs != null)
         {
