@@ -30,6 +30,7 @@ public class CheckEnemyInfo : MonoBase {
         CheckEnemyInfoIns.Instance.closeBtn               = closeBtn;
         CheckEnemyInfoIns.Instance.userNameLab            = userNameLab;
         CheckEnemyInfoIns.Instance.userHeroPicSpr         = userHeroPicSpr;
+        CheckEnemyInfoIns.Instance.userIconSpr            = userIconSpr;
         CheckEnemyInfoIns.Instance.forceLab               = forceLab;
         CheckEnemyInfoIns.Instance.userLvLab              = userLvLab;
         CheckEnemyInfoIns.Instance.maskClose              = maskClose;
