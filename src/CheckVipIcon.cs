@@ -58,7 +58,7 @@ public class CheckVipIcon : HotFixBridge
 				// name, icon and frame.
 				foreach(MarkPro markPro in DownLoadDataManager.Instance.mMarkProDic.Values)
 				{
-					if(markPro.tId == item.GetProID())
+					if(markPro.tId == goods.mCard.GetProID())
 					{
 						nameLab.text = markPro.GetName();
 						KitBagAtlasManager.SetSprite(iconSpri, markPro.GetIcon());
