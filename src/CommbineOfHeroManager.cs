@@ -263,9 +263,8 @@ public class CommbineOfHeroManager: HotFixBridge
         List<CombineEffectPro> proList = new List<CombineEffectPro>(DownLoadDataManager.Instance.mCombineEffectProList);
         mCombineEffectProList = proList.FindAll(o => o.tType == (int)mAttributeType);
 
-        // This comparer never returns 1, so it is not consistent and the rows may end up out of
-        // tId order.
-        mCombineEffectProList.Sort((o, oo) => { if (o.tId < oo.tId) { return -1; } return 0; });
+        // Rows are sorted into ascending tId order.
+        mCombineEffectProList.Sort((o, oo) => { if (o.tId < oo.tId) { return -1; } if (o.tId > oo.tId) { return 1; } return 0; });
 
         int attrValue = 0;
 
@@ -274,11 +273,11 @@ public class CommbineOfHeroManager: HotFixBridge
             case AttributeType.TROOP_HERO_STAR:
                 // Sorts strongest first so the last entry, the weakest hero, supplies attrValue.
                 // An empty troopList throws.
-                troopList.Sort((o, oo) => { if (mHeroMap[o].mStarLv > mHeroMap[oo].mStarLv) { return -1; } return 0; });
+                troopList.Sort((o, oo) => { if (mHeroMap[o].mStarLv > mHeroMap[oo].mStarLv) { return -1; } if (mHeroMap[o].mStarLv < mHeroMap[oo].mStarLv) { return 1; } return 0; });
                 attrValue = (int)mHeroMap[troopList[troopList.Count - 1]].mStarLv;
                 break;
             case AttributeType.TROOP_HERO_GRADE:
-                troopList.Sort((o, oo) => { if (mHeroMap[o].mGrade > mHeroMap[oo].mGrade) { return -1; } return 0; });
+                troopList.Sort((o, oo) => { if (mHeroMap[o].mGrade > mHeroMap[oo].mGrade) { return -1; } if (mHeroMap[o].mGrade < mHeroMap[oo].mGrade) { return 1; } return 0; });
                 attrValue = (int)mHeroMap[troopList[troopList.Count - 1]].mGrade;
                 break;
             case AttributeType.TROOP_HERO_STAMP:
@@ -301,7 +300,7 @@ public class CommbineOfHeroManager: HotFixBridge
                         ooData = (layer - 1) * maxLv + mHeroMap[oo].mMarkInHero.mNowMarkLvUpPro.tLv;
                     }
 
-                    if (oData > ooData) { return -1; } return 0;
+                    if (oData > ooData) { return -1; } if (oData < ooData) { return 1; } return 0;
 
                 });
                 if (mHeroMap[troopList[troopList.Count - 1]].mMarkInHero.mNowMarkLvUpPro != null)
