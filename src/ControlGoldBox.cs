@@ -310,9 +310,11 @@ public class ControlGoldBox : HotFixBridge {
         int num = Singleton<UserDataManager>.Instance.mDailyActivityDataManager.mUserLotteryActivityMap[mLotteryActivityPro.tLotteryID].tLotterySecCD;
         int cur = TimeManager.GetFitureSyn(num);
         // A zero remaining time still shows 00:00:00. A negative one disables the labels, and
-        // nothing here enables them again.
+        // a later non-negative one enables them again.
         if (cur >= 0)
         {
+            countDownFrame.enabled = true;
+            countDownLable.enabled = true;
             countDown = TimeManager.GetTimeString(cur, "HH:mm:ss");
             if (mLotteryActivityPro.tLotteryID == 1)
             {
