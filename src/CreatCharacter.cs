@@ -171,8 +171,8 @@ public class CreatCharacter : HotFixBridge
             {
                 GameObject obj = NGUITools.AddChild(spineCamera, objPrefab);
                 obj.transform.localPosition = new Vector2(-400f, -100f);
-                // controller is overwritten by each loaded model, so the animation cycle and skin
-                // changes act on whichever model loaded last, not necessarily the one shown.
+                // controller is overwritten by each loaded model, so the animation cycle acts on
+                // whichever model loaded last, not necessarily the one shown.
                 controller = obj.GetComponent<SpineController>();
                 controller.skeletonAnimation.skeleton.SetSkin("Clothes_05");
                 controller.skeletonAnimation.skeleton.SetToSetupPose();
@@ -182,6 +182,7 @@ public class CreatCharacter : HotFixBridge
                 StartCoroutine("PlayAnimat");
                 skeletonAnimationDic.Add(key, controller.skeletonAnimation);
                 controller.skeletonAnimation.transform.localScale = new Vector3(150, 150, 0);
+                Show();
             });
             string name = DownLoadDataManager.Instance.heroDic[mainCharacter[key].tHeroId].ModelName;
             CreatSpine.CreatSpineModel(SpineType.PERSON, name, a);
@@ -240,8 +241,12 @@ public class CreatCharacter : HotFixBridge
         {
             skinDex = 1;
         }
-        controller.skeletonAnimation.skeleton.SetSkin("Clothes_0" + skinDex.ToString());
-        controller.skeletonAnimation.skeleton.SetToSetupPose();
+        SkeletonAnimation shown;
+        if (skeletonAnimationDic.TryGetValue(selectDex, out shown))
+        {
+            shown.skeleton.SetSkin("Clothes_0" + skinDex.ToString());
+            shown.skeleton.SetToSetupPose();
+        }
     }
 
     void OnRightBtn(GameObject obj)
