@@ -27,11 +27,11 @@ public class CustomBundle
 
     public void Unload()
     {
-        // Each Unload also releases this bundle's references on its dependencies, but only the
-        // first time, since dependences is then cleared.
+        // The Unload that drops the count to zero releases this bundle's references on its
+        // dependencies, only once, since dependences is then cleared.
         --refCount;
 
-        if (dependences == null)
+        if (refCount > 0 || dependences == null)
         {
             return;
         }
@@ -48,10 +48,11 @@ public class CustomBundle
     public void UnloadForce()
     {
         // Sets the count to zero whatever it was and unloads the bundle with its loaded objects;
-        // when there are no dependencies it returns before the bundle is unloaded.
+        // when there are no dependencies only the bundle itself is unloaded.
         refCount = 0;
         if (dependences == null)
         {
+            bundle.Unload(true);
             return;
         }
 
