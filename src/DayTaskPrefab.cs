@@ -191,6 +191,7 @@ public class DayTaskPrefab : ListItemBase
         getRewardSpr.gameObject.SetActive(false);
         goBtn.SetActive(true);
         oneKeyBtn.SetActive(true);
+        oneKeyLab.gameObject.SetActive(true);
         oneKeyBtn.GetComponent<UIButton>().isEnabled = true;
         oneKeyLab.color = Color.white;
         goBtn.GetComponent<UIButton>().isEnabled = true;
@@ -347,13 +348,13 @@ public class DayTaskPrefab : ListItemBase
             NewCardOnClickGo();
             return;
         }
+        paramObjs.Clear();
         if (_proData.tFinishCondition == 322)
         {
             Dictionary<int, CommonGatePro> comGateDic = DownLoadDataManager.Instance.commonGateDic;
             if (comGateDic.ContainsKey(_proData.tFinishConditionID))
             {
-                // The gate difficulty is appended to paramObjs, which is never cleared, so
-                // repeated clicks grow the list.
+                // The gate difficulty is appended to paramObjs, which is cleared on each click.
                 paramObjs.Add(comGateDic[_proData.tFinishConditionID].tDifficulty);
             }
         }
@@ -478,7 +479,7 @@ public class DayTaskPrefab : ListItemBase
                 // amount.
                 if (costNum != 0)
                 {
-                    GlobalModule.Instance.ShowTips(string.Format(LabelDescManager.GetStr("Task_OneKeyCompleteLab"), _proData.tFastFinishCostId), OnOneKeyTips);
+                    GlobalModule.Instance.ShowTips(string.Format(LabelDescManager.GetStr("Task_OneKeyCompleteLab"), costNum), OnOneKeyTips);
                 }
                 break;
             //非一键达成的任务
