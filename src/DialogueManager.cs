@@ -32,7 +32,7 @@ public class DialogueManager : HotFixBridge
         {
             // Only one dialogue is shown at a time; the previous one is closed without running its
             // end callback.
-            _Instance.CloseDialoguePanel(true);
+            _Instance.CloseDialoguePanel(false);
         }
 
         Action<GameObject> action = (GameObject objPrefab) =>
