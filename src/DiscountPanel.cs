@@ -45,7 +45,8 @@ public class DiscountPanel : HotFixBridge {
 			time = pro.mOAValueVec[3].mNumValue;
 		}
 		// The coroutine waits before its first send, so _index and _subIndex are set by then. Each
-		// Init call starts another timer.
+		// Init call restarts the timer.
+		StopCoroutine("SendProtocol");
 		StartCoroutine("SendProtocol");
 
 		_pro = pro;
