@@ -3451,16 +3451,15 @@ public class DownLoadDataManager : MonoBehaviour
 
 
                     // Level rewards pick the highest bracket at or below the user's level: with
-                    // brackets 10,20,30, level 25 gets 20 and level 40 gets 30. A level at or
-                    // below the lowest bracket gets nothing, so level 10 gets an empty list even
-                    // though 10 is a bracket.
+                    // brackets 10,20,30, level 25 gets 20 and level 40 gets 30. A level below
+                    // the lowest bracket gets nothing, while level 10 gets the 10 bracket.
                     if ( levelList.Count > 0 )
                     {
                         if ( attrLv > levelList [ levelList.Count - 1 ] )
                         {
                             rewardGoodList = reward.mLvRewardObjectDataMap [ levelList [ levelList.Count - 1 ] ] ; 
                         }
-                        else if ( attrLv > levelList[0] )
+                        else if ( attrLv >= levelList[0] )
                         {
                             for ( int i = 0 ; i < levelList.Count ; i ++ )
                             {
@@ -4113,9 +4112,7 @@ public class DownLoadDataManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The comparer never returns 1 and treats a greater value as equal, which breaks sort
-    /// consistency, so the order is not guaranteed to be ascending. It also sorts the caller's list
-    /// in place.
+    /// Sorts the ids ascending. It also sorts the caller's list in place.
     /// </summary>
     public List<string> NewHeroFateKeyList(List<int> list)
     {
@@ -4126,7 +4123,7 @@ public class DownLoadDataManager : MonoBehaviour
             {
                 return - 1;
             }
-            return 0;
+            return o == oo ? 0 : 1;
              });
         //根据排序后的数组，从小到大得到key
         List<string> keyStrList = new List<string>();
@@ -4859,7 +4856,7 @@ public class DownLoadDataManager : MonoBehaviour
     {
         bool Booltemp = false;
         // Throws KeyNotFoundException for an unknown shop id. Condition type 3, meaning no
-        // restriction, returns false, and VIP shops need a level strictly greater than the
+        // restriction, returns true, and VIP shops need a level strictly greater than the
         // configured value.
         ShopPro temp = Instance.mShopProDic[Id];
         switch (temp.tOpenConditionType)
@@ -4900,6 +4897,7 @@ public class DownLoadDataManager : MonoBehaviour
 
             case 3:
                 //无限制
+                Booltemp = true;
                 break;
             case 4:
                 //Vip 
