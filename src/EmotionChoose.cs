@@ -49,7 +49,13 @@ public class EmotionChoose : HotFixBridge {
     /// <param name="atlas"></param>
     void Init(UIAtlas atlas)
     {
-        // Children are added to mGrid on every call; existing ones are not removed here.
+        // Existing children of mGrid are removed before the items are added again.
+        for (int i = instance.mGrid.transform.childCount - 1; i >= 0; i--)
+        {
+            GameObject old = instance.mGrid.transform.GetChild(i).gameObject;
+            old.transform.parent = null;
+            Object.Destroy(old);
+        }
         foreach (var v in atlas.spriteList)
         {
             //实例化表情图片
