@@ -314,21 +314,22 @@ public class EquipAndItemGoUpManager : MonoBehaviour
             starSprites[i].gameObject.SetActive(false);
         }
         starGrid.Reposition();
+        int starTotal = starNumDic["Sun"] + starNumDic["Moon"] + starNumDic["Star"];
         switch (equipGoUpType)
         {
             case EquipGoUpType.GradeUp:
-                // starNumDic.Count is the number of keys in the dictionary, not the number of
+                // starTotal is the sum of the Sun, Moon and Star counts, the number of shown
                 // stars. This holds for the reveal loops below as well.
-                StartCoroutine(StarEffect(starNumDic.Count));
+                StartCoroutine(StarEffect(starTotal));
                 break;
             case EquipGoUpType.Evolution:
-                for (int i = 0; i < starNumDic.Count; i++)
+                for (int i = 0; i < starTotal; i++)
                 {
                     starSprites[i].alpha = 1;
                 }
                 break;
             case EquipGoUpType.Sthengthen:
-                for (int i = 0; i < starNumDic.Count; i++)
+                for (int i = 0; i < starTotal; i++)
                 {
                     starSprites[i].alpha = 1;
                 }
