@@ -82,6 +82,9 @@ public class EquipData
     {
         luaHander = LuaHander.GetInstance("Data/EquipDataLua", this);
         tEquipProID = equipPro.GetProID();
+        this.tEquipInteLv = tEquipInteLv;
+        if (tEquipID != -1) this.tEquipID = tEquipID;
+        if (tEuqipWearHeroID != -1) this.tEuqipWearHeroID = tEuqipWearHeroID;
 
         List<int> prolists = new List<int>();
         foreach (KeyValuePair<int, EquipGradePro> kv in DownLoadDataManager.Instance.mEquipGradeProDic)
@@ -133,6 +136,7 @@ public class EquipData
         }
         // Each gem record is two Int32 values and must be read in full so later reads stay
         // aligned.
+        EquipPosGemMap.Clear();
         tCount = br.ReadInt32();
         for (int j = 0; j < tCount; j++)
         {
@@ -140,6 +144,8 @@ public class EquipData
             EquipGem temp = new EquipGem();
             temp.iGemType = tGemIndex;
             temp.iGemItemID = br.ReadInt32();
+            temp.iGemPos = (EquipGemPosEnum)tGemIndex;
+            EquipPosGemMap[temp.iGemPos] = temp;
         }
 
 
@@ -780,8 +786,8 @@ public class EquipData
             }
         }
 
-        // From here on tEquipProID points at the new profession's item, so mProE below reads the
-        // new item.
+        // From here on tEquipProID points at the new profession's item; mProE below keeps the
+        // old item.
         this.tEquipProID = destEquipPro.GetProID();
 
         EquipInscriptionPro currentEIPro = EquipInscriptionPro.GetEquipInscriptionProListById(this.tEquipInscriptionId)[0];
@@ -800,7 +806,7 @@ public class EquipData
 
         Dictionary<EquipGemPosEnum, EquipGem> posMap = new Dictionary<EquipGemPosEnum, EquipGem>();
 
-        EquipPro mProE = DownLoadDataManager.Instance.equipProList[this.tEquipProID];
+        EquipPro mProE = currentEquipPro;
         ProfessionPro mProP = DownLoadDataManager.Instance.professionDic[mProE.tProfession];
         ProfessionPro toP = DownLoadDataManager.Instance.professionDic[profession];
 
