@@ -32,9 +32,8 @@ public class EquipMosaicItem : HotFixBridge
     public void Init(EquipData tEquipdata, int tPos,
         System.Action<ItemData, EquipGemPosEnum> tMosaicEquipGemSend, System.Action<EquipGemPosEnum> tUnloadEquipGemSend)
     {
-        // UseLua runs before any field is assigned, so the arguments it receives are the previous
-        // values, not the new ones.
-        if (UseLua("Init", equipdata, MosaicEquipGemSend)) return;
+        // UseLua runs before any field is assigned, so it receives the new arguments directly.
+        if (UseLua("Init", tEquipdata, tPos, tMosaicEquipGemSend, tUnloadEquipGemSend)) return;
 
 		equipdata = tEquipdata;
 		equipPro = DownLoadDataManager.Instance.equipProList[equipdata.tEquipProID];
