@@ -19,8 +19,8 @@ public class EquipMosaicManager : HotFixBridge
     public void Init(EquipData tEquipdata,
         System.Action<ItemData, EquipGemPosEnum> tMosaicEquipGemSend, System.Action<EquipGemPosEnum> tUnloadEquipGemSend)
     {
-        // UseLua sees the previous field values because it runs before assignment.
-        if (UseLua("Init", equipdata, MosaicEquipGemSend)) return;
+        // UseLua receives the incoming arguments because it runs before assignment.
+        if (UseLua("Init", tEquipdata, tMosaicEquipGemSend, tUnloadEquipGemSend)) return;
 
         equipdata = tEquipdata;
         MosaicEquipGemSend = tMosaicEquipGemSend;
