@@ -213,13 +213,13 @@ public class EquipSthengthenManager : HotFixBridge {
         uispriteAnimation.gameObject.SetActive(true);
         uispriteAnimation.RebuildSpriteList();
         uispriteAnimation.ResetToBeginning();
-        // Both operands are integers, so the wait is whole seconds; 10 frames at 30 fps waits 0
-        // seconds.
-        yield return new WaitForSeconds(uispriteAnimation.frames / uispriteAnimation.framesPerSecond);
+        // The animation is shown for one full cycle; 10 frames at 30 fps waits 1/3 second.
+        yield return new WaitForSeconds((float)uispriteAnimation.frames / uispriteAnimation.framesPerSecond);
         uispriteAnimation.gameObject.SetActive(false);
     }
 
     private Spine.AnimationState.StartEndDelegate tieChuiSpineEndDelegate = null;
+    private Action sthengthenAction = null;
     public GameObject sthengthenCollider;
 	/// <summary>
 	/// Plays the hammer animation (three strikes when mutilBool is set, otherwise one), then on end
@@ -230,16 +230,16 @@ public class EquipSthengthenManager : HotFixBridge {
 
         spineController.gameObject.SetActive(true);
         sthengthenCollider.SetActive(true);
-        // The end handler is attached only once and captures the action from the first call, so
-        // later calls reuse that first action.
+        // The end handler is attached only once and runs the action from the latest call.
+        sthengthenAction = action;
         if (tieChuiSpineEndDelegate == null) {
             tieChuiSpineEndDelegate = (Spine.AnimationState state, int trackIndex) => {
-				if (action != null) {
+				if (sthengthenAction != null) {
 					// The coroutine is started by name so that StopCoroutine by name can restart
 					// it if it is already running.
 					StopCoroutine("UpSpriteAnimation");
 					StartCoroutine("UpSpriteAnimation");
-					action();
+					sthengthenAction();
             		sthengthenCollider.SetActive(false);
 					spineController.gameObject.SetActive(false);
 				}
