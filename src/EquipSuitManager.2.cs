@@ -59,7 +59,7 @@ public class EquipSuitManager : MonoBehaviour {
 		{
 			// Only the first UILabel under the parent is hidden, and it may be activeAttrLab[i]
 			// itself; slots past activeAttrs stay hidden.
-			activeAttrLab[i].transform.parent.GetComponentInChildren<UILabel>().gameObject.SetActive(false);
+			activeAttrLab[i].transform.parent.GetComponentInChildren<UILabel>(true).gameObject.SetActive(false);
 
 			if (i < data.activeAttrs.Length)
 			{
@@ -70,7 +70,7 @@ public class EquipSuitManager : MonoBehaviour {
                     float val = (float)attr.value * 1000 / 10;
                     activeAttrLab[i].text = val.ToString() + "%" + Combat.facAttr.GetDefineData(data.activeAttrs[i].key).des;
                 }
-				activeAttrLab[i].transform.parent.GetComponentInChildren<UILabel>().gameObject.SetActive(true);
+				activeAttrLab[i].transform.parent.GetComponentInChildren<UILabel>(true).gameObject.SetActive(true);
                 activeAttrLab[i].GetComponent<TweenAlpha>().enabled = false;
                 activeAttrLab[i].alpha = 1;
 			}
