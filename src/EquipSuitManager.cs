@@ -69,8 +69,8 @@ public class EquipSuitManager : HotFixBridge {
             SetEquipState(equipSprites[i], false);
             equipLabs[i].text = suitList[i].GetName();
         }
-        // Bonus texts are written unconditionally here; the count checks further down write the
-        // same texts again.
+        // Bonus texts are written unconditionally here; with a hero, the count checks further down
+        // clear the bonuses whose threshold is not reached.
         activeAttrLab[0].text = equipPro.SuitComPro.tActiveDesc_1;
         activeAttrLab[1].text = equipPro.SuitComPro.tActiveDesc_2;
         activeAttrLab[2].text = equipPro.SuitComPro.tActiveDesc_3;
@@ -109,14 +109,20 @@ public class EquipSuitManager : HotFixBridge {
 
             if(wearSuitEquipList.Count>=equipPro.SuitComPro.tActiveAttNum_1){
                 activeAttrLab[0].text = equipPro.SuitComPro.tActiveDesc_1;
+            } else {
+                activeAttrLab[0].text = string.Empty;
             }
 
             if(wearSuitEquipList.Count>=equipPro.SuitComPro.tActiveAttNum_2){
                 activeAttrLab[1].text = equipPro.SuitComPro.tActiveDesc_2;
+            } else {
+                activeAttrLab[1].text = string.Empty;
             }
 
             if(wearSuitEquipList.Count>=equipPro.SuitComPro.tActiveAttNum_3){
                 activeAttrLab[2].text = equipPro.SuitComPro.tActiveDesc_3;
+            } else {
+                activeAttrLab[2].text = string.Empty;
             }
         }
     }
