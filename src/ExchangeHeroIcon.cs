@@ -151,6 +151,7 @@ public class ExchangeHeroIcon : HotFixBridge
 	{
 		if (UseLua<HeroData>("CreatRightSpine", data)) { return; }
 		// Model loading is asynchronous; the result arrives in CreatHeroSpineRightSuccess.
+		this.data = data;
 		string heroModel = data.heroBasePro.ModelName;
 		CreatSpine.CreatSpineModel(SpineType.PERSON, heroModel, CreatHeroSpineRightSuccess);
 	}
