@@ -130,8 +130,7 @@ public class ExchengSoulMan : HotFixBridge
         {
             case Opcodes.RECHARGE:
             case Opcodes.RECHARGE_SC_SUCCESS:
-                // After a recharge the cost view is rebuilt; useItem is cleared first because
-                // LoadItem only ever sets it back to true when an item is owned.
+                // After a recharge the cost view is rebuilt.
                 useItem = false;
                 LoadItem();
                 break;
@@ -364,6 +363,7 @@ public class ExchengSoulMan : HotFixBridge
 
         costDiamondLabel.gameObject.SetActive(false);
         item.gameObject.SetActive(false);
+        useItem = false;
         // With fewer than two heroes both cost displays stay hidden and no cost is computed.
         if (chooseHero.Count < 2) return;
         Dictionary<int, HeroStarsPro> heroStarsProList = DownLoadDataManager.Instance.heroStarsProList;
@@ -398,7 +398,7 @@ public class ExchengSoulMan : HotFixBridge
         costDiamondLabel.text = allCost.ToString();//赋值魂魄交换的消耗
 
         // A total of zero or less is shown as free and skips the item check, leaving useItem
-        // unchanged.
+        // false.
         if (allCost <= 0)
         {
             costDiamondLabel.gameObject.SetActive(true);
@@ -493,9 +493,8 @@ public class ExchengSoulMan : HotFixBridge
             GlobalModule.Instance.ShowTextTips(LabelDescManager.GetStr("ExchangeSoul_DiffGrade_Tip"));
             return;
         }
-        // The gold check uses costNum, which this class never assigns, so it checks against 0
-        // rather than allCost.
-        if (!GlobalModule.Instance.IsGoldEnough(costNum, false)) return;
+        // The gold check uses allCost and applies only when the cost is paid in gold.
+        if (!useItem && !GlobalModule.Instance.IsGoldEnough(allCost, false)) return;
         if (useItem)
         {
             // The server request is sent only from the confirm callback of this dialog.
