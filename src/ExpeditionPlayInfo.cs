@@ -112,11 +112,15 @@ public class ExpeditionPlayInfo : HotFixBridge
 		}
 		else
 		{
+			mainHero = null;
 			Debuger.LogError("ArenaEnemyHeroMap not has tNowMainHeroId:" + enemyInfo.tNowMainHeroId + "userId:" + enemyInfo.tUserId);
 		}
-		// If the main hero is missing, only an error is logged, and mainHero may then be null
-		// here.
-		KitBagAtlasManager.SetSprite(userKuangSpr, mainHero.GetColorIcon());
+		// If the main hero is missing, an error is logged and the frame sprite is hidden.
+		userKuangSpr.enabled = mainHero != null;
+		if (mainHero != null)
+		{
+			KitBagAtlasManager.SetSprite(userKuangSpr, mainHero.GetColorIcon());
+		}
 
 		userLvLab.text = string.Format(LabelDescManager.GetStr("Common_Lv"), enemyInfo.tlv);
 		userNameLab.text = enemyInfo.tNickName;
@@ -144,7 +148,8 @@ public class ExpeditionPlayInfo : HotFixBridge
 		lineUpGrid.repositionNow = true;
 		int k = 0;
 		// Each troop hero fills the next slot. More troop ids than maxTroopsCell would index past
-		// the slot list. heroDataList is never cleared, so calling Init again appends duplicates.
+		// the slot list. heroDataList is rebuilt on each Init.
+		heroDataList = new List<HeroData>();
 		foreach (var item in troopIdList)
 		{
 			mTeamBatHeroList[k].InitHero(heroMap[item], this.ShowHeroManager, TroopTypeEnum.TROOP_TYPE_EXPEDITION, userId);
