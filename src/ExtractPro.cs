@@ -51,9 +51,9 @@ public class ExtractPro : IGetKey ,IAutoLoad
                 tr.ReadTab();
             }
             string str = tr.ReadTab();
-            // A value of length 1 made only of a quote matches too, and Substring(1, -1) then
-            // throws. An empty column throws on str[0].
-            if (str[0] == '\"' && str[str.Length - 1] == '\"')
+            // A value wrapped in quotes has them removed; values shorter than two characters
+            // are kept as they are.
+            if (str.Length >= 2 && str[0] == '\"' && str[str.Length - 1] == '\"')
             {
                 str = str.Substring(1, str.Length - 2);
             }
