@@ -396,6 +396,9 @@ public class FateRuneManage : HotFixBridge
                 Init();
                 break;
             case Opcodes.MARK_CS_BUY_ATK_NUM:
+                StopCoroutine("ShowDrawMark");
+                luckIDlist.Clear();
+                showMarkStartNum = Singleton<UserDataManager>.Instance.mMarkDataManager.mWaitGetRewardGoods.Count;
                 Init();
                 break;
             case Opcodes.BAG_ITEM_BUY:
