@@ -444,11 +444,13 @@ public class FbIvateManager : HotFixBridge
                 break;
             case Opcodes.FB_SHARE_GET_REWARDD:
                 Debuger.Log("FB_SHARE_GET_REWARDD");
+                hasGetReward = true;
                 // Shows the list cached by the last InitFbShare before refreshing it.
                 RewardPanelManager.Show(fbShareReward, true, true);
                 InitFbShare();
                 break;
             case Opcodes.FB_SHARE:
+                shareTime = Singleton<UserDataManager>.Instance.mFBInviteDataManager.tFbShareNum;
                 InitFbShare();
                 break;
             default:
