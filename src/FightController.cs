@@ -1324,7 +1324,7 @@ public class FightController : HotFixBridge
 			foreach(SkillData skillDataItem in skillDataList)
 			{
 				if(skillDataItem.mFightTalentEffectPro.tType == TalentTypeEnum.StartGame)
-					return;
+					continue;
 				// A tCampTrigger of 2 applies only to the owner. A value of 0 applies to the
 				// owner's side, and any other value applies to the opposing side.
 				if(skillDataItem.mFightTalentEffectPro.tCampTrigger == 2)
@@ -2079,7 +2079,7 @@ public class FightController : HotFixBridge
 				}
 			}
 		}
-		StartCoroutine(EnergyAddSelf());
+		StartCoroutine("EnergyAddSelf");
 	}
 	
 	//	屏幕震动
