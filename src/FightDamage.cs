@@ -189,9 +189,9 @@ public class FightDamage
 
                 val = prop.GetBreakDefence() - myPerson.property.GetTough();
 
-                // val is a fraction, so a difference of 0.05 gives 50 against 0–99, which always
-                // passes once val reaches 0.1.
-                if (val > 0 && UnityEngine.Random.Range(0, 100) < val * 1000)
+                // val is a fraction, so a difference of 0.05 gives 50 against 0–999, a 5%
+                // chance.
+                if (val > 0 && UnityEngine.Random.Range(0, 1000) < val * 1000)
                 {
                     dRes *= prop.GetBreakDefenceValue();
                     enemyPerson.fightHeroData.mFightTalentController.TriggerTalent(TalentTypeEnum.DefenceIg);
