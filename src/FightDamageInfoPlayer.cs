@@ -20,11 +20,13 @@ public class FightDamageInfoPlayer : HotFixBridge
 
     public FightHeroData fightHeroData;
 
+    private bool isDead;
+
     protected override void Start()
     {
         if (UseLua("Start")) return;
         
-        dead.SetActive(false);
+        dead.SetActive(isDead);
 
     }
 
@@ -65,6 +67,8 @@ public class FightDamageInfoPlayer : HotFixBridge
     {
         if (UseLua("Dead")) return;
         
+        isDead = true;
+
         dead.SetActive(true);
 
         nameLabel.color = Color.gray;
