@@ -41,7 +41,7 @@ public class FightMap : HotFixBridge
         for (int i = 0; i < 2; i++)
         {
             // i is copied into a so each load callback keeps its own layer index. The texture
-            // callbacks still capture i, which has reached 2 by the time they run.
+            // callbacks pass a as both the layer and the depth index.
             int a = i;
 
             System.Action<GameObject> LoadOver = (GameObject objPrefab) =>
@@ -57,11 +57,11 @@ public class FightMap : HotFixBridge
             };
             System.Action<Texture> InitTexture1 = (Texture objPrefab) =>
             {
-                InitTexture(objPrefab, a, i);
+                InitTexture(objPrefab, a, a);
             };
             System.Action<string> InitTextureFalse = (string failStr) =>
             {
-                InitTexture(null, a, i);
+                InitTexture(null, a, a);
             };
 
             path = ResourcesPath.CreatePath("SpinePrefab/Map/" + fileName + "/" + firstName + (i + 1).ToString());
