@@ -105,7 +105,7 @@ public class FightMonsterHead : HotFixBridge
     {
         // A cycle is done when the timer equals the current skill's CD. The bar restarts from zero
         // and refills over that CD less one.
-        if (monster.monsterSkillCDList.Count == 0) return;
+        if (monster.monsterSkillDex >= monster.monsterSkillCDList.Count) return;
         //一轮过后，自动归零
         if (monster.monsterSkillTime == monster.monsterSkillCDList[monster.monsterSkillDex])
         {
