@@ -58,7 +58,10 @@ public class FightNpc
         if (npcStateEnum == NpcStateEnum.FEAR)
         {
             npcStateEnum = NpcStateEnum.WAVE;
-            spineController.PlayAnimation(true, "win");
+            if (spineController != null)
+            {
+                spineController.PlayAnimation(true, "win");
+            }
             int plot_id = Singleton<UserDataManager>.Instance.mNormalDataManager.mPlotId;
             // Only the first entry of the plot decides the trigger. The story starts only when it
             // triggers on facing an NPC, and the fight's movement lock count goes up.
