@@ -421,6 +421,7 @@ public class FightResultWin : HotFixBridge
             {
                 if (type == BattleType.ELITE || type == BattleType.COMMON)
                 {
+                    StopCoroutine("AutoFightVip");
                     StopCoroutine("AutoFightVipQuit");
                     StartCoroutine("AutoFightVipQuit");
                 }
