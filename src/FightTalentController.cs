@@ -250,12 +250,13 @@ public class FightTalentController{
 
 
     /// <summary>
-    /// Fires the given combo right away, then also re-releases whatever is left in nowTalentList
-    /// from the last trigger.
+    /// Fires the given combo right away; nowTalentList is cleared so talents from the last
+    /// trigger are not released again.
     /// </summary>
     public void TriggerCreatPerson(FightTalentEffectPro talentEffect)
     {
         mPersonController.ReleaseTalent(talentEffect.tSkillCombos);
+        nowTalentList.Clear();
         ReleaseTalentSkill();
     }
 
