@@ -93,8 +93,9 @@ public class FightTeam
 				TalentTreePro talentTreePro = DownLoadDataManager.Instance.mTalentTreeProList.Find((TalentTreePro o) => { return o.tId == tmpId && o.tPos == i; });
 				if (talentTreePro == null) {
 					Debuger.LogError("TalentTreePro表格找不到tId:" + tmpId + "__tPos:" + i);
+					continue;
 				}
-				// After only logging a missing table row, reading tTalentId throws on null.
+				// A missing table row is logged and that position is skipped.
 				int tTalentId = talentTreePro.tTalentId;
 				List<TalentPro> talentList = DownLoadDataManager.Instance.mTalentDic[tTalentId];
 				TalentPro mTalent = null;
