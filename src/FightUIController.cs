@@ -121,6 +121,7 @@ public class FightUIController : HotFixBridge
         if(isUseLua)
         {
             CallMethod<bool>("ShowChatPanel", iShow);
+            return;
         }
         // Only the normal top bar has a chat panel. PVP and Hide do nothing here.
         if (topUIEnum == TopUIEnum.NORMAL)
@@ -446,7 +447,7 @@ public class FightUIController : HotFixBridge
     {
         if (isUseLua)
         {
-            CallMethod("SetGateNumLabel");
+            CallMethod("SetGateNumLabel", nowGate);
             return;
         }
         // gateNum is the total wave count of the first enemy team, e.g. wave 2 of 3 is shown as
