@@ -57,6 +57,7 @@ public class FinishBakeManage : HotFixBridge
         // Takes the pending reward list, presumably clearing it in the manager, so it is read once
         // per GET_BREAD.
         mShowMsgDataList = Singleton<UserDataManager>.Instance.mShowMsgDataManager.GetShowListClear();
+        breadRoomDic.Clear();
         //初始化面包数量
         for (int j = 0; j < mShowMsgDataList.Count; j++)
         {
@@ -70,17 +71,19 @@ public class FinishBakeManage : HotFixBridge
             }
         }
 
-        for (int j = 0; j < breadRoomDic.Count; j++)
+        for (int j = 0; j < mShowMsgDataList.Count; j++)
         {
+            int proId = mShowMsgDataList[j].mCard.GetProID();
+            if (mShowMsgDataList.FindIndex(x => x.mCard.GetProID() == proId) != j) continue;
             if (i >= mTemplist.Count)
             {
                 GameObject mPrefabGrid = NGUITools.AddChild(mGrid.gameObject, prefab);
                 mTemplist.Add(mPrefabGrid.GetComponent<FinishElem>());
             }
             mTemplist[i].gameObject.SetActive(true);
-            // Rows are indexed by position in mShowMsgDataList but counted by distinct item IDs,
-            // so each shown total belongs to the item at that position.
-            mTemplist[i].Init(mShowMsgDataList[i], breadRoomDic[mShowMsgDataList[i].mCard.GetProID()]);
+            // One row per distinct item ID, using its first entry in mShowMsgDataList,
+            // so each shown total belongs to that item.
+            mTemplist[i].Init(mShowMsgDataList[j], breadRoomDic[proId]);
             ++i;
         }
         for (; i < mTemplist.Count; ++i)
