@@ -229,12 +229,13 @@ public class FriendChatItem : ListItemBase {
             return DownLoadDataManager.Instance.mMsgFormatProDic[id].tFormat;
         }
 
-        // Each pass formats with one value and overwrites finishStr, so the result holds only
-        // mValue[needWord-1].
+        // The first needWord values are collected and the format is applied to them all at once.
+        object[] args = new object[needWord];
         for (int i = 0; i < needWord; ++i)
         {
-            finishStr = string.Format(DownLoadDataManager.Instance.mMsgFormatProDic[id].tFormat, mUserChatData.mValue[i]);
+            args[i] = mUserChatData.mValue[i];
         }
+        finishStr = string.Format(DownLoadDataManager.Instance.mMsgFormatProDic[id].tFormat, args);
 
         return finishStr;
     }
