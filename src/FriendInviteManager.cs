@@ -109,9 +109,11 @@ public class FriendInviteManager : HotFixBridge
         // type is current.
         Singleton<UserDataManager>.Instance.mQuestDataManager.mTaskTypeEnum = TaskTypeEnum.FriendInvite;
         Dictionary<int, QuestPro> inviteQuestDic = new Dictionary<int, QuestPro>();
-        // Throws if no invite quest logs exist yet; JudgeInviteCanGetReward checks the key first,
-        // this path does not.
-        Dictionary<int, QuestLog> questLogDic = Singleton<UserDataManager>.Instance.mQuestDataManager.mQuestLogMapByType[TaskTypeEnum.FriendInvite];
+        // Uses an empty set if no invite quest logs exist yet; JudgeInviteCanGetReward checks the
+        // key first too.
+        Dictionary<int, QuestLog> questLogDic = new Dictionary<int, QuestLog>();
+        if (Singleton<UserDataManager>.Instance.mQuestDataManager.mQuestLogMapByType.ContainsKey(TaskTypeEnum.FriendInvite))
+            questLogDic = Singleton<UserDataManager>.Instance.mQuestDataManager.mQuestLogMapByType[TaskTypeEnum.FriendInvite];
         Dictionary<int, QuestPro> questProDic = DownLoadDataManager.Instance.mQuestProDic;
         foreach (var item in questLogDic)
         {
