@@ -74,9 +74,9 @@ public class FriendShipItem : HotFixBridge
             mDecList[i].Init(item);
             i++;
         }
-        for (int dfgg = i; dfgg < mDecItemList.Count; dfgg++)
+        for (int dfgg = i; dfgg < mDecList.Count; dfgg++)
         {
-            mDecItemList[dfgg].gameObject.SetActive(true);
+            mDecList[dfgg].gameObject.SetActive(false);
         }
         moreGrid.Reposition();
         allDetail.PlayForward();
@@ -96,12 +96,12 @@ public class FriendShipItem : HotFixBridge
         // The slot count comes from config entry 1101. Each slot starts as a placeholder portrait.
         for (int i = 0; i < DownLoadDataManager.Instance.intDic[1101].tValue; i++)
         {
-            ShipHero heroItem = NGUITools.AddChild(heroGrid.gameObject, mHero.gameObject).GetComponent<ShipHero>();
-            if (!mHeroList.Contains(heroItem))
+            if (i >= mHeroList.Count)
             {
+                ShipHero heroItem = NGUITools.AddChild(heroGrid.gameObject, mHero.gameObject).GetComponent<ShipHero>();
                 mHeroList.Add(heroItem);
-                mHeroList[i].InitClear(lobbyShare);
             }
+            mHeroList[i].InitClear(lobbyShare);
         }
         int j = 0;
         // Ids are parsed as ints. There must be no more of them than there are slots.
