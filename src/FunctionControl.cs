@@ -41,7 +41,7 @@ public class FunctionControl : HotFixBridge
         }
 
 		if (nameLabel != null) {
-			LabelDescManager manager = subObj.GetComponent<LabelDescManager>();
+			LabelDescManager manager = subObj != null ? subObj.GetComponent<LabelDescManager>() : null;
 			if(manager != null)
 				return LabelDescManager.GetStr(manager.strName);
 			else
