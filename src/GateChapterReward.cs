@@ -136,7 +136,7 @@ public class GateChapterReward : HotFixBridge
 				logValue.Add(UserDataManager.Instance.mGateDataManager.mChapterRewardLog[currchapterId].mReceiveRewardLog[i]);	
 			}
 
-			ChapterRewardPro tempChapterReward = DownLoadDataManager.Instance.mChapterRewardProDic[chapterRewardId];
+			ChapterRewardPro tempChapterReward = DownLoadDataManager.Instance.mChapterRewardProDic[currchapterId];
 			
 			// Slots with zero required stars are skipped, so chests are packed left in config
 			// order.
@@ -180,7 +180,7 @@ public class GateChapterReward : HotFixBridge
 		for(int i = 0;i < rewardId.Count ;i++)
 		{
 			List<RewardGoodPro> temploaclRewardList = DownLoadDataManager.Instance.GetReward(rewardId[i], 1000f);
-			// Icons are pooled; extras from an earlier larger layout are not hidden here.
+			// Icons are pooled; extras from an earlier larger layout are hidden after this loop.
 			if(count >= chapterGoList.Count)
 			{
 				GameObject temp = NGUITools.AddChild(popviewScale.gameObject,rewardIconPro);
@@ -188,10 +188,15 @@ public class GateChapterReward : HotFixBridge
 			}
 			// Each missing chest shifts the row right by 70, keeping it centred, e.g. 3 chests
 			// start at -340 + 140 = -200.
+			chapterGoList[count].gameObject.SetActive(true);
 			chapterGoList[count].gameObject.transform.localPosition = new Vector3(iconPsi.x+i*140+(5-rewardId.Count)*70,iconPsi.y,0f);
 			
 			chapterGoList[count].IniInfo(temploaclRewardList,currChapterType,currchapterId,i,currstartNum,rewardNum[i],logValue[i]);
 			count++;
+		}
+		for(int j = count; j < chapterGoList.Count; j++)
+		{
+			chapterGoList[j].gameObject.SetActive(false);
 		}
 		
 	}
