@@ -264,8 +264,9 @@ public class GateDataManager
     /// <param name="br"></param>
     public void SuperSpaceDataInit(System.IO.BinaryReader br)
     {
-        // Init clears this dictionary, but the reader below writes into mSuperSpaceGateHeroLogDic.
+        // Init clears both dictionaries; the reader below writes into mSuperSpaceGateHeroLogDic.
         mAlreadyAtkHeroIdDic.Clear();
+        mSuperSpaceGateHeroLogDic.Clear();
         SuperSpaceDataChange(br);
     }
     /// <summary>
@@ -333,5 +334,6 @@ public class GateDataManager
     {
         int heroId = br.ReadInt32();
         mAlreadyAtkHeroIdDic.Remove(heroId);
+        mSuperSpaceGateHeroLogDic.Remove(heroId);
     }
 }
