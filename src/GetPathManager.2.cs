@@ -134,10 +134,9 @@ public class GetPathManager : HotFixBridge
             if (userModel.Gold < price.gold)
             {
                 DebugEx.Warning("金币不足");
-                return;
             }
             Single.goldLab.text = price.gold.ToString();
-            NGUITools.SetActive(Single.addGoldBtn, false);
+            NGUITools.SetActive(Single.addGoldBtn, userModel.Gold < price.gold);
         }
 
         if (price.fe > 0)
@@ -146,10 +145,9 @@ public class GetPathManager : HotFixBridge
             if (userModel.Fe < price.fe)
             {
                 DebugEx.Warning("铁精不足");
-                return;
             }
             Single.feLab.text = price.fe.ToString();
-            NGUITools.SetActive(Single.addFeBtn, false);
+            NGUITools.SetActive(Single.addFeBtn, userModel.Fe < price.fe);
         }
 
         if (type == ItemType.OpenBox)
