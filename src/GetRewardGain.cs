@@ -1157,9 +1157,10 @@ public class GetRewardGain : HotFixBridge {
     /// 延迟，防止界面层叠
     /// </summary>
     IEnumerator DelayShowRewardList() {
-        Debuger.Log("DelayShowRewardList" + tempList.Count, Color.yellow);
+        List<RewardGoodPro> rewards = tempList;
+        Debuger.Log("DelayShowRewardList" + rewards.Count, Color.yellow);
         yield return new WaitForSeconds(0.1f);
-        GoodsDownManager.ShowDown(tempList, false);
+        GoodsDownManager.ShowDown(rewards, false);
     }
 
     /// <summary>
