@@ -58,7 +58,7 @@ public class GetRewardHeroInformation : HotFixBridge
             // threshold, e.g. 30 / (200 - 100) = 0.3.
             rewardBar = (float)rewardHeroData.mExp / (DownLoadDataManager.Instance.mHeroLvUpProDic[rewardHeroData.mLv + 1].tUpNeedExp - DownLoadDataManager.Instance.mHeroLvUpProDic[rewardHeroData.mLv].tUpNeedExp);
 
-            getRewardBar = (float)GetRewardHeroData.mExp / (DownLoadDataManager.Instance.mHeroLvUpProDic[GetRewardHeroData.mLv + 1].tUpNeedExp - DownLoadDataManager.Instance.mHeroLvUpProDic[GetRewardHeroData.mLv].tUpNeedExp);
+            getRewardBar = HeroLvUpPro.MaxLv == GetRewardHeroData.mLv ? 1 : (float)GetRewardHeroData.mExp / (DownLoadDataManager.Instance.mHeroLvUpProDic[GetRewardHeroData.mLv + 1].tUpNeedExp - DownLoadDataManager.Instance.mHeroLvUpProDic[GetRewardHeroData.mLv].tUpNeedExp);
 
         }
         // A level gained since the reward means the old fraction belongs to a lower level, so both
