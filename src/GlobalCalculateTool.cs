@@ -1184,13 +1184,12 @@ public class GlobalCalculateTool
             if (profession == null)
                 continue;
 
-            int nowSuitNum = item.Value;
+            int nowSuitNum = -1;
             List<int> activeList = new List<int>(profession.activeDic.Keys);
             for (int i = 0; i < activeList.Count; ++i)
             {
-                // Each key of activeDic that is at or below the current value replaces it, in key
-                // order.
-                if (nowSuitNum >= activeList[i])
+                // The largest key of activeDic that is at or below the suit count is chosen.
+                if (item.Value >= activeList[i] && activeList[i] > nowSuitNum)
                     nowSuitNum = activeList[i];
             }
 
