@@ -726,14 +726,15 @@ public class GlobalModule : MonoBehaviour
     #region
     void OnEnable ()
     {
-        // Subscribed only while enabled; OnDisable also clears Instance, so Instance is null
-        // whenever this object is disabled.
+        // Subscribed only while enabled; OnDisable also clears Instance when this is the
+        // registered module, so Instance is null whenever that module is disabled.
         PacketManager.OnReceiveEvent += OnReceive;
     }
     void OnDisable ()
     {
         PacketManager.OnReceiveEvent -= OnReceive;
-        Instance = null;
+        if (Instance == this)
+            Instance = null;
     }
     void OnReceive (Opcodes protocolID)
     {
@@ -883,7 +884,7 @@ public class GlobalModule : MonoBehaviour
 
     void OnDestroy()
     {
-        if (LuaScriptMgr.isInit)
+        if (LuaScriptMgr.isInit && (Instance == null || Instance == this))
             LuaScriptMgr.Instance.Destroy();
     }
     /// <summary>
