@@ -23,7 +23,9 @@ public class GodNpcTalking : HotFixBridge
 
     private void Update()
     {
-        // Update dereferences shadowTrans before Init has run.
+        // shadowTrans is only assigned once Init has run.
+        if (shadowTrans == null)
+            return;
         shadowTrans.localPosition = mTrans.localPosition;
     }
 
