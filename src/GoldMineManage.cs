@@ -407,7 +407,7 @@ public class GoldMineManage : HotFixBridge
                 int p = t * profitPreMinite - loseCoin;
                 // Entry 33 is read as a percentage, e.g. "30" gives 0.3.
                 float b = int.Parse(DownLoadDataManager.Instance.attackCityDic[33].tValue) / 100f;
-                if (p * b > item.tBePlunderNum)
+                if (p * (1 - b) > item.tBePlunderNum)
                 {
                     loseCoin += item.tBePlunderNum;
                 }
@@ -447,7 +447,7 @@ public class GoldMineManage : HotFixBridge
         if (tempProfit < maxAmount)
         {
             // The profit grows by one step per minute and never passes maxAmount in this branch.
-            profitLab.text = (tempProfit += profitPreMinite).ToString();
+            profitLab.text = (tempProfit = Math.Min(tempProfit + profitPreMinite, maxAmount)).ToString();
             CheckTramcar();
         }
     }
