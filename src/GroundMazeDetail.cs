@@ -592,6 +592,7 @@ public class GroundMazeDetail : HotFixBridge
         // The battle type must be set here, before any troop request is sent, because the lineup
         // panel opened later (possibly from a server reply) reads the type left in the battle data
         // manager.
+        troopType = TroopTypeEnum.TROOP_TYPE_COMMON;
         switch (mGroundMazeManager.mGroudType)
         {
             case GroundMazeType.Ground_Maze:
@@ -619,9 +620,8 @@ public class GroundMazeDetail : HotFixBridge
             case GroundMazeType.MACROSS_House:
                 {
                     Singleton<UserDataManager>.Instance.mBattleDataManager.mBattleType = BattleType.MACROSS;
-                    // troopType is a field that is only assigned in the branches that set it. The
-                    // first four stage types leave whatever value was set before (COMMON at
-                    // first), so a panel reused after a typed stage keeps that earlier troop type.
+                    // troopType is set to COMMON before this switch and only changed in the
+                    // branches that set it, so the first four stage types use the common type.
                     troopType = TroopTypeEnum.TROOP_TYPE_CHRONO;
                     break;
                 }
