@@ -37,9 +37,10 @@ public class HammerManager : MonoBehaviour
     {
         hammer.ResetToBeginning();
         gameObject.SetActive( true );
-        // Stopping all coroutines first means a repeated Init restarts the count from the current
-        // value without running two loops.
+        // Stopping all coroutines first means a repeated Init restarts the count from zero
+        // without running two loops.
         StopAllCoroutines();
+        count = 0;
         StartCoroutine( HammerAnimation( times ) );
     }
 
