@@ -18,13 +18,13 @@ public class HeadInfo : HotFixBridge
     }
     public void setBlood(int all, int now)
     {
-        bloodLabel.text = string.Format("{0}/{1}", all, now);
+        bloodLabel.text = string.Format("{0}/{1}", now, all);
         // Integer arithmetic, truncated: a full width of 200 with 30 of 120 gives 50.
         bloodSprite.width = (int)widthBlood * now / all;
     }
     public void setPow(int all, int now)
     {
-        powLabel.text = string.Format("{0}/{1}", all, now);
+        powLabel.text = string.Format("{0}/{1}", now, all);
         powSprite.width = (int)widthPow * now / all;
     }
 
