@@ -128,6 +128,8 @@ public class HeroAdvancedEffectManager : HotFixBridge
     public void CreatHeroSpineSuccess(GameObject spinePrefab)
     {
         if (UseLua("CreatHeroSpineSuccess", spinePrefab)) return;
+        if (spineGameObj != null)
+            Destroy(spineGameObj);
         spineGameObj = NGUITools.AddChild(heroSpineBg, spinePrefab);
         spineGameObj.layer = LayerMask.NameToLayer("Spine");
         spinePersonController = spineGameObj.GetComponent<SpineController>();
@@ -253,14 +255,13 @@ public class HeroAdvancedEffectManager : HotFixBridge
             if (DownLoadDataManager.Instance.BreakSkillDesc.ContainsKey(pro.tBreakSkillDesc))
             {
                 lstPro = DownLoadDataManager.Instance.BreakSkillDesc[pro.tBreakSkillDesc];
-                BSDpro = lstPro.Find(o => o.tActiveColor == (int)herodata.mColor);
+                BSDpro = lstPro.Find(o => o.tActiveColor == (int)herodata.mColor) ?? BSDpro;
             }
             // The atlas is reset to spAtlas first so a reused panel never keeps noAtlas from an
             // earlier hero whose tIsSp is neither "1" nor "0".
             spSkillSprite.atlas = spAtlas;
-            // BSDpro stays a default instance when the table has no entry for tBreakSkillDesc, and
-            // Find returns null when no row matches the hero's colour, so this read assumes a row
-            // exists for every colour that reaches here.
+            // BSDpro stays a default instance when the table has no entry for tBreakSkillDesc or
+            // no row matches the hero's colour.
             if(BSDpro.tIsSp == "1")
                 spSkillSprite.atlas = spAtlas;
             if(BSDpro.tIsSp == "0")
