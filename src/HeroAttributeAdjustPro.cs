@@ -69,7 +69,7 @@ public class HeroAttributeAdjustPro : IGetKey, IAutoLoad
                 }
                 else
                 {
-                    mAttMap[i] = float.Parse(tab.ReadTab());
+                    mAttMap[i] = float.Parse(tab.ReadTab(), System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
         }
