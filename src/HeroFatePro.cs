@@ -75,7 +75,7 @@ public class HeroFatePro : IGetKey, IAutoLoad
                 {
                     return -1;
                 }
-                return 0;
+                return int.Parse(o) > int.Parse(oo) ? 1 : 0;
             });
             // heroProIdKey is built from the sorted list, so it follows that order rather than the
             // column order.
