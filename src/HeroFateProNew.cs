@@ -58,7 +58,7 @@ public class HeroCombineFatePro : IGetKey, IAutoLoad
                 {
                     return -1;
                 }
-                return 0;
+                return int.Parse(o) > int.Parse(oo) ? 1 : 0;
             });
             heroProIdKey = string.Join("|", needHeroIdList.ToArray());
             
@@ -218,7 +218,7 @@ public class HeroNewFatePro : IGetKey, IAutoLoad
                 {
                     return -1;
                 }
-                return 0;
+                return int.Parse(o) > int.Parse(oo) ? 1 : 0;
             });
             heroProIdKey = string.Join("|", needHeroIdList.ToArray());
 
