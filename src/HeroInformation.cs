@@ -61,6 +61,7 @@ public class HeroInformation : HotFixBridge {
         // Enabled first and then overwritten by the isFree branch below, so a busy hero ends with
         // its collider off.
         onclickCollider.enabled = true;
+        heroIconSprite.color = Color.white;
         KitBagAtlasManager.SetSprite(heroIconSprite, mHeroData.GetIcon);
         starNumberLable.text = mHeroData.mStarLv.ToString();
         this.mHeroData = mHeroData;
@@ -124,6 +125,7 @@ public class HeroInformation : HotFixBridge {
     {
         if(UseLua<HeroData, bool>("LoadHeroDataForInformation", mHeroData, isFree))
             return;
+        this.mHeroData = mHeroData;
         KitBagAtlasManager.SetSprite(heroIconSprite, mHeroData.GetIcon);
         int starLv = (int)(mHeroData.GetShowStarLv);
         Dictionary<int, string> startDict = GlobalCalculateTool.GetStarNumByStar(starLv);
@@ -175,6 +177,7 @@ public class HeroInformation : HotFixBridge {
         if(UseLua<HeroData, bool>("InitHero", mHeroData, isSelect))
             return;
         MHeroData = mHeroData;
+        onclickCollider = gameObject.GetComponent<BoxCollider>();
         // Only a hero in HERO_STATE_INIT counts as free to send.
         LoadHeroData(mHeroData, mHeroData.mHeroState == HeroState.HERO_STATE_INIT);
         if(toggle == null)
