@@ -93,7 +93,7 @@ public class HeroLvUpManager : HotFixBridge
 		// when it is null, so across a refresh the bar keeps animating from what is already shown
 		// instead of jumping.
 		herodatatemp = this.herodata.ShallowCopy();
-		if (increaseHerodata == null)
+		if (increaseHerodata == null || increaseHerodata.mHeroId != this.herodata.mHeroId)
 		{
 			increaseHerodata = this.herodata.ShallowCopy();
 		}
@@ -336,7 +336,7 @@ public class HeroLvUpManager : HotFixBridge
 			herodatatemp.mExp -= nextPro.tUpNeedExp - curPro.tUpNeedExp;
 			// At the player level the hero cannot advance further, so leftover experience is
 			// clamped to one level's worth and the next call returns early.
-			if ((int)herodatatemp.mLv >= Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_LV))
+			if ((int)herodatatemp.mLv >= Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_LV) && (int)herodatatemp.mLv < HeroLvUpPro.MaxLv)
 			{
 				curPro = mHeroLvUpProDic[(int)herodatatemp.mLv];
 				nextPro = mHeroLvUpProDic[(int)herodatatemp.mLv + 1];
