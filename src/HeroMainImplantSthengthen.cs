@@ -412,6 +412,7 @@ public class HeroMainImplantSthengthen : HotFixBridge
                         curSthengthenList.Add(sthengthenToEndEquipList[0]);
                         sthengthenToEndEquipList.RemoveAt(0);
                     }
+                    sthengthenEquipList.Clear();
 
                     SendSthengthenFunc();
                 }
@@ -475,7 +476,7 @@ public class HeroMainImplantSthengthen : HotFixBridge
         uispriteAnimation.RebuildSpriteList();
         uispriteAnimation.ResetToBeginning();
         // The animation is shown for one full cycle: frame count divided by frames per second.
-        yield return new WaitForSeconds(uispriteAnimation.frames / uispriteAnimation.framesPerSecond);
+        yield return new WaitForSeconds((float)uispriteAnimation.frames / uispriteAnimation.framesPerSecond);
         uispriteAnimation.gameObject.SetActive(false);
     }
 
