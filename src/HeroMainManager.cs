@@ -236,6 +236,9 @@ public class HeroMainManager : HotFixBridge
     public void Init(HeroData heroData, int enterType = 1, List<HeroData> changeHeroDataList = null)
     {
         if (UseLua("Init", heroData, enterType, changeHeroDataList) == true) return;
+        // The refresh path reloads from the user's own heroes, so it does not apply to another
+        // player's hero.
+        if (heroData == null && !this.isSelfHero) return;
 
         this.animationId = 0;
         this.isSelfHero = true;
