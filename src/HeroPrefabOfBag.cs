@@ -121,6 +121,7 @@ public class HeroPrefabOfBag : HotFixBridge
         mLifeSlider.gameObject.SetActive(false);
         if (heroId == 0)
         {
+            this.heroId = heroId;
             ClearHero();
         }
         else
@@ -263,7 +264,7 @@ public class HeroPrefabOfBag : HotFixBridge
             int fakeTroop = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
             // This runs after the switch, so the exploring rule overrides the overlay state set
             // there.
-            if (heroData.mHeroState == HeroState.HERO_STATE_FOLLOWER_EXPLORE && Singleton<UserDataManager>.Instance.mBattleDataManager.mBattleType == BattleType.COMMON && fakeTroop == 1)
+            if (heroData != null && heroData.mHeroState == HeroState.HERO_STATE_FOLLOWER_EXPLORE && Singleton<UserDataManager>.Instance.mBattleDataManager.mBattleType == BattleType.COMMON && fakeTroop == 1)
             {
                 black.gameObject.SetActive(true);
                 heroStatus.gameObject.SetActive(true);
