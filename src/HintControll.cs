@@ -30,6 +30,7 @@ public class HintControll : HotFixBridge
         // Subscribed while enabled and removed in OnDisable, so a disabled marker gets no hint
         // updates.
         HintManager.Instance.onHintChange += this.OnHintChange;
+        this.OnHintChange();
     }
 
     protected override void OnDisable()
