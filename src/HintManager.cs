@@ -58,8 +58,8 @@ public class HintManager
         SmithySynthCheck();//铁匠铺背包合成材料
         SociatyHintCheck();//工会
         FriendHintCheck();//好友
-        // This must stay after FriendHintCheck. Both write HINT_FRIEND and the later call decides
-        // the final value.
+        // This must stay after FriendHintCheck. Both write HINT_FRIEND; with no invite reward
+        // claimable, the later call keeps the friend state.
         FriendIniviteCheck();//好友邀请
         WallCheck();//城墙
         GateRewardBoxNum();//开启关卡奖励宝箱数
@@ -620,11 +620,11 @@ public class HintManager
                             int daiPrice = (log.tBattleUT - lastGetRewardTime) / pro.tOutPutSecond;
                             int t = daiPrice * outPutValue - nowReduceValue;
                             float value = int.Parse(DownLoadDataManager.Instance.attackCityDic[33].tValue) / 100.0f;
-                            // If the share t*value exceeds the amount actually plundered, only the
-                            // plundered amount is removed. Otherwise t*(1-value) is removed. For
-                            // example, t=200 and value 0.3 give 60; if 40 was plundered, 40 is
-                            // subtracted, and if 80 was plundered, 140 is subtracted.
-                            if (t * value > log.tBePlunderNum)
+                            // If the unprotected share t*(1-value) exceeds the amount actually
+                            // plundered, only the plundered amount is removed. Otherwise that share
+                            // is removed. For example, t=200 and value 0.3 give 140; if 80 was
+                            // plundered, 80 is subtracted, and if 160 was plundered, 140 is subtracted.
+                            if (t * (1 - value) > log.tBePlunderNum)
                             {
                                 nowReduceValue += log.tBePlunderNum;
                             }
@@ -813,9 +813,12 @@ public class HintManager
     {
         if (mLuaHander.UseLua("FriendIniviteCheck")) return;
 
-        // This writes HINT_FRIEND, the same key FriendHintCheck sets. It runs after
-        // FriendHintCheck in RefreshHint, so its result replaces that one.
-        HintTypeChange(HintTypeEnum.HINT_FRIEND, FriendInviteManager.JudgeInviteCanGetReward());
+        // This writes HINT_FRIEND, the same key FriendHintCheck sets. When no invite reward is
+        // claimable, the friend state from FriendHintCheck decides the dot.
+        if (FriendInviteManager.JudgeInviteCanGetReward())
+            HintTypeChange(HintTypeEnum.HINT_FRIEND, true);
+        else
+            FriendHintCheck();
     }
     /// <summary>
     /// 城墙
