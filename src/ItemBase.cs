@@ -110,18 +110,23 @@ public class ItemBase : HotFixBridge {
     {    
         if(itemInfo == null)
         {
-            // The first click creates the popup asynchronously; the Init calls below may run
-            // before itemInfo is set.
+            // The first click creates the popup asynchronously; it is filled once itemInfo is set.
             PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_ItemInfoPanel, (go) =>
             {
                 go.transform.parent = PopViewManager.Instance.gameObject.transform;
                 itemInfo = go.GetComponent<ItemInfo>();
+                InitInfo();
             });
         }
         else
         {
             itemInfo.gameObject.SetActive(true);
+            InitInfo();
         }
+    }
+
+    private void InitInfo()
+    {
         if(card != null)
               itemInfo.Init(card);
         if(mReward != null)
