@@ -170,9 +170,9 @@ using LitJson;
             switch ((ItemType)tItemType)
             {
                 case ItemType.ITEM_EQUIP_CHIP:
-                    // For chips, tItemTypeValue is used directly as an equip id here, while
-                    // GetName resolves the equip through the chip-combine entry first.
-                    EquipPro mEquipPro = DownLoadDataManager.Instance.equipProList[tItemTypeValue];
+                    // For chips, tItemTypeValue is a chip-combine key; the equip is resolved
+                    // through the chip-combine entry, as in GetName.
+                    EquipPro mEquipPro = DownLoadDataManager.Instance.equipProList[(DownLoadDataManager.Instance.mEquipChipCombineProDic[tItemTypeValue]).tEquipProID];
                     EquipChipCombinePro mEquipCpPro = DownLoadDataManager.Instance.mEquipChipCombineProDic[tItemTypeValue];
                     itemDesc = string.Format(itemDesc, mEquipCpPro.tNeedNum, mEquipPro.Lv, mEquipPro.GetName(), string.Empty);
                     break;
