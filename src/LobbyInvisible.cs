@@ -76,7 +76,8 @@ public class LobbyInvisible : HotFixBridge
     protected override void OnDestroy()
     {
         base.OnDestroy();
-        // Clears the instance even if this object was not the one registered.
-        _Instance = null;
+        // Clears the instance only if this object is the one registered.
+        if (_Instance == this)
+            _Instance = null;
     }
 }
