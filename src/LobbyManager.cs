@@ -119,11 +119,11 @@ public class LobbyManager
                 // an empty panel.
                 foreach (int key in tempOADataMap.Keys)
                 {
-                    if (tempOADataMap.ContainsKey(key) && tempOADataMap.ContainsKey(key) && key != 0)
+                    if (tempOADataMap.ContainsKey(key) && mTempOADataDic.ContainsKey(key) && key != 0)
                     {
                         // CheckKey picks which sub-entry of this activity's config is current.
-                        // mTempOADataDic must contain every key in the player's OA map, or the
-                        // lookup throws.
+                        // Keys from the player's OA map that are missing from mTempOADataDic
+                        // are skipped by the check above.
                         int cur = OperationManager.CheckKey(mTempOADataDic[key]);
                         Debuger.Log(mTempOADataDic[key][cur].tIndex + " " + mTempOADataDic[key][cur].tSubIndex + " " + (OASystemType)mTempOADataDic[key][cur].tType + " " + (OAEntranceType)mTempOADataDic[key][cur].tEntrancePanel, Color.red);
                         if (mTempOADataDic[key][cur].tEntrancePanel == 1)
