@@ -132,7 +132,7 @@ public class LuaFactoryWrap
 		// object is the catch-all, so it must stay last.
 		if (LuaScriptMgr.CheckParamsType(L, typeof(float), 1, count))
 		{
-			float[] arg0 = LuaScriptMgr.GetArrayNumber<float>(L, 1);
+			float[] arg0 = LuaScriptMgr.GetParamsNumber<float>(L, 1, count);
 			float[] objs = LuaFactory.GetArray(arg0);
 			LuaScriptMgr.PushArray(L, objs);
 			return 1;

@@ -709,6 +709,11 @@ return register, getpath, {__gc = gc}, setmetatable({}, {__mode = 'v'})
         return values;
     }
 
+    public static T[] GetParamsNumber<T>(IntPtr L, int begin, int count)
+    {
+        return GetParamsObject<T>(L, begin, count);
+    }
+
     public static string[] GetParamsString(IntPtr L, int begin, int count)
     {
         string[] values = new string[Math.Max(count, 0)];
