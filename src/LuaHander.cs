@@ -423,9 +423,8 @@ public class LuaHander
     #region UseLuaStatic
     public static bool UseLuaStatic<argsType>(string methodName, argsType args)
     {
-        // Argument order is swapped here: the placeholder goes first and the real argument second,
-        // unlike the instance overload.
-        return UseLuaStatic(methodName, ArgsHolder.mArgs, args);
+        // The real argument goes first and the placeholder second, as in the instance overload.
+        return UseLuaStatic(methodName, args, ArgsHolder.mArgs);
     }
 
     public static bool UseLuaStatic<arg1Type, argsType>(string methodName, arg1Type arg1, argsType args)
@@ -518,9 +517,9 @@ public class LuaHander
                 var tmp = (bool)objs[0];
                 if (objs.Length > 1)
                 {
-                    // A direct cast, not Convert.ChangeType, so a Lua number needs retrunType
-                    // double or object.
-                    returnValue = (retrunType)objs[1];
+                    // Values already of retrunType are cast directly; others, such as Lua numbers
+                    // arriving as double, go through Convert.ChangeType.
+                    returnValue = objs[1] is retrunType ? (retrunType)objs[1] : (retrunType)Convert.ChangeType(objs[1], typeof(retrunType));
                 }
                 // The function reference is released only on this path; a missing or empty result
                 // returns without releasing it.
@@ -571,7 +570,7 @@ public class LuaHander
                 var tmp = (bool)objRes[0];
                 if (objRes.Length > 1)
                 {
-                    returnValue = (T)objRes[1];
+                    returnValue = objRes[1] is T ? (T)objRes[1] : (T)Convert.ChangeType(objRes[1], typeof(T));
                 }
                 func.Release();
 
@@ -629,7 +628,7 @@ public class LuaHander
             {
                 // Here the first Lua return is the result itself, not a handled flag; the method
                 // returns true whenever the function exists.
-                retObj = (T)objRes[0];
+                retObj = objRes[0] is T ? (T)objRes[0] : (T)Convert.ChangeType(objRes[0], typeof(T));
             }
             return true;
         }
