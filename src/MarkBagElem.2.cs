@@ -6,6 +6,8 @@ public class MarkBagElem : LuaUnityBase
     public UISprite iconSprite;
     public UISprite iconBoundSprite;
     public UISprite attrSpr;
+
+    private UITexture markOutboundCache;
     
     public void InitNull()
     {
@@ -30,7 +32,14 @@ public class MarkBagElem : LuaUnityBase
     {
         Color c_color;
 
-        UITexture markOutbound = new UITexture();
+        if (markOutboundCache == null)
+        {
+            GameObject holder = new GameObject("MarkOutbound");
+            holder.SetActive(false);
+            holder.transform.SetParent(transform, false);
+            markOutboundCache = holder.AddComponent<UITexture>();
+        }
+        UITexture markOutbound = markOutboundCache;
 
         switch (rare)
         {
