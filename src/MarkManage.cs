@@ -282,10 +282,11 @@ public class MarkManage : HotFixBridge
     private IEnumerator Wait()
     {
         // Waits one frame so the grid children created by InitGridFunc exist before GetChild.
+        var ids = new List<int>(markIDList);
         yield return null;
-        for (var i = 0; i < markIDList.Count; i++)
+        for (var i = 0; i < ids.Count; i++)
         {
-            mGrid.transform.GetChild(i).GetComponent<MarkEventScript>().Init(markIDList[i]);
+            mGrid.transform.GetChild(i).GetComponent<MarkEventScript>().Init(ids[i]);
             mGrid.transform.GetChild(i).GetComponent<MarkEventScript>().MoveToHero();
         }
         yield return new WaitForSeconds(0.7f);
