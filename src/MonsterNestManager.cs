@@ -37,7 +37,7 @@ public class MonsterNestManager : HotFixBridge
         UIEventListener.Get(lastBtn).onClick += ShowMonster;
         UIEventListener.Get(resetTimes).onClick += ResetTime;
         //进入魔都巢穴跳转到今天开放的副本
-        pageNum = Singleton<UserDataManager>.Instance.mDailyActivityData.tMonsterNestWeekDayID;
+        pageNum = 0;
     }
     /// <summary>
     ///显示私魔副本
