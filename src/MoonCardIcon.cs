@@ -117,9 +117,9 @@ public class MoonCardIcon : HotFixBridge
             // sec is the seconds left before the card expires; SetState reads it to decide whether
             // the switch can show.
             sec = TimeManager.GetFitureSyn(recharge.tEndTime);
-            // The integer division runs before the float cast, so days = whole days of (sec - 10)
-            // plus one; e.g. sec = 90000 gives 1 + 1 = 2.
-            timeLab.text = string.Format(LabelDescManager.GetStr("MoonCard_HaveTime"), (Mathf.Ceil((float)((sec-10) / daySec)) + 1));
+            // The integer division runs before the float cast, so for a positive sec days = whole
+            // days of (sec - 10) plus one; e.g. sec = 90000 gives 1 + 1 = 2. Otherwise days = 0.
+            timeLab.text = string.Format(LabelDescManager.GetStr("MoonCard_HaveTime"), (sec <= 0 ? 0f : Mathf.Ceil((float)((sec-10) / daySec)) + 1));
         }
         else
         {
@@ -276,7 +276,7 @@ public class MoonCardIcon : HotFixBridge
                     // Polls every 3 seconds; on expiry SetState hides the switch button.
                     yield return new WaitForSeconds(3f);
                     sec = TimeManager.GetFitureSyn(recharge.tEndTime);
-                    timeLab.text = string.Format(LabelDescManager.GetStr("MoonCard_HaveTime"), (Mathf.Ceil((float)((sec - 10) / daySec))+1));
+                    timeLab.text = string.Format(LabelDescManager.GetStr("MoonCard_HaveTime"), (sec <= 0 ? 0f : Mathf.Ceil((float)((sec - 10) / daySec))+1));
 
                     if (sec <= 0)
                     {
