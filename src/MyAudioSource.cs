@@ -22,8 +22,8 @@ public class MyAudioSource : HotFixBridge
                 if (volume < 0)
                 {
                     volume = 0;
-                    StopAllCoroutines();
-                    GameObject.Destroy(gameObject);
+                    DestroyAudioSource();
+                    return;
                 }
                 audioSource.volume = volume;
             }
