@@ -96,7 +96,7 @@ public class NewGatePiontInfo : HotFixBridge
 
 	/// <summary>
 	/// Quest changes refresh the quest marker. An elite sweep redraws the remaining count. A reset
-	/// only reloads cached data and does not redraw the label.
+	/// reloads cached data and redraws the label.
 	/// </summary>
 	void OnRecive(Opcodes codes)
 	{
@@ -323,5 +323,6 @@ public class NewGatePiontInfo : HotFixBridge
 		// Replaces the cached GateData with the manager's current entry so later sweep counts use
 		// the reset attempt number. This throws if the id is no longer in the dictionary.
 		currInfo = Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic[currInfo.mGatePro.tId];          //缓存当前关卡信息
+		ListenSweep();
 	}
 }
