@@ -966,7 +966,10 @@ public class NewGatePointInfoShow : HotFixBridge
         }
         // The tip panel is closed before auto fight is turned off and the chapter view is shown
         // again.
-        PopViewManager.ClosePopPanel(AutoFightTipMan.Instance.transform.gameObject);
+        if (AutoFightTipMan.Instance != null)
+        {
+            PopViewManager.ClosePopPanel(AutoFightTipMan.Instance.transform.gameObject);
+        }
         PopViewManager.ClosePopPanel(this.gameObject);
         Singleton<UserDataManager>.Instance.mGateDataManager.autoFightVip = false;
         newGateManager.chapterContain.SetActive(true);
@@ -983,7 +986,10 @@ public class NewGatePointInfoShow : HotFixBridge
         {
             return;
         }
-        PopViewManager.ClosePopPanel(AutoFightTipMan.Instance.transform.gameObject);
+        if (AutoFightTipMan.Instance != null)
+        {
+            PopViewManager.ClosePopPanel(AutoFightTipMan.Instance.transform.gameObject);
+        }
         PopViewManager.ClosePopPanel(this.gameObject);
         Singleton<UserDataManager>.Instance.mGateDataManager.autoFightVip = false;
         newGateManager.chapterContain.SetActive(true);
