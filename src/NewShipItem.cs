@@ -64,9 +64,11 @@ public class NewShipItem : HotFixBridge {
         // slot.
         for (int i = index; i < maxTroop; i++)
         {
-            var mItem = NGUITools.AddChild(mHeroGrid.gameObject, mNewShipHero.gameObject).GetComponent<NewShipHero>();
+            if (index >= mNewShipHeroList.Count)
+                mNewShipHeroList.Add(NGUITools.AddChild(mHeroGrid.gameObject, mNewShipHero.gameObject).GetComponent<NewShipHero>());
+            var mItem = mNewShipHeroList[index];
+            mItem.gameObject.SetActive(true);
             mItem.InitClear();
-            mNewShipHeroList.Add(mItem);
             index++;
         }
         // Leftover slots from an earlier, larger group are hidden.
@@ -163,9 +165,11 @@ public class NewShipItem : HotFixBridge {
         }
         for (int i = index; i < maxTroop; i++)
         {
-            var mItem = NGUITools.AddChild(mHeroGrid.gameObject, mNewShipHero.gameObject).GetComponent<NewShipHero>();
+            if (index >= mNewShipHeroList.Count)
+                mNewShipHeroList.Add(NGUITools.AddChild(mHeroGrid.gameObject, mNewShipHero.gameObject).GetComponent<NewShipHero>());
+            var mItem = mNewShipHeroList[index];
+            mItem.gameObject.SetActive(true);
             mItem.InitClear();
-            mNewShipHeroList.Add(mItem);
             index++;
         }
         for (int i = index; i < mNewShipHeroList.Count; i++)
