@@ -206,6 +206,10 @@ public class NpcTalking : HotFixBridge
 
     void AddToDic(int key, HeroTalking value)
     {
+        if (currentNpcDic.ContainsKey(key) && currentNpcDic[key] != value)
+        {
+            RemoveNpc(key);
+        }
         currentNpcDic[key] = value;
     }
 
