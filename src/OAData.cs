@@ -69,6 +69,11 @@ public class OADataManager
             for (int j = 0; j < subCount; j++)
             {
                 SubOAData oaData = ReadOneOAData(br);
+                // An unknown entry's remaining bytes are unread, so the rest can't be parsed.
+                if (oaData == null)
+                {
+                    return;
+                }
                 OAData data;
                 if (mOADataMap.ContainsKey(oaData.index))
                 {
@@ -109,6 +114,11 @@ public class OADataManager
         for (int i = 0; i < tCount; i++)
         {
             SubOAData oaData = ReadOneOAData(br);
+            // An unknown entry's remaining bytes are unread, so the rest can't be parsed.
+            if (oaData == null)
+            {
+                return;
+            }
             OAData data;
             if (mOADataMap.ContainsKey(oaData.index))
             {
