@@ -71,7 +71,7 @@ public  class OAGetPropDesc : HotFixBridge{
             getRewardEffect.SetActive(false);
             itemlight.gameObject.SetActive(false);
         }
-        else if (canGetReward&&idList.Count!=0)
+        else
         {
             chargeBtn.GetComponent<BoxCollider>().enabled = true;
             
@@ -213,7 +213,7 @@ public  class OAGetPropDesc : HotFixBridge{
                 {
                     canGetReward = false;
                 }
-                if (count < tickArray.Length)
+                if (count <= tickArray.Length)
                 {
                     tickArray[count-1].gameObject.SetActive(!(MaskIconDisplay(goodPro) == -1));
                 }
