@@ -177,7 +177,8 @@ public class OA_Value
                 tOpenTime = TimeManager.GetStartDay(Singleton<UserDataManager>.Instance.mUserAttr.tCreateTime) + mOAPro.tOpenDay * 86400 - 1;
             else
                 tOpenTime = mOAPro.tOpenUT;
-            return tOpenTime - mOAPro.tPanelShowAheadTime;
+            bool tDayBased = mOAPro.tOASystem == (int)OASystemType.OA_OPEN_SERVER || mOAPro.tOASystem == (int)OASystemType.OA_CREAT_PLAYER;
+            return tOpenTime - (tDayBased ? mOAPro.tPanelShowAheadTime % 86400 : mOAPro.tPanelShowAheadTime);
         }
         /// <summary>
         /// Mirror of GetOpenTime: the base close time plus tPanelShowDelayTime.
@@ -191,6 +192,7 @@ public class OA_Value
                 tCloseTime = TimeManager.GetStartDay(Singleton<UserDataManager>.Instance.mUserAttr.tCreateTime) + mOAPro.tCloseDay * 86400 - 1;
             else
                 tCloseTime = mOAPro.tCloseUT;
-            return tCloseTime + mOAPro.tPanelShowDelayTime;
+            bool tDayBased = mOAPro.tOASystem == (int)OASystemType.OA_OPEN_SERVER || mOAPro.tOASystem == (int)OASystemType.OA_CREAT_PLAYER;
+            return tCloseTime + (tDayBased ? mOAPro.tPanelShowDelayTime % 86400 : mOAPro.tPanelShowDelayTime);
         }
     }
