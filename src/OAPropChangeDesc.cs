@@ -66,7 +66,7 @@ public class OAPropChangeDesc : HotFixBridge
     public int JudgeBtnState(RewardGoodPro pro)
     {
         rewardKey = pro.mCard.GetProID();
-        rewardType = ObjectTypeEnum.OBJECT_TYPE_NONE;
+        rewardType = pro.mCard.GetObjectType();
         if (rewardKey != -1)
         {
             switch (rewardType)
@@ -142,7 +142,7 @@ public class OAPropChangeDesc : HotFixBridge
                             // The end state is mask 0 on and masks 1 to 5 off.
                             for (int i = 1; i < maskArray.Length; i++)
                             {
-                                maskArray[0].SetActive(isTure);
+                                maskArray[0].SetActive(true);
                                 isTure = false;
                                 maskArray[i].SetActive(isTure);
                             }
@@ -150,20 +150,20 @@ public class OAPropChangeDesc : HotFixBridge
                         case 2:
                             for (int i = 1; i < maskArray.Length; i++)
                             {
-                                maskArray[0].SetActive(isTure);
-                                maskArray[4].SetActive(isTure);
+                                maskArray[0].SetActive(true);
+                                maskArray[4].SetActive(true);
                                 isTure = false;
-                                maskArray[i].SetActive(isTure);
+                                maskArray[i].SetActive(isTure || i == 4);
                             }
                             break;
                         case 3:
                             for (int i = 1; i < maskArray.Length; i++)
                             {
-                                maskArray[0].SetActive(isTure);
-                                maskArray[4].SetActive(isTure);
-                                maskArray[5].SetActive(isTure);
+                                maskArray[0].SetActive(true);
+                                maskArray[4].SetActive(true);
+                                maskArray[5].SetActive(true);
                                 isTure = false;
-                                maskArray[i].SetActive(isTure);
+                                maskArray[i].SetActive(isTure || i == 4 || i == 5);
                             }
                             break;
                         default:
@@ -225,15 +225,19 @@ public class OAPropChangeDesc : HotFixBridge
         for (int i = oaPro.tRewardVec.Count; i < changeGoodsList.Length;i++)
         {
 
-            for (int n = 0; n < oaPro.mOAValueVec.Count - 1;n++)
+            for (int n = i - oaPro.tRewardVec.Count; n <= i - oaPro.tRewardVec.Count;n++)
             {
-                if(n<i)
+                if(n < oaPro.mOAValueVec.Count)
                 {
                     Debuger.Log("道具数量：" + oaPro.mOAValueVec.Count);
                     Debuger.Log("n:" + n + "i:" + i);
                     KitBagAtlasManager.SetSprite(changeGoodsList[i], oaPro.mOAValueVec[n].mGoodsValue.mCard.GetIcon());
                     changeGoodsLab[i].text = oaPro.mOAValueVec[n].mGoodsValue.mRewardNum.ToString();
                     if(JudgeBtnState(oaPro.mOAValueVec[n].mGoodsValue) !=-1)
+                    {
+                        canGetReward = n == 0 || canGetReward;
+                    }
+                    else
                     {
                         canGetReward = false;
                     }
