@@ -21,8 +21,8 @@ public class OASingleRechargeDesc : HotFixBridge
     private int investCount;
 
     /// <summary>
-    /// Arguments for the gate pop-up view; the list is never cleared, so each further click appends
-    /// five more entries.
+    /// Arguments for the gate pop-up view; the list is cleared before each click fills in its
+    /// five entries.
     /// </summary>
     List<object> objs = new List<object>();
 
@@ -88,6 +88,7 @@ public class OASingleRechargeDesc : HotFixBridge
                     // For WinGate, mOAValueVec[1] holds the gate id; a gate id missing from
                     // commonGateDic throws.
                     CommonGatePro gate = DownLoadDataManager.Instance.commonGateDic[proData.mOAValueVec[1].mNumValue];
+                    objs.Clear();
                     objs.Add(gate.tDifficulty);
                     objs.Add(gate.tChapterId);
                     objs.Add(gate.tId);
@@ -286,9 +287,8 @@ public class OASingleRechargeDesc : HotFixBridge
             default:
                 handleBtn.GetComponent<BoxCollider>().enabled = false;
                 TextureToGray.ChangeToGray(handleBtn.GetComponent<UISprite>());
-                // The key is looked up twice, so the text of "OA_NotFinish" is itself used as a
-                // key.
-                btnLab.text = LabelDescManager.GetStr(LabelDescManager.GetStr("OA_NotFinish"));
+                // The button shows the localized text of "OA_NotFinish".
+                btnLab.text = LabelDescManager.GetStr("OA_NotFinish");
                 break;
         }
     }
