@@ -305,14 +305,13 @@ public class OperationManager : HotFixBridge
                 continue;
         }
         List<SubOAData> subOADatas = new List<SubOAData>(OAdataMap[operaId].mOneOADic.Values);
+        subOADatas.RemoveAll(s => !OAdataDic[operaId].ContainsKey(s.subIndex));
         // Weighted compare: can-claim (8) beats not-claimed (4), which beats tSortSubIndex (2),
         // which beats subIndex (1). Each part is -1, 0 or 1, so a higher weight always wins, e.g.
         // 8 - 4 - 2 - 1 = 1.
         subOADatas.Sort((o, oo) =>
             {
                 int subIndexResult = oo.subIndex.CompareTo(o.subIndex);
-                // Reads OAdataDic[operaId] for every sub-index with no key check, so a sub-entry
-                // missing from the table throws during sorting.
                 int subSortResult = OAdataDic[operaId][oo.subIndex].tSortSubIndex.CompareTo(OAdataDic[operaId][o.subIndex].tSortSubIndex);
                 int resultHasget = Convert.ToInt32(oo.mButtonStatus == OAButtonStatus.HAS_GET).CompareTo(Convert.ToInt32(o.mButtonStatus == OAButtonStatus.HAS_GET));
                 int resultCanget = Convert.ToInt32(o.mButtonStatus == OAButtonStatus.NOT_GET_AND_CAN_GET).CompareTo(Convert.ToInt32(oo.mButtonStatus == OAButtonStatus.NOT_GET_AND_CAN_GET));
@@ -429,6 +428,7 @@ public class OperationManager : HotFixBridge
             return;
         }
         List<SubOAData> subOADatas = new List<SubOAData>(OAdataMap[id].mOneOADic.Values);
+        subOADatas.RemoveAll(s => !OAdataDic[id].ContainsKey(s.subIndex));
         // Must sort exactly like OnClickOperation, because rows are updated in place by child
         // position.
         subOADatas.Sort((o, oo) =>
@@ -444,8 +444,10 @@ public class OperationManager : HotFixBridge
         {
             Debuger.Log(subData.subIndex + " " + OAdataDic[operaId][subData.subIndex].tSortSubIndex + " " + subData.mButtonStatus);
             proData = OAdataDic[subData.index][subData.subIndex];
-            // Assumes the grid holds one child per sub-entry in the same order. A child count that
-            // differs makes GetChild throw.
+            // Assumes the grid holds one child per sub-entry in the same order; sub-entries past
+            // the last child are not refreshed.
+            if (childCount >= oaListGrid.transform.childCount)
+                break;
             GameObject oneObj = oaListGrid.transform.GetChild(childCount).gameObject;
             OAType type = (OAType)proData.tType;
             switch (type)
