@@ -176,11 +176,14 @@ public class OtherCombineManage: HotFixBridge
             }
             else
             {
-                // Too few items worn: no current tier, and the first row becomes the target.
-                curAttrLab.text = LabelDescManager.GetStr("CombineEffOfEquip_NoImprove");
-                nextNum = proList[0].tValue1;
-                curAttrNum = -1;
-                nextAttrNum = 0;
+                // Too few items worn for this row: the previous row stays current, and this row becomes the target.
+                if (i < 1)
+                {
+                    curAttrLab.text = LabelDescManager.GetStr("CombineEffOfEquip_NoImprove");
+                }
+                nextNum = proList[i].tValue1;
+                curAttrNum = i - 1;
+                nextAttrNum = i;
                 break;
             }
         }
