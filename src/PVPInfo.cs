@@ -34,12 +34,8 @@ public class PVPInfo : MonoBehaviour {
 
         info = PVPRoom.Instance.room.mFightUserMap[key];
 
-        // iSelf is only ever set to true here and never reset, so a slot that once showed this
-        // player keeps acting as self.
-        if (userId == Singleton<UserDataManager>.Instance.mUserAttr.tUserId)
-        {
-            iSelf = true;
-        }
+        // iSelf is worked out again from the key each time the slot is initialised.
+        iSelf = userId == Singleton<UserDataManager>.Instance.mUserAttr.tUserId;
 
        nameLabel.text = info.strUserName;
 
