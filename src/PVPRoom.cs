@@ -156,8 +156,9 @@ public class PVPRoom : MonoBehaviour {
                 }
                 timeDown = Singleton<UserDataManager>.Instance.mFightRoomDataManager.mReadySecondTime;
                 timeLabel.text = timeDown.ToString();
-                // No running countdown is stopped first, so a repeated ready message starts a
-                // second chain.
+                // Any running countdown is stopped first, so a repeated ready message restarts
+                // a single chain.
+                StopCoroutine("TimeDown");
                 StartCoroutine("TimeDown");
 
                 break;
