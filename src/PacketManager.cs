@@ -2158,7 +2158,7 @@ public class PacketManager : Singleton<PacketManager>
         bool iLuaPacketOver = false;
         if (mLuaHander.UseLua<bool, int, BinaryReader>("OnRecive", out iLuaPacketOver, protocl, br))
         {
-            return true;
+            return iLuaPacketOver;
         }
 
         return false;
