@@ -119,9 +119,9 @@ public class ParentMark : HotFixBridge
 		for (int i = 0; i < data.Count; i++)
 		{
 			int isHave = DownLoadDataManager.Instance.mRankJumpProDic[data[i].tRankType].tIsHave;
-			// Unlike the counting pass, this lookup uses tIsHave as the FunctionType key. The two
-			// passes can therefore disagree about which boards are unlocked.
-			int per = DownLoadDataManager.Instance.mRankCfgProList.Find(o => o.tRankType == data[i].tRankType).tIsHave; ;
+			// As in the counting pass, this lookup uses the rank type as the FunctionType key. The two
+			// passes therefore agree about which boards are unlocked.
+			int per = DownLoadDataManager.Instance.mRankCfgProList.Find(o => o.tRankType == data[i].tRankType).tRankType;
 			int funLevel = DownLoadDataManager.Instance.mFunctionProDic[(FunctionType)per].tOpenLevel;
 			if (playerLevel >= funLevel)
 			{
