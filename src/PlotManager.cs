@@ -129,12 +129,12 @@ using System.Collections.Generic;
 
         if (runCoinstantaneous)
         {
-            // The loop reads Count on every pass while nextStep shrinks the list, so it can stop
-            // before all steps have been dispatched.
-            for (int i = 0; i < plotStepList.Count; i++)
+            // The loop keeps dispatching until nextStep has emptied the list.
+            while (plotStepList.Count > 0)
             {
                 nextStep();
             }
+            return;
         }
 
         if (plotStepList.Count > 0)
