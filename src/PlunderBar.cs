@@ -19,6 +19,7 @@ public class PlunderBar :HotFixBridge {
 		}
 		maxWidth = 160;
 		this.maxNum = maxNum;
+		nowNum = 0;
 		pos = jiantou.transform.localPosition;
 		ChangeBar(0);
 	}
