@@ -178,9 +178,9 @@ public class PopViewManager : MonoBehaviour
             return;
         }
 
-        // names[1] is the asset name only for two-segment paths like "Lobby/BoxPanel"; a path with
-        // no '/' throws here.
-        AssetBundleManager.Instance.GetGameObjectFromBundle(prefabPath, names[1], succCallBack, failedCallBack);
+        // names[1] is the asset name for two-segment paths like "Lobby/BoxPanel"; a path with
+        // no '/' uses the whole path as the asset name.
+        AssetBundleManager.Instance.GetGameObjectFromBundle(prefabPath, names.Length > 1 ? names[1] : names[0], succCallBack, failedCallBack);
 
     }
 
@@ -417,7 +417,7 @@ public class PopViewManager : MonoBehaviour
             succCallBack(Instance.cachedPopPreList[popPath]);
             return;
         }
-        AssetBundleManager.Instance.GetGameObjectFromBundle(prefabPath, names[1], succCallBack, failedCallBack);
+        AssetBundleManager.Instance.GetGameObjectFromBundle(prefabPath, names.Length > 1 ? names[1] : names[0], succCallBack, failedCallBack);
 
     }
     //-------------------------------------------------------------------
