@@ -68,9 +68,9 @@ public class PublicNoticeManager : HotFixBridge
             {
                 noticeLabel.text = timeNoticeQueue.Dequeue();
             }
-            // If both queues have entries, the system notice overwrites the timed one, which is
-            // lost.
-            if (noticeQueue.Count != 0)
+            // If both queues have entries, the timed notice is shown first and the system notice
+            // waits in its queue.
+            else if (noticeQueue.Count != 0)
             {
                 noticeLabel.text = ParseNotice(noticeQueue.Dequeue());
             }
