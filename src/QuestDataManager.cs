@@ -287,7 +287,7 @@ public class QuestDataManager
             // The count is removed once it falls to zero, so only quests with recovery counts left
             // stay in the dictionary.
             mDailyQuestGetBackCountDic[tQuestId] -= 1;
-            Debuger.LogError("找回一次日常任务 questId: " + tQuestId + " 剩余找回次数: " + mDailyQuestGetBackCountDic[tQuestId] + " 今日已完成次数: " + mQuestLogMap[tQuestId].mFinishCount);
+            Debuger.LogError("找回一次日常任务 questId: " + tQuestId + " 剩余找回次数: " + mDailyQuestGetBackCountDic[tQuestId] + " 今日已完成次数: " + (mQuestLogMap.ContainsKey(tQuestId) ? mQuestLogMap[tQuestId].mFinishCount.ToString() : ""));
             if (mDailyQuestGetBackCountDic[tQuestId] <= 0)
             {
                 mDailyQuestGetBackCountDic.Remove(tQuestId);
@@ -310,6 +310,10 @@ public class QuestDataManager
         if (mQuestLogMap.ContainsKey(tQuestId))
         {
             mQuestLogMap.Remove(tQuestId);
+            foreach (Dictionary<int, QuestLog> tTypeMap in mQuestLogMapByType.Values)
+            {
+                tTypeMap.Remove(tQuestId);
+            }
         }
     }
 
