@@ -588,8 +588,8 @@ public class RankManager : HotFixBridge
             {
                 GameObject go = NGUITools.AddChild(rankGrid.gameObject, rankIconPrefab);
                 saveRankGo.Add(go);
-                // Stops adding once 7 rows exist, even when createNum is larger.
-                if (saveRankGo.Count > 6) break;
+                // Stops adding once createNum rows exist.
+                if (saveRankGo.Count >= createNum) break;
             }
         }
         else
