@@ -101,8 +101,8 @@ public class RewardIconInfo : ItemBase
                     int suitValue = DownLoadDataManager.Instance.itemProList[data.mCard.GetProID()].tItemTypeValue;
                     lvLab.text = lv + DownLoadDataManager.Instance.equipSuitProList[suitValue].tLv.ToString();
                 }
-                // Item branches set only the frame here; rewardIconSpr keeps whatever it showed
-                // before.
+                // Item branches set both the icon and the frame here.
+                KitBagAtlasManager.SetSprite(rewardIconSpr, data.IconName);
                 KitBagAtlasManager.SetSprite(framSpr, itemPro.GetBoundIcon());
                 break;
             case ObjectTypeEnum.OBJECT_TYPE_USER_ATT:
