@@ -1498,7 +1498,7 @@ public class RiskTaskManage : HotFixBridge
                             // Only giftIdList[0] is indexed, so each sub-task needs at least one
                             // talent id. With setting 1815 equal to 1, heroes with a non-zero
                             // mIfTroop are also left out.
-                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) && herItem.mIfTroop == 0 && herItem.mIsMainHero == 0  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]))
+                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) && herItem.mIfTroop == 0 && herItem.mIsMainHero == 0  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]) && !tempHeroTyepMap.ContainsValue(herItem))
                             {
                                 int waitSaveDataCount = savaHeroInformationList.Count;
 
@@ -1531,7 +1531,7 @@ public class RiskTaskManage : HotFixBridge
 
                         else
                         {
-                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) &&  herItem.mIsMainHero == 0  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]))
+                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) &&  herItem.mIsMainHero == 0  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]) && !tempHeroTyepMap.ContainsValue(herItem))
                             {
                                 int waitSaveDataCount = savaHeroInformationList.Count;
 
