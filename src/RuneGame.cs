@@ -71,8 +71,9 @@ public class RuneGame : MonoBehaviour
                 // integer.
                 int num = int.Parse(mExpLabel.text);
                 // The step is sized so the count-up takes about 200 ticks, e.g. going from 0 to
-                // 1000 gives 1000/200+1 = 6 per tick. The +1 keeps the step at least 1.
-                expOneAdd = (runesExp - num) / 200+1;
+                // 1000 gives 1000/200+1 = 6 per tick. The +1 (or -1 when counting down) keeps the
+                // step at least 1 in size.
+                expOneAdd = runesExp >= num ? (runesExp - num) / 200+1 : (runesExp - num) / 200-1;
                 // Stops any earlier count-up so two of them never write the label at once.
                 StopAllCoroutines();
                 StartCoroutine(RunesExpAnima(num));
@@ -211,7 +212,7 @@ public class RuneGame : MonoBehaviour
         oldExp += expOneAdd;
 
 
-        if (oldExp > runesExp)
+        if ((expOneAdd > 0 && oldExp > runesExp) || (expOneAdd < 0 && oldExp < runesExp))
         {
             // Clamped so the last step lands exactly on runesExp and the recursion below stops.
             oldExp = runesExp;
