@@ -124,6 +124,7 @@ public class RuneIntroduce :MonoBehaviour
     public void CloseIntroduce()
     {
         StopAllCoroutines();
+        adding = false;
         gameObject.SetActive(false);
     }
 
@@ -218,7 +219,7 @@ public class RuneIntroduce :MonoBehaviour
     /// <summary>
     /// If the level cap changed, the rune levelled up, so the bar first fills to the old max.
     /// Otherwise it only grows to the new tExp. Each step is 5% of the gap. For example, with a gap
-    /// of 200 each step is 10. A gap under 20 truncates to 0 and no animation runs.
+    /// of 200 each step is 10. A gap under 20 truncates to 0, so a step of 1 is used instead.
     /// </summary>
     void ShowBar()
     {
@@ -232,8 +233,7 @@ public class RuneIntroduce :MonoBehaviour
             intvalue = (int)((runesData.tExp - oldExp) * 0.05f);
         }
 
-        if (intvalue > 0)
-              StartCoroutine("AddExp", intvalue);
+        StartCoroutine("AddExp", Mathf.Max(1, intvalue));
     }
 
     /// <summary>
