@@ -16,7 +16,7 @@ public class RunesQuickBg : MonoBehaviour {
 
     public void StartMoving()
     {
-        part1.transform.localPosition = Vector3.one;
+        part1.transform.localPosition = Vector3.zero;
         // The two parts start 300 apart. Each one wraps to 300 once it reaches -300, which keeps
         // the loop seamless.
         part2.transform.localPosition = new Vector3(0,300f,0);
