@@ -297,6 +297,10 @@ public class SOPlayerMessage : HotFixBridge
             // The star badge on the portrait comes from the first hero in the troop.
             grade = (int)heroMap[troopIdList[0]].mGrade;
         }
+        if (heroMap == null || troopIdList == null)
+        {
+            return;
+        }
         StarAndColorDisplay(troopIdList, grade, heroMap);
         PlayerLineDisplay(heroMap, troopIdList);
     }
