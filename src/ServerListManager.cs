@@ -204,7 +204,7 @@ using System.Collections.Generic;
                 GameObject serverBtn = GameObject.Instantiate(ServerBtn) as GameObject;
                 serverBtn.transform.parent = serversGrid.transform;
                 serverBtn.transform.localScale = Vector3.one;
-                serverBtn.name = i.ToString("0000");
+                serverBtn.name = (serverDataList.Count - i).ToString("0000");
                 ServerInfo info = serverBtn.GetComponent<ServerInfo>();
                 info.Init(serverDataList[i]);
                 selectedServerObjList.Add(info);
