@@ -348,7 +348,7 @@ public class ShopGoodsElem : HotFixBridge
 			}
      
 			// A goods limit of 0 never marks the item sold out here, however many were bought.
-			if (tempNum >= DownLoadDataManager.Instance.mShopGoodsProDic [mshopGoodsPro.tGoodsProId].tBuyNumLimit  && DownLoadDataManager.Instance.mShopGoodsProDic [mshopGoodsPro.tGoodsProId].tGoodsNumLimit != 0) {
+			if (tempNum >= DownLoadDataManager.Instance.mShopGoodsProDic [mshopGoodsPro.tGoodsProId].tGoodsNumLimit  && DownLoadDataManager.Instance.mShopGoodsProDic [mshopGoodsPro.tGoodsProId].tGoodsNumLimit != 0) {
 				isOnSale = false;
 				sellOutSprite.gameObject.SetActive (true);
 			} else {
