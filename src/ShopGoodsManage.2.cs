@@ -255,7 +255,7 @@ public partial class ShopGoodsManage : MonoBehaviour
                     rewardGoodPro.shopList.Clear();
                     panelList.Clear();
 
-                    for (int i = 0; i < shopGrid.transform.childCount; i++)
+                    for (int i = shopGrid.transform.childCount - 1; i >= 0; i--)
                     {
                         NGUITools.Destroy(shopGrid.transform.GetChild(i).gameObject);
                     }
