@@ -329,10 +329,10 @@ public class ShopGoodsManage : HotFixBridge
         }
         if (DownLoadDataManager.Instance.mShopProDic.ContainsKey(id))
         {
-            // The dictionary indexer throws when the shop's consume type has no entry in
-            // currencyAttrDic. Diamond, for example, is handled in Recharge but has no entry here.
-            AttrType attrEnum = currencyAttrDic[(CurrencyTypeEnum)DownLoadDataManager.Instance.mShopProDic[id].tConsumeType];
-            if (DownLoadDataManager.Instance.userAttrDic.ContainsKey(attrEnum))
+            // A consume type with no entry in currencyAttrDic leaves the currency display as it
+            // is. Diamond, for example, is handled in Recharge but has no entry here.
+            AttrType attrEnum;
+            if (currencyAttrDic.TryGetValue((CurrencyTypeEnum)DownLoadDataManager.Instance.mShopProDic[id].tConsumeType, out attrEnum) && DownLoadDataManager.Instance.userAttrDic.ContainsKey(attrEnum))
             {
                 coinIcon.spriteName = DownLoadDataManager.Instance.userAttrDic[attrEnum].GetIcon();
                 coinAtrlab.text = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(attrEnum).ToString();
@@ -430,6 +430,7 @@ public class ShopGoodsManage : HotFixBridge
                     UserAttrPro attrPro = DownLoadDataManager.Instance.userAttrDic[attrEnum];
                     KitBagAtlasManager.SetSprite(refreshCoinIcon, attrPro.GetIcon());
                     affordlab.text = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(attrEnum).ToString();
+                    canRefresh = true;
                     break;
                 case (int)ShopRefreshTypeEnum.ACTIVE_REFRESH_TYPE_OTHER:
                     foreach (ConsumePro consume in DownLoadDataManager.Instance.mConsumeProDic.Values)
@@ -509,8 +510,8 @@ public class ShopGoodsManage : HotFixBridge
             case (int)ShopRefreshTypeEnum.ACTIVE_REFRESH_TYPE_GOLD:
             case (int)ShopRefreshTypeEnum.ACTIVE_REFRESH_TYPE_OTHER:
                 // When the player cannot refresh, the get-path panel opens for the cost item
-                // stored in card by CheckRefreshBtn. For currency refresh, canRefresh is never
-                // set, so it keeps its previous value.
+                // stored in card by CheckRefreshBtn. For currency refresh, CheckRefreshBtn sets
+                // canRefresh to true, so the confirmation opens.
                 if (canRefresh)
                 {
                     GlobalModule.Instance.ShowTips(LabelDescManager.GetStr("Shop_EnsureRefresh"), delegate
