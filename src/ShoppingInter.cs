@@ -448,7 +448,11 @@ public class ShoppingInter : HotFixBridge
 		int last = 0;
 		
 		// The cap is the whole number of units the balance affords. For example, 1050 gold at a
-		// price of 200 affords 5. mPrice must be non-zero, or the division throws.
+		// price of 200 affords 5. A zero price affords any number, so only the allowance applies.
+		if(mPrice == 0)
+		{
+			return buyNum;
+		}
 		switch(DownLoadDataManager.Instance.mShopGoodsProDic[goodsID].tConsumeType)
 		{
 		case 1:
