@@ -148,7 +148,7 @@ public class ShowMsgDataManager {
         ObjectTypeEnum objectTypeEnum = tagShowMsgData.mShowType;
         int iNum = tagShowMsgData.mShowNum;
         RewardGoodPro rewardGoodPro = new RewardGoodPro(objectTypeEnum, tagShowMsgData.mShowProID,
-                            1, 0);
+                            iNum, 0);
         // The unique reward id is optional and is set only when the map holds it.
         if (tagShowMsgData.mShowValueMap.ContainsKey(ShowValueTypeEnum.REWARD_UNIQUE_ID)) {
             rewardGoodPro.mChooseRewardId = tagShowMsgData.mShowValueMap[ShowValueTypeEnum.REWARD_UNIQUE_ID];
