@@ -185,9 +185,9 @@ public class SiegeDetailManager : HotFixBridge {
         {
             return;
         }
+        Init(mlog.tPlunderUserId, mainDepth);
         this.isRevenge = isRevenge;
         this.mlog = mlog;
-        Init(mlog.tPlunderUserId, mainDepth);
     }
 
     public void Init(int enemyUserId, int mainDepth)
@@ -197,6 +197,7 @@ public class SiegeDetailManager : HotFixBridge {
             return;
         }
         mEnemyTroops.gameObject.SetActive(false);
+        this.isRevenge = false;
         this.depth = mainDepth;
         this.enemyUserId = enemyUserId;
         enemyInfoDic = Singleton<UserDataManager>.Instance.mArenaDataManager.mEnemyUserInfoDic;
