@@ -14,12 +14,15 @@ public class SiegeHero : MonoBehaviour
     public UISprite sprite;
     public UISprite abcsSpr;
     public UIAtlas lobbyShare;
+    private HeroData pendingShareHero;
+    private bool loadingShare;
 
 
     public void Init(HeroData _hero)
     {
         // Clear first so stars and portrait from the previous hero never stay on the card.
         ClearHero();
+        pendingShareHero = null;
 		// Quality() is used straight as an index into sQualityBGs, so it must be in range.
 		heroBack.spriteName = WinChestHandler.sQualityBGs[_hero.Quality()];
         capatainSpr.gameObject.SetActive(_hero.heroCfg.isCaptain);
@@ -61,6 +64,7 @@ public class SiegeHero : MonoBehaviour
         // With a null org the portrait stays blank, as ClearHero left it.
         if (_hero.org != null)
         {
+            sprite.color = Color.white;
             if (_hero.org == "slave" || _hero.org == "baseHero")
             {
                 ShowBaseHero(_hero);
@@ -82,12 +86,22 @@ public class SiegeHero : MonoBehaviour
                 {
                     // The atlas is loaded later by callback. Storing it on the field lets later
                     // Init calls skip the load.
-                    DataLookupsCache.Instance.CacheData("HeadShare", delegate (bool isSucceed)
+                    pendingShareHero = _hero;
+                    if (!loadingShare)
                     {
-                        lobbyShare = ShareUI.Instance.atlas;
-                        sprite.atlas = lobbyShare;
-                        sprite.spriteName = _hero.Form();
-                    });
+                        loadingShare = true;
+                        DataLookupsCache.Instance.CacheData("HeadShare", delegate (bool isSucceed)
+                        {
+                            loadingShare = false;
+                            lobbyShare = ShareUI.Instance.atlas;
+                            if (pendingShareHero != null)
+                            {
+                                sprite.atlas = lobbyShare;
+                                sprite.spriteName = pendingShareHero.Form();
+                                pendingShareHero = null;
+                            }
+                        });
+                    }
                 }
                 else
                 {
