@@ -13,15 +13,21 @@ public class SkillBuffData {
 	private SkillEffect effect;
 
 	private int mLevel;
+	private bool mDestroyed;
 
 	public void InitBuffData(SkillBuffPro pro , FightPersonController person , FightPersonController skillPerson , int skillLV)
 	{
 		mPerson = person;
+		mDestroyed = false;
 		mLevel = skillLV;
 		this.skillPerson = skillPerson;
 		buffPro = pro;
 		time = (int)pro.tTime;
 		InitBuffNotPropert((SkillBuffEffectEnum)pro.tType);
+		if(mDestroyed)
+		{
+			return;
+		}
 		buffEffectType = (SkillBuffEffectEnum)pro.tType;
 		// Clear older copies of this buff before adding this one, so the new one replaces them
 		// instead of stacking.
@@ -239,7 +245,7 @@ public class SkillBuffData {
 		// Uses the max life from before the change to adjust current life for the new max. A zero
 		// max life here would make the division give an invalid result.
 		float proportion = (mPerson.property.GetNowLifeSelf())/(preMaxLife*1.0f/mPerson.property.GetMaxLifeSelf());
-		mPerson.property.SetNowLife((long)(mPerson.property.GetNowLifeSelf() - proportion));
+		mPerson.property.SetNowLife((long)(proportion - mPerson.property.GetNowLifeSelf()));
 	}
 	private void SetPhyAttack()
 	{
@@ -366,8 +372,8 @@ public class SkillBuffData {
 			if(buffData.buffEffectType == SkillBuffEffectEnum.SILENT_IG)
 			{
 				Debug.Log("沉默免疫");
-				// An immunity buff cancels this buff as soon as it is set up. The caller goes on
-				// to add it to the list, so DestroyBuff's Remove has nothing to remove at this
+				// An immunity buff cancels this buff as soon as it is set up. The caller then stops
+				// before adding it to the list, so DestroyBuff's Remove has nothing to remove at this
 				// point.
 				DestroyBuff();
 				break;
@@ -507,6 +513,7 @@ public class SkillBuffData {
 		DestroyBuff();
 	}
 	public void DestroyBuff(){
+		mDestroyed = true;
 		// Unsubscribe first so the buff gets no more ticks after it is removed; removing a handler
 		// that is not subscribed does nothing.
 		FightController.Instance.TimeDownMAction -= AddSecond;
