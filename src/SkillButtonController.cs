@@ -192,9 +192,12 @@ public class SkillButtonController
 					allDex = notMainHeroDexList[UnityEngine.Random.Range(0,notMainHeroDexList.Count)];
 			}
 
-			// An empty scripted queue yields no tile, but the timer is still refilled below.
+			// An empty scripted queue yields no tile, but the timer is still refilled.
 			if(allDex == -1)
+			{
+				creatTime = maxCreatTime;
 				return;
+			}
 			SkillCellData cell = new SkillCellData(this,allDex,mainHeroDataDex,fake);
 			if(Singleton<UserDataManager>.Instance.mBattleDataManager.customFightId == 0)
 				allSkillNum++;
@@ -273,9 +276,10 @@ public class SkillButtonController
 				}
 				if(person.enemy != null)
 				{
+					max = person.enemy.team.MainLiveHero().Count;
 					for(int i=0;i<max;i++)
 					{
-						liveHeroPerson = person.team.MainLiveHero()[i];
+						liveHeroPerson = person.enemy.team.MainLiveHero()[i];
 							liveHeroPerson.fightHeroData.mFightTalentController.TriggerTalent(TalentTypeEnum.ThreeCombosEnemy);//3连 Enemy
 					}
 				}
@@ -371,7 +375,7 @@ public class SkillButtonController
 				skillConnect = skillConnectList[i];
 				SkillCellData sCell = skillConnect.cellList[0];
 				FightPersonController person = sCell.mainHeroData.person;
-				if(person.personStateDic[0] || person == null) {
+				if(person == null || person.personStateDic[0]) {
 					jnList.Add(sCell);
 				}
 			}
