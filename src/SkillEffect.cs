@@ -140,8 +140,8 @@ public class SkillEffect : HotFixBridge
 		{
 			return;
 		}
-		// Update reads skeletonAnimation, so it expects the Spine path to have been taken.
-		if(skeletonAnimation.state.GetCurrent(0) == null)
+		// Only Spine effects read skeletonAnimation, which InitSpine assigns.
+		if(effect.tISpine && skeletonAnimation.state.GetCurrent(0) == null)
 		{
 			DestroyEffect();
 			return;
