@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// 技能效果表
@@ -42,10 +43,10 @@ public class SkillEffectPro : IGetKey, IAutoLoad {
             tId = int.Parse(cReader.ReadTab());
             tSpineName = cReader.ReadTab();
             tName = cReader.ReadTab();
-            tScale = float.Parse(cReader.ReadTab());
-            tOffsetX = float.Parse(cReader.ReadTab());
-            tOffsetY = float.Parse(cReader.ReadTab());
-            tTime = float.Parse(cReader.ReadTab()) / 1000f;
+            tScale = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tOffsetX = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tOffsetY = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tTime = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tCirculate = int.Parse(cReader.ReadTab());
             tFollow = int.Parse(cReader.ReadTab()) == 1;
             tScaleForMoudle = int.Parse(cReader.ReadTab()) == 1;
@@ -61,7 +62,7 @@ public class SkillEffectPro : IGetKey, IAutoLoad {
             tLayer = int.Parse(cReader.ReadTab());
             tDestroyIfDead = int.Parse(cReader.ReadTab()) == 1;
             tSpecialPos = int.Parse(cReader.ReadTab());
-            tDelay = float.Parse(cReader.ReadTab()) / 1000f;
+            tDelay = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             // The flag is true when the column is 0, matching the Spine 0 / particle 1 note.
             tISpine = int.Parse(cReader.ReadTab()) == 0;
         }
