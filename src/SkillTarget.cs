@@ -29,7 +29,7 @@ public class SkillTarget
 
     public SkillTarget(FightPersonController mPerson, SkillSinglePro skillSinglePro)
     {
-        if (mPerson == null && mPerson.personStateDic[0] == true)
+        if (mPerson == null || mPerson.personStateDic[0] == true)
         {
             return;
         }
@@ -286,6 +286,11 @@ public class SkillTarget
         int sneerCount = Mathf.Min(sneerList.Count, targetOutCloakList.Count);
         for (int i = 0; i < sneerCount; i++)
         {
+            int sneerIndex = targetOutCloakList.IndexOf(sneerList[i]);
+            if (sneerIndex > i)
+            {
+                targetOutCloakList[sneerIndex] = targetOutCloakList[i];
+            }
             targetOutCloakList[i] = sneerList[i];
         }
     }
