@@ -43,8 +43,8 @@ public class SliderControl : MonoBehaviour {
         slider.value = lastValue;
 
         StopCoroutine("SliderChange");
-        // count is not reset, so a second InitSlider starts with the wrap count left by the
-        // previous run.
+        // count is reset, so a second InitSlider starts with no wraps done.
+        count = 0;
         StartCoroutine("SliderChange");
     }
 
