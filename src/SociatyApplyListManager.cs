@@ -90,12 +90,12 @@ public class SociatyApplyListManager : HotFixBridge
     void AgreenBtnClick(GameObject sender)
     {
         if (UseLua("AgreenBtnClick", sender)) { return; }
-        // Accept sends for every row in the grid, whatever its own toggle shows.
+        // Accept sends only for rows in the grid whose own toggle is ticked.
         for (int num = 0; num < applyGridList.transform.childCount; num++)
         {
             SociatyApplyPrefab progress = applyGridList.transform.GetChild(num).gameObject.GetComponent<SociatyApplyPrefab>();
             // JudgeJionPower runs once for every row; if tIfJoin is 0 nothing is sent.
-            if (progress.userLeague != null&&JudgeJionPower())
+            if (progress.userLeague != null&&progress.selectToggle.value&&JudgeJionPower())
             {
                 Singleton<SendPacket>.Instance.LEAGUE_ALLOW_JOIN(progress.userLeague.tUserId);
             }
@@ -119,11 +119,11 @@ public class SociatyApplyListManager : HotFixBridge
     void RefuseBtnClick(GameObject sender)
     {
         if (UseLua("RefuseBtnClick", sender)) { return; }
-        // Reject sends for every row without checking tIfJoin or the toggles.
+        // Reject sends for every ticked row without checking tIfJoin.
         for (int num = 0; num < applyGridList.transform.childCount; num++)
         {
             SociatyApplyPrefab progress = applyGridList.transform.GetChild(num).gameObject.GetComponent<SociatyApplyPrefab>();
-            if (progress.userLeague != null)
+            if (progress.userLeague != null && progress.selectToggle.value)
             {
                 Singleton<SendPacket>.Instance.LEAGUE_CLEAN_REQUEST_USER(progress.userLeague.tUserId);
             }
