@@ -166,6 +166,10 @@ public class SociatyFightManager : HotFixBridge {
 		// Subscribed in OnEnable and removed in OnDisable, so replies are ignored while the lobby
 		// hides this screen.
 		PacketManager.OnReceiveEvent += OnReceive;
+        // Disabling stops the countdown, so it resumes here once Start has set the end time.
+        if (finishEpoch != 0) {
+            StartCoroutine("ShowCountDown");
+        }
     }
     protected override void OnDisable() {
         if (UseLua("OnDisable")) {
