@@ -103,7 +103,7 @@ public class SociatyInfoPanel : HotFixBridge
     /// </summary>
     public void Init(League league,System.Action callBack)
     {
-       if( UseLua("ChangeListByName",league,callBack))
+       if( UseLua("Init",league,callBack))
         {
             return;
         }
