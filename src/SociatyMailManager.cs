@@ -108,12 +108,13 @@ public class SociatyMailManager : HotFixBridge {
         }
 		if (canSend == false )
 		{
-			// When no sends are left, the click stops here only if HaveItem returns true. If it
-			// returns false, the click goes on to the field checks.
+			// When no sends are left, HaveItem is still consulted, and the click stops here
+			// whatever it returns.
 			if(GlobalCommonFunc.HaveItem(AttrType.ATTR_LEAGUE_SEND_MAIL_COUNT))
 			{
 				return;
 			}
+			return;
 		}
 		// Both fields must be non-empty and must differ from the placeholder text, and the
 		// sender's position must allow mail.
