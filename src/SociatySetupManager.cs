@@ -545,7 +545,7 @@ public class SociatySetupManager : HotFixBridge
 
         // Settings mode shows the save and mail buttons; create mode shows the two purchase
         // buttons.
-        bool isActiveSetting = type == SociatySettingType.SociatySettingType ? false : true;
+        bool isActiveSetting = type == SociatySettingType.SociatySettingType ? true : false;
         sendEmailBtn.SetActive(isActiveSetting);
         saveMessageBtn.SetActive(isActiveSetting);
         coinMakeSociatyBtn.SetActive(!isActiveSetting);
