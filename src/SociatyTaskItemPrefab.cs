@@ -215,6 +215,7 @@ public class SociatyTaskItemPrefab : ListItemBase
         getRewardGoldBorder.gameObject.SetActive(false);
         getRewardSpr.gameObject.SetActive(false);
         alreadyComplete.SetActive(false);
+        progressLabel.gameObject.SetActive(true);
         goBtn.GetComponent<BoxCollider>().enabled = true;
         UISprite sprite = goBtn.GetComponent<UISprite>();
         sprite.spriteName = "an_B";
