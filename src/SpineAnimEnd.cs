@@ -3,10 +3,11 @@ using UnityEngine;
 {
     void OnTriggerEnter(Collider target)
     {
-        // The Lua call does not return here, so the C# body below also runs when Lua is in use.
+        // When Lua is in use, the Lua handler replaces the C# body below.
         if (isUseLua)
         {
             this.CallMethod<Collider>("OnTriggerEnter", target);
+            return;
         }
         // Only colliders carrying a SpineController end an animation. The message to create the
         // next animation is sent before that object is destroyed.
