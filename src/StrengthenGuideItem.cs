@@ -268,11 +268,17 @@ public class StrengthenGuideItem : HotFixBridge
     private void OpenEquipUpPanel(HeroData herodata)
     {
         if (UseLua<HeroData>("OpenEquipUpPanel", herodata)) return;
-         // The indexer throws if this hero has no entry in the worn-equipment map or no weapon
-         // slot. The weapon is the item the panel opens on.
+         // The indexer throws if this hero has no entry in the worn-equipment map. The panel opens
+         // on the first worn item in slot order, which is the weapon when one is worn.
          var heroWearEquips = Singleton<UserDataManager>.Instance.mEquipDataManager.mHeroWearEquipMap[herodata.mHeroId];
          EquipPartTypeEnum[] equipEnums = new EquipPartTypeEnum[equipNum] { EquipPartTypeEnum.EQUIP_PART_WEAPON, EquipPartTypeEnum.EQUIP_PART_HEAD, EquipPartTypeEnum.EQUIP_PART_CLOTHES, EquipPartTypeEnum.EQUIP_PART_HAND, EquipPartTypeEnum.EQUIP_PART_PANTS, EquipPartTypeEnum.EQUIP_PART_SHOES };
-         var itemData = Singleton<UserDataManager>.Instance.mBagDataManager.mBagEquipData[heroWearEquips.EquipPartMap[(int)equipEnums[0]]];
+         int firstEquipId = 0;
+         for (int i = 0; i < equipNum && firstEquipId == 0; i++)
+         {
+             heroWearEquips.EquipPartMap.TryGetValue((int)equipEnums[i], out firstEquipId);
+         }
+         if (firstEquipId == 0) return;
+         var itemData = Singleton<UserDataManager>.Instance.mBagDataManager.mBagEquipData[firstEquipId];
          System.Action<UnityEngine.GameObject> functionHandler = (GameObject obj) =>
          {
              var script = obj.GetComponent<EquipManager>();
