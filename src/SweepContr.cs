@@ -265,7 +265,7 @@ public class SweepContr : HotFixBridge
         // Capped by remaining daily attempts; if nothing is affordable it falls back to 1.
         if (addTime > times)
         {
-            currTime = times;
+            currTime = times > 0 ? times : 1;
         }
         else
         {
