@@ -511,10 +511,12 @@ public class SweepManager : HotFixBridge
 		{
 			closeAction();
 		}
-        // Always closes index 0. This relies on each close removing that entry from visitorObj.
-        for (int i = 0; i < GlobalModule.Instance.visitorObj.Count; i++)
+        // Closing a panel does not remove it from visitorObj, so each entry is removed here, as
+        // VisitorCome.Close does.
+        while (GlobalModule.Instance.visitorObj.Count > 0)
         {
             PopViewManager.ClosePopPanel(GlobalModule.Instance.visitorObj[0]);
+            GlobalModule.Instance.visitorObj.RemoveAt(0);
         }
 		// Reset visitor and sweep flags so later fights start without leftover sweep state.
 		Singleton<UserDataManager>.Instance.mFunctionDataManager.afterLvGrade = false;
