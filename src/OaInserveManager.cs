@@ -163,8 +163,7 @@ public class OaInserveManager : HotFixBridge
     int GetCloseTime()
     {
         int closeT = 0;
-        // This looks up the Lua override by the name "GetCdTime", not "GetCloseTime".
-        if (UseLua("GetCdTime", out closeT))
+        if (UseLua("GetCloseTime", out closeT))
             return closeT;
 
         int endTime = OAPro.GetCloseTime(proData);
