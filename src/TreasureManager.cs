@@ -396,8 +396,7 @@ public class TreasureManager : HotFixBridge
     string GetTreasureCdString()
     {
         string str;
-        // The Lua hook name here is "upDateTimes", not the name of this method.
-        if (this.UseLua("upDateTimes", out str))
+        if (this.UseLua("GetTreasureCdString", out str))
             return str;
 
         int delta = DownLoadDataManager.Instance.mCountRecoveryProDic[CountRecoveryType.CRCY_TREASURE].tRecoverySpeed;
