@@ -49,7 +49,7 @@ public class EasyBagItem : HotFixBridge
 	}
 	public void Init(ItemData itemData)
 	{
-		if (UseLua("Start", itemData))
+		if (UseLua("Init", itemData))
 			return;
         if (itemData == null)
         {
