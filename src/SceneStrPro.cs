@@ -50,9 +50,9 @@ public class SceneStrPro : IGetKey, IAutoLoad
                 tr.ReadTab();
             }
             string str = tr.ReadTab();
-            // Surrounding quotes are stripped only when both ends carry one. An empty cell throws
-            // here, and the log below records the index for that case.
-            if (str[0] == '\"' && str[str.Length - 1] == '\"')
+            // Surrounding quotes are stripped only when both ends carry one; values shorter than
+            // two characters are kept as they are.
+            if (str.Length >= 2 && str[0] == '\"' && str[str.Length - 1] == '\"')
             {
                 str = str.Substring(1, str.Length - 2);
             }
