@@ -262,11 +262,11 @@ public class GoldPointManager : HotFixBridge
 		int allCoin = 0; //总银币
         keyList.Clear();
         keyList = new List<int>(mGoldPointData[mLv].mGoldPointGetNumChangeDic.Keys);
-        // Comparer never returns 1; the keys are only expected to come out ascending.
+        // Sorts the keys ascending.
         keyList.Sort((int o, int oo) =>
         {
             if (o < oo) return -1;
-            return 0;
+            return o == oo ? 0 : 1;
         });
         //倍率key
         costResetTime -= pointTimes;
