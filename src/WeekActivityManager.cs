@@ -437,6 +437,7 @@ public class WeekActivityManager : HotFixBridge
             }
         }
         List<SubOAData> SubOAList = new List<SubOAData>(OAdataMap[id].mOneOADic.Values);
+        SubOAList.RemoveAll(s => !OAdataDic.ContainsKey(s.index) || !OAdataDic[s.index].ContainsKey(s.subIndex));
         SubOAList.Sort(SortList);
         foreach (var item in SubOAList)
         {
@@ -573,6 +574,7 @@ public class WeekActivityManager : HotFixBridge
         List<int> temp = new List<int>();
         temp.AddRange(OAdataMap.Keys);
         List<SubOAData> SubOAList = new List<SubOAData>(OAdataMap[id].mOneOADic.Values);
+        SubOAList.RemoveAll(s => !OAdataDic.ContainsKey(s.index) || !OAdataDic[s.index].ContainsKey(s.subIndex));
         SubOAList.Sort(SortList);
         int index = 0;
         foreach (var item in SubOAList)
