@@ -182,7 +182,7 @@ public class SynthManager : HotFixBridge
                 UIAudioControl.PlayAudio(AudioClipEnum.CLICK_OPEN);
                 break;
             case ItemType.ITEM_EQUIP_CHIP:
-                var equipPro = DownLoadDataManager.Instance.equipProList[itemPro.tItemTypeValue];
+                var equipPro = DownLoadDataManager.Instance.equipProList[DownLoadDataManager.Instance.mEquipChipCombineProDic[itemPro.tItemTypeValue].tEquipProID];
                 // The equipment is built only for preview in the equipment panel. Type 3 selects
                 // the panel's mode.
                 var equipdata = new EquipData(equipPro, 0, -1, -1);
