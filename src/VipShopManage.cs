@@ -91,7 +91,7 @@ public class VipShopManage : HotFixBridge
                 // Sold out only when the limit check passes and the goods-number limit is
                 // non-zero; a zero number limit keeps it listed.
                 if (num >=
-                    DownLoadDataManager.Instance.mShopGoodsProDic[tempList[i].tGoodsProId].tBuyNumLimit &&
+                    DownLoadDataManager.Instance.mShopGoodsProDic[tempList[i].tGoodsProId].tGoodsNumLimit &&
                     DownLoadDataManager.Instance.mShopGoodsProDic[tempList[i].tGoodsProId].tGoodsNumLimit != 0)
                 {
                     mSoldOutList.Add(tempList[i]);
