@@ -941,7 +941,7 @@ public class VIPManage : HotFixBridge
                     {
                         // A limit of 0 means unlimited, so such goods are never treated as sold
                         // out.
-                        if (userNum >= ShopGoodsDataMap[goodsList[i].tGoodsProId].tBuyNumLimit && ShopGoodsDataMap[goodsList[i].tGoodsProId].tGoodsNumLimit != 0)
+                        if (userNum >= ShopGoodsDataMap[goodsList[i].tGoodsProId].tGoodsNumLimit && ShopGoodsDataMap[goodsList[i].tGoodsProId].tGoodsNumLimit != 0)
                         {
                             needSmash.Add(goodsList[i]);
                         }
