@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// Key/value row. The value stays a raw string and is converted on demand.
 /// </summary>
@@ -25,7 +26,7 @@ public class AttackCityPro : IGetKey, IAutoLoad
 
     public float GetFloatValue()
     {
-        return float.Parse(tValue);
+        return float.Parse(tValue, CultureInfo.InvariantCulture);
     }
     public object GetKey()
     {
