@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 
 /// <summary>
@@ -122,11 +123,11 @@ public class CommonGatePro : IGetKey, IAutoLoad
             }
 
             // Modifiers are stored per mille in the table. For example, 1500 becomes 1.5.
-            tLife = float.Parse(tab.ReadTab())/1000;
-            tPAttack = float.Parse(tab.ReadTab())/1000;
-            tMAttack = float.Parse(tab.ReadTab())/1000;
-            tPDefence = float.Parse(tab.ReadTab())/1000;
-            tMDefence = float.Parse(tab.ReadTab())/1000;
+            tLife = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture)/1000;
+            tPAttack = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture)/1000;
+            tMAttack = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture)/1000;
+            tPDefence = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture)/1000;
+            tMDefence = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture)/1000;
             tGameTime = int.Parse(tab.ReadTab());
             tRandomRewardIn = int.Parse(tab.ReadTab());
 
@@ -179,7 +180,7 @@ public class CommonGatePro : IGetKey, IAutoLoad
             npc = int.Parse(tab.ReadTab());
 
             // Per mille, like the other modifiers. For example, 800 becomes 0.8.
-            tUserAttack = float.Parse(tab.ReadTab())*1.0f/1000;
+            tUserAttack = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture)*1.0f/1000;
         }
         catch (System.Exception e)
         {
