@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 /// <summary>
 /// Expedition stage row. tId also orders the stages, per its field note.
 /// </summary>
@@ -62,12 +63,10 @@ public class CrusadePro : IGetKey, IAutoLoad
 
             tBoxRewardId = int.Parse(reader.ReadTab());//开宝箱的奖励Id（需要指向reward.x）
 
-            // float.Parse follows the current culture's decimal separator, so the four offsets
-            // depend on how the process culture reads the cell.
-            tGatePosX = float.Parse(reader.ReadTab());//关卡直接挂载点的x轴绝对偏移量
-            tGatePosY = float.Parse(reader.ReadTab());//关卡直接挂载点的y轴绝对偏移量
-            tBoxPosX = float.Parse(reader.ReadTab());//宝箱直接挂载点的x轴绝对偏移量
-            tBoxPosY = float.Parse(reader.ReadTab());//宝箱直接挂载点的y轴绝对偏移量
+            tGatePosX = float.Parse(reader.ReadTab(), CultureInfo.InvariantCulture);//关卡直接挂载点的x轴绝对偏移量
+            tGatePosY = float.Parse(reader.ReadTab(), CultureInfo.InvariantCulture);//关卡直接挂载点的y轴绝对偏移量
+            tBoxPosX = float.Parse(reader.ReadTab(), CultureInfo.InvariantCulture);//宝箱直接挂载点的x轴绝对偏移量
+            tBoxPosY = float.Parse(reader.ReadTab(), CultureInfo.InvariantCulture);//宝箱直接挂载点的y轴绝对偏移量
            
 
         }
