@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 public class FightTalentEffectPro : IGetKey, IAutoLoad
 {
@@ -51,7 +52,7 @@ public class FightTalentEffectPro : IGetKey, IAutoLoad
             tTarget = int.Parse(mToken.ReadTab());
             tValueTrigger = int.Parse(mToken.ReadTab());
             // Stored in thousandths: 250 in the table becomes 0.25.
-            tPerValueTrigger = float.Parse(mToken.ReadTab()) / 1000;
+            tPerValueTrigger = float.Parse(mToken.ReadTab(), CultureInfo.InvariantCulture) / 1000;
             tSkillCombos = int.Parse(mToken.ReadTab());
 
             // These five arrays are parallel, indexed by attribute position.
