@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// Battle type row. Flag columns count as true only when they equal 1.
@@ -59,7 +60,7 @@ public class FightTypePro : IGetKey, IAutoLoad
 				string[] tArray = tLevStr.Split('|');
 				foreach (string tItem in tArray)
 				{
-					tLv.Add(float.Parse(tItem) / 1000);
+					tLv.Add(float.Parse(tItem, CultureInfo.InvariantCulture) / 1000);
 				}
 			}
             tCombination = int.Parse(tab.ReadTab()) == 1 ? true : false;
@@ -68,7 +69,7 @@ public class FightTypePro : IGetKey, IAutoLoad
             tSynBlood = int.Parse(tab.ReadTab()) / 100;
             tStartBlood = int.Parse(tab.ReadTab()) == 1 ? true : false;
             // Per mille. For example, 2000 becomes 2.0.
-            tDoubleBlood = float.Parse(tab.ReadTab()) * 1.0f / 1000;
+            tDoubleBlood = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture) * 1.0f / 1000;
             tCommonGateProperty = int.Parse(tab.ReadTab()) == 1 ? true : false;
             tBackgroundMusic = int.Parse(tab.ReadTab());
         	tFast = int.Parse(tab.ReadTab()) == 1 ? true : false;
