@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 /// <summary>
 /// 引导数据
@@ -107,10 +108,10 @@ public class GuideSubPro : IGetKey, IAutoLoad
             readNext = reader.ReadTab();
             // The table holds milliseconds and the field holds seconds. For example, 1500 becomes
             // 1.5 and 0 stays 0.
-            tTime = float.Parse(readNext.Trim()) / 1000.0f;
+            tTime = float.Parse(readNext.Trim(), CultureInfo.InvariantCulture) / 1000.0f;
             readNext = reader.ReadTab();
             // Converted the same way, from milliseconds to seconds.
-            tSkipTime = float.Parse(readNext.Trim()) / 1000.0f;
+            tSkipTime = float.Parse(readNext.Trim(), CultureInfo.InvariantCulture) / 1000.0f;
             readNext = reader.ReadTab();
             tTargetId = int.Parse(readNext.Trim());
         }
