@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// 等级配置表
@@ -54,7 +55,7 @@ public class HeroLevelPro : IGetKey, IAutoLoad
         {
             tLevel = int.Parse(tab.ReadTab());
             // Per mille. For example, 1250 becomes 1.25.
-            tFactor = float.Parse(tab.ReadTab()) / 1000;
+            tFactor = float.Parse(tab.ReadTab(), CultureInfo.InvariantCulture) / 1000;
             int tType = 0;
             // Exactly 10 columns are read. Zeros are dropped, so the list holds 0 to 10 ids in
             // column order.
