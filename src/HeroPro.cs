@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
+using System.Globalization;
 
 /// <summary>
 /// 英雄模型属性表，用静态类保存数据，该表格只读取，不做任何操作
@@ -56,7 +57,7 @@ public class HeroPro : HeroBasePro, IGetKey, IAutoLoad
             tDebrisProID = int.Parse(tr.ReadTab());
             tEssenceProId = int.Parse(tr.ReadTab());
             // The table stores the attack interval in thousandths. For example, 1500 becomes 1.5.
-            tTime = (float.Parse(tr.ReadTab()) / 1000f);
+            tTime = (float.Parse(tr.ReadTab(), CultureInfo.InvariantCulture) / 1000f);
             tScope = short.Parse(tr.ReadTab());
             tDistance = short.Parse(tr.ReadTab());
             tSpeed = short.Parse(tr.ReadTab());
@@ -85,12 +86,12 @@ public class HeroPro : HeroBasePro, IGetKey, IAutoLoad
             // 0.25.
             for (int i = 11; i <= 22; i++)
             {
-                mAttMap[i] = (float.Parse(tr.ReadTab()) / 1000f);
+                mAttMap[i] = (float.Parse(tr.ReadTab(), CultureInfo.InvariantCulture) / 1000f);
             }
 
 
-            tColliderHeight = float.Parse(tr.ReadTab());
-            tColliderWidth = float.Parse(tr.ReadTab());
+            tColliderHeight = float.Parse(tr.ReadTab(), CultureInfo.InvariantCulture);
+            tColliderWidth = float.Parse(tr.ReadTab(), CultureInfo.InvariantCulture);
             //BUFF
             string[] buff = tr.ReadTab().Split('+');
             foreach (string a in buff)
@@ -101,7 +102,7 @@ public class HeroPro : HeroBasePro, IGetKey, IAutoLoad
                 }
             }
             // This scale is also stored in thousandths, so 1000 becomes 1.0.
-            tBuffEffectScale = float.Parse(tr.ReadTab()) / 1000f;
+            tBuffEffectScale = float.Parse(tr.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tFightPosX = short.Parse(tr.ReadTab());
             //冗余
             tr.ReadTab();
