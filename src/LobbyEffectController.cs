@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using Spine;
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Cycles through the configured Spine actions; each is shown after its start delay and hidden for
@@ -58,7 +59,7 @@ public class LobbyEffectController : HotFixBridge
     IEnumerator StartDelay()
     {
         // Throws FormatException if the entry is not a number.
-        float startDelay = float.Parse(startDelayArr[currentIndex]);
+        float startDelay = float.Parse(startDelayArr[currentIndex], CultureInfo.InvariantCulture);
         if (startDelay > 0)
         {
             // A delay freezes and hides the model, and PlayAction restores both.
@@ -79,7 +80,7 @@ public class LobbyEffectController : HotFixBridge
 
     IEnumerator EndDelay()
     {
-        float endDelay = float.Parse(endDelayArr[currentIndex]);
+        float endDelay = float.Parse(endDelayArr[currentIndex], CultureInfo.InvariantCulture);
         if (endDelay > 0)
         {
             state.TimeScale = 0;
