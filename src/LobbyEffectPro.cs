@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 /// <summary>
 /// 主界面效果表
@@ -44,8 +45,8 @@ public class LobbyEffectPro : IGetKey, IAutoLoad
     }
 
     /// <summary>
-    /// The delays stay strings, while scale and position are parsed as floats. float.Parse follows
-    /// the current culture's decimal separator. A failure is logged with the line and rethrown.
+    /// The delays stay strings, while scale and position are parsed as floats with a decimal point.
+    /// A failure is logged with the line and rethrown.
     /// </summary>
     public void SetData(string text)
     {
@@ -67,11 +68,11 @@ public class LobbyEffectPro : IGetKey, IAutoLoad
             readNext = reader.ReadTab();
             tEndDelay = readNext.Trim();
             readNext = reader.ReadTab();
-            tScale = float.Parse(readNext.Trim());
+            tScale = float.Parse(readNext.Trim(), CultureInfo.InvariantCulture);
             readNext = reader.ReadTab();
-            tPosX = float.Parse(readNext.Trim());
+            tPosX = float.Parse(readNext.Trim(), CultureInfo.InvariantCulture);
             readNext = reader.ReadTab();
-            tPosY = float.Parse(readNext.Trim());
+            tPosY = float.Parse(readNext.Trim(), CultureInfo.InvariantCulture);
         }
         catch (Exception e)
         {
