@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
+using System.Globalization;
 
 /// <summary>
 /// 英雄模型属性表，用静态类保存数据，该表格只读取，不做任何操作
@@ -59,7 +60,7 @@ public class MonsterPro : HeroBasePro, IGetKey, IAutoLoad
             tName = StringParse.MultiLanguageString(tr.ReadTab().Trim());
             tScale = short.Parse(tr.ReadTab().Trim());
             tProfession = short.Parse(tr.ReadTab().Trim());
-            tTime = float.Parse(tr.ReadTab().Trim()) / 1000f;
+            tTime = float.Parse(tr.ReadTab().Trim(), CultureInfo.InvariantCulture) / 1000f;
             tScope = short.Parse(tr.ReadTab().Trim());
             tDistance = short.Parse(tr.ReadTab().Trim());
             tSpeed = short.Parse(tr.ReadTab().Trim());
@@ -90,11 +91,11 @@ public class MonsterPro : HeroBasePro, IGetKey, IAutoLoad
                 tHeroFightAttr[index, 0] = i;
                 if (i >= 11)
                 {
-                    tHeroFightAttr[index, 1] = float.Parse(tr.ReadTab().Trim()) / 1000f;
+                    tHeroFightAttr[index, 1] = float.Parse(tr.ReadTab().Trim(), CultureInfo.InvariantCulture) / 1000f;
                 }
                 else
                 {
-                    tHeroFightAttr[index, 1] = float.Parse(tr.ReadTab().Trim());
+                    tHeroFightAttr[index, 1] = float.Parse(tr.ReadTab().Trim(), CultureInfo.InvariantCulture);
                 }
                 // Attribute 11 is raised to at least 1. For example, a cell of 500 becomes 0.5 and
                 // is then set to 1.
@@ -108,8 +109,8 @@ public class MonsterPro : HeroBasePro, IGetKey, IAutoLoad
                 ++index;
             }
             tBoss = int.Parse(tr.ReadTab().Trim());
-            tColliderHeight = float.Parse(tr.ReadTab().Trim());
-            tColliderWidth = float.Parse(tr.ReadTab().Trim());
+            tColliderHeight = float.Parse(tr.ReadTab().Trim(), CultureInfo.InvariantCulture);
+            tColliderWidth = float.Parse(tr.ReadTab().Trim(), CultureInfo.InvariantCulture);
             //BUFF
             string[] buff = tr.ReadTab().Trim().Split('+');
             foreach (string a in buff)
@@ -119,7 +120,7 @@ public class MonsterPro : HeroBasePro, IGetKey, IAutoLoad
                     tBuffForeverList.Add(int.Parse(a));
                 }
             }
-            tBuffEffectScale = float.Parse(tr.ReadTab().Trim()) / 1000f;
+            tBuffEffectScale = float.Parse(tr.ReadTab().Trim(), CultureInfo.InvariantCulture) / 1000f;
             tFightPosX = short.Parse(tr.ReadTab().Trim());
             tChangeColor = (int.Parse(tr.ReadTab().Trim()) == 1 ? true : false);
             tGlodOfDeath = short.Parse(tr.ReadTab().Trim());
