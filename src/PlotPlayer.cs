@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Plays the steps of a plot (PlotManager hands it each PlotNewPro's content split on '|'; one
@@ -48,7 +49,7 @@ public class PlotPlayer : HotFixBridge
 
     private static float Num(string[] param, int index, float defaultValue)
     {
-        return param.Length > index && param[index] != string.Empty ? float.Parse(param[index]) : defaultValue;
+        return param.Length > index && param[index] != string.Empty ? float.Parse(param[index], CultureInfo.InvariantCulture) : defaultValue;
     }
 
     private IEnumerator WaitAndDone(float seconds)
