@@ -1,5 +1,6 @@
 using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
+using System.Globalization;
 
 /// <summary>
 /// Buff表 
@@ -119,22 +120,22 @@ public class SkillBuffPro : IGetKey, IAutoLoad {
             tCount = int.Parse(cReader.ReadTab());
             // Flat values are stored as is, while percent and probability columns are thousandths;
             // 50 becomes 0.05.
-            tValueAll = float.Parse(cReader.ReadTab());
-            tPerAll = float.Parse(cReader.ReadTab()) / 1000f;
-            tValueSecond = float.Parse(cReader.ReadTab());
-            tPerSecond = float.Parse(cReader.ReadTab()) / 1000f;
+            tValueAll = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tPerAll = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tValueSecond = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tPerSecond = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tTime = int.Parse(cReader.ReadTab());
-            tProbability = float.Parse(cReader.ReadTab()) / 1000f;
+            tProbability = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
 
             // Only 1 marks a debuff; any other number reads as beneficial.
             tNegetive = int.Parse(cReader.ReadTab()) == 1;
             tDescribe = StringParse.MultiLanguageString(cReader.ReadTab());
             tPersonColor = (SpineColorEnum)int.Parse(cReader.ReadTab());
 
-            tValueAllLvUp = float.Parse(cReader.ReadTab());
-            tPerAllLvUp = float.Parse(cReader.ReadTab()) / 1000f;
-            tValueSecondLvUp = float.Parse(cReader.ReadTab());
-            tPerSecondLvUp = float.Parse(cReader.ReadTab()) / 1000f;
+            tValueAllLvUp = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tPerAllLvUp = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tValueSecondLvUp = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tPerSecondLvUp = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
 
             tValueTarget = int.Parse(cReader.ReadTab());
             tValueType = (BuffValueType)int.Parse(cReader.ReadTab());
