@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 /// <summary>
 /// One combo row; the skills column lists skill ids joined by "+", kept in table order.
 /// </summary>
@@ -38,10 +39,10 @@ public class SkillCombosPro : IGetKey, IAutoLoad {
             }
             tEnergy = int.Parse(cReader.ReadTab());
             // Table stores thousandths; 1500 becomes 1.5.
-            tGrowUp = float.Parse(cReader.ReadTab()) / 1000f;
-            tShakeX = float.Parse(cReader.ReadTab()) / 1000f;
-            tShakeY = float.Parse(cReader.ReadTab()) / 1000f;
-            tShakeT = float.Parse(cReader.ReadTab()) / 1000f;
+            tGrowUp = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tShakeX = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tShakeY = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tShakeT = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tName=StringParse.MultiLanguageString(cReader.ReadTab());
             tDesc=StringParse.MultiLanguageString(cReader.ReadTab());
             tHeroAnimatId = int.Parse(cReader.ReadTab());
