@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
+using System.Globalization;
 /// <summary>
 /// 技能表
 /// </summary>
@@ -90,7 +91,7 @@ public class SkillSinglePro : IGetKey, IAutoLoad {
             tEffectTarget = int.Parse(cReader.ReadTab());
             tEffectTargetOnce = int.Parse(cReader.ReadTab());
             // Milliseconds in the table become seconds; 250 becomes 0.25.
-            tEffectTargetOnceDelay = float.Parse(cReader.ReadTab()) / 1000f;
+            tEffectTargetOnceDelay = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             trajectorList = cReader.ReadTab().Split('+');
             if (trajectorList[0] != "0") {
                 tEffectHurt = new List<int>();
@@ -102,7 +103,7 @@ public class SkillSinglePro : IGetKey, IAutoLoad {
             tTargetCamp = int.Parse(cReader.ReadTab());
             tRandomNum = int.Parse(cReader.ReadTab());
             // Thousandths to a factor; 1200 becomes 1.2.
-            tHurtFactor = float.Parse(cReader.ReadTab()) / 1000f;
+            tHurtFactor = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tHurtNum = int.Parse(cReader.ReadTab());
 
             string[] specialList = cReader.ReadTab().Split('+');
@@ -115,16 +116,16 @@ public class SkillSinglePro : IGetKey, IAutoLoad {
 
             tFlyWidth = int.Parse(cReader.ReadTab());
             tFlyHeight = int.Parse(cReader.ReadTab());
-            tHurtDelayTime = float.Parse(cReader.ReadTab()) / 1000f;
+            tHurtDelayTime = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
 
             tCombosNum = int.Parse(cReader.ReadTab());
-            tCombosCD = float.Parse(cReader.ReadTab()) / 1000f;
+            tCombosCD = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tNotTargetPos = int.Parse(cReader.ReadTab());
             tDescDamage = int.Parse(cReader.ReadTab());
 
             // These two level-up columns sit at the end of the row even though they are declared
             // next to their base fields.
-            tHurtFactorLvUp = float.Parse(cReader.ReadTab()) / 1000f;
+            tHurtFactorLvUp = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tHurtNumLvUp = int.Parse(cReader.ReadTab());
         }
         catch (System.Exception ex) {
