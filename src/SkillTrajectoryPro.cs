@@ -1,5 +1,6 @@
 using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
+using System.Globalization;
 
 /// <summary>
 /// 技能弹道表 长度20
@@ -57,14 +58,14 @@ public class SkillTrajectoryPro : IGetKey, IAutoLoad {
             tEffect03 = int.Parse(cReader.ReadTab());
             tTriggerSkill = int.Parse(cReader.ReadTab());
             // Both delays are milliseconds turned into seconds; 500 becomes 0.5.
-            tDelay = float.Parse(cReader.ReadTab()) / 1000f;
-            tDestroyTime = float.Parse(cReader.ReadTab()) / 1000f;
+            tDelay = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tDestroyTime = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tRandomX = int.Parse(cReader.ReadTab());
             tRandomY = int.Parse(cReader.ReadTab());
             tRandomAngle = int.Parse(cReader.ReadTab());
             // Collider sizes are read unscaled, unlike the millisecond columns.
-            tColliderHeight = float.Parse(cReader.ReadTab());
-            tColliderWidth = float.Parse(cReader.ReadTab());
+            tColliderHeight = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
+            tColliderWidth = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture);
             tTargetCamp = int.Parse(cReader.ReadTab());
         }
         catch (System.Exception ex) {
