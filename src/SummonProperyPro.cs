@@ -1,5 +1,6 @@
 using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
+using System.Globalization;
 
 /// <summary>
 /// 召唤物加成
@@ -50,28 +51,28 @@ public class SummonProperyPro : IGetKey, IAutoLoad {
             tId = int.Parse(cReader.ReadTab());
             tLife = int.Parse(cReader.ReadTab());
             // 250 in the table becomes 0.25.
-            tLifePer = float.Parse(cReader.ReadTab()) / 1000f;
+            tLifePer = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tPhysicsAttack = int.Parse(cReader.ReadTab());
-            tPhysicsAttackPer = float.Parse(cReader.ReadTab()) / 1000f;
+            tPhysicsAttackPer = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tMagicAttack = int.Parse(cReader.ReadTab());
-            tMagicAttackPer = float.Parse(cReader.ReadTab()) / 1000f;
+            tMagicAttackPer = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tPhysicsDefence = int.Parse(cReader.ReadTab());
-            tPhysicsDefencePer = float.Parse(cReader.ReadTab()) / 1000f;
+            tPhysicsDefencePer = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             tMagicDefence = int.Parse(cReader.ReadTab());
-            tMagicDefencePer = float.Parse(cReader.ReadTab()) / 1000f;
+            tMagicDefencePer = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
             // Critical value is scaled like the rates, so 1500 becomes 1.5.
-            tCricitalValue = float.Parse(cReader.ReadTab()) / 1000f;
-            tCricital = float.Parse(cReader.ReadTab()) / 1000f;
-            tBlocked = float.Parse(cReader.ReadTab()) / 1000f;
-            tSkillCricital = float.Parse(cReader.ReadTab()) / 1000f;
-            tSkillBlocked = float.Parse(cReader.ReadTab()) / 1000f;
-            tHit = float.Parse(cReader.ReadTab()) / 1000f;
-            tDodge = float.Parse(cReader.ReadTab()) / 1000f;
-            tSkillHit = float.Parse(cReader.ReadTab()) / 1000f;
-            tSkillDodge = float.Parse(cReader.ReadTab()) / 1000f;
-            tBreakDefenceValue = float.Parse(cReader.ReadTab()) / 1000f;
-            tBreakDefence = float.Parse(cReader.ReadTab()) / 1000f;
-            tTough = float.Parse(cReader.ReadTab()) / 1000f;
+            tCricitalValue = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tCricital = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tBlocked = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tSkillCricital = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tSkillBlocked = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tHit = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tDodge = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tSkillHit = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tSkillDodge = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tBreakDefenceValue = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tBreakDefence = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
+            tTough = float.Parse(cReader.ReadTab(), CultureInfo.InvariantCulture) / 1000f;
         }
         catch (System.Exception ex) {
             // The log tag differs from the class name, so search for this text when tracing load
