@@ -160,6 +160,36 @@ public class SocialTests
         Assert.Same(guild, Singleton<UserDataManager>.Instance.mLeagueDataManager.mLeagueMap[3]);
     }
 
+    // The guild's apply list: the screen asks for the requests, the reply fills a row for each; reject
+    // sends LEAGUE_CLEAN_REQUEST_USER only for the rows whose toggle the player ticked.
+    [Fact]
+    public void ApplyListRejectSendsOnlyForTheTickedApplicant()
+    {
+        Harness.Receive(Opcodes.LEAGUE_SC_INFO_INIT, bw => WriteGuild(bw, 3, 5, 7, 100));
+        SociatyApplyListManager apply = Panel<SociatyApplyListManager>("SociatyApplyList");
+        apply.scrollList.listItemPrefab.AddComponent<SociatyApplyPrefab>();
+        apply.applyGridList = apply.scrollList.gridContainer.gameObject;   // the prefab's list grid
+        PlayerLoop.Step();
+        Assert.Equal(Opcodes.LEAGUE_GET_REQUEST_LIST, Harness.Sent().Single().Key);
+        Harness.Receive(Opcodes.LEAGUE_GET_REQUEST_LIST, bw =>
+        {
+            bw.Write(3);
+            foreach (int id in new[] { 30, 31, 32 }) { bw.Write(id); Harness.WriteString(bw, "P" + id); bw.Write(12); bw.Write(700); }
+            bw.Write(0);                                                          // no request extras
+        });
+        PlayerLoop.Step();
+        SociatyApplyPrefab row = apply.applyGridList.transform.GetChild(1).GetComponent<SociatyApplyPrefab>();
+        Assert.Equal("P31", row.userNameLab.text);
+
+        UICamera.Click(row.selectToggle.gameObject);
+        UICamera.Click(apply.refuseBtn);
+        var sent = Harness.Sent();
+        Assert.Equal(new[] { Opcodes.LEAGUE_CLEAN_REQUEST_USER }, sent.Select(p => p.Key));
+        Assert.Equal(new[] { Harness.Crypt(31) }, Harness.Fields(sent[0].Value));
+        UnityEngine.Object.Destroy(apply.gameObject);
+        PlayerLoop.Step();
+    }
+
     static void WriteGuildBlock(BinaryWriter bw, string name, int lv)
     {
         Harness.WriteString(bw, name); bw.Write(lv); bw.Write(0); bw.Write(0);
