@@ -60,4 +60,36 @@ public class BuildingTests
         UnityEngine.Object.Destroy(tips.gameObject);
         PlayerLoop.Step();
     }
+
+    // the rewards that GET_SC_SHOW_MSG lists (items: id and count pairs), then the GET_BREAD that they came with
+    static void CollectBread(params int[] idAndNum)
+    {
+        Harness.Receive(Opcodes.GET_SC_SHOW_MSG, bw =>
+        {
+            bw.Write(idAndNum.Length / 2);
+            for (int i = 0; i < idAndNum.Length; i += 2)
+            {
+                bw.Write((int)ObjectTypeEnum.OBJECT_TYPE_ITEM); bw.Write(idAndNum[i]); bw.Write(idAndNum[i + 1]);
+                bw.Write(0); bw.Write(0);                  // reward id, no show values
+            }
+        });
+        Harness.Receive(Opcodes.GET_BREAD, bw => { bw.Write(1); bw.Write(1); bw.Write(0); bw.Write(0); });
+    }
+
+    [Fact]
+    public void FinishedBakeShowsOneRowPerBreadWithTheTotalOfEachCollection()
+    {
+        Harness.LoadTables("ItemPro", Item(501) + Item(502), "HeroBreadPro", "50\t1\t30\t755\t0\tbread\n",
+            "SceneStrPro", "BreadRoom_BreadCount\tx{0}\n");
+        FinishBakeManage bake = SocialTests.Panel<FinishBakeManage>("FinishBakePpoView");
+        bake.prefab.AddComponent<FinishElem>();   // the row prefab
+        PlayerLoop.Step();
+        Func<IEnumerable<string>> rows = () => bake.mTemplist.Where(r => r.gameObject.activeSelf)
+            .Select(r => r.BreadNameLab.text + " " + r.BreadTraAmountLab.text).OrderBy(t => t);
+
+        CollectBread(501, 1, 501, 2, 502, 1);
+        Assert.Equal(new[] { "Item501 x3", "Item502 x1" }, rows());
+        CollectBread(501, 5);                     // another stove's bread, collected while the summary is open
+        Assert.Equal(new[] { "Item501 x5" }, rows());
+    }
 }

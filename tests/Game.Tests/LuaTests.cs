@@ -58,4 +58,25 @@ end");
         LuaException e = Assert.Throws<LuaException>(() => LuaScriptMgr.Instance.DoString("StringParse.StringToInt('x')"));
         Assert.Contains("Parse x to int error!", e.Message);
     }
+
+    [Fact]
+    public void AScriptGetsAFloatArrayFromLuaFactoryGetArray()
+    {
+        object[] r = LuaScriptMgr.Instance.DoString("return LuaFactory.GetArray(1.5, 2.5)");
+        Assert.Equal(new[] { 1.5f, 2.5f }, (float[])r[0]);
+    }
+
+    [Fact]
+    public void ASecondGlobalModuleGoesAloneAndLeavesTheFirstDrivingLua()
+    {
+        Harness.NewGame();
+        GlobalModule first = GlobalModule.Instance;
+        LuaScriptMgr.Instance.DoString("kept = 42");
+
+        new GameObject("GlobalModule").AddComponent<GlobalModule>();  // the Ini scene's object once more
+        PlayerLoop.Step();                                            // its Destroy(this) from Awake runs at the frame's end
+
+        Assert.Same(first, GlobalModule.Instance);
+        Assert.Equal(42.0, LuaScriptMgr.Instance.DoString("return kept")[0]);
+    }
 }
