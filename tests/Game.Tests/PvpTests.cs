@@ -124,6 +124,21 @@ public class PvpTests
         Close(room);
     }
 
+    // The server's countdown message comes again: the countdown starts over, and its end asks for
+    // the fight to begin once.
+    [Fact]
+    public void RepeatedReadyCountdownBeginsTheFightOnce()
+    {
+        PVPRoom room = OpenRoom(7);
+        Harness.Sent();
+
+        Harness.Receive(Opcodes.PROROOM_FIGHT_ROOM_READY_TIME_INFO, bw => bw.Write(2));
+        Harness.Receive(Opcodes.PROROOM_FIGHT_ROOM_READY_TIME_INFO, bw => bw.Write(2));
+        for (int second = 0; second < 3; second++) PlayerLoop.Step(1f);
+        Assert.Empty(SentFields(Opcodes.PROROOM_FIGHT_BEGIN));
+        Close(room);
+    }
+
     // The room's owner kicks the player out: the server's reply empties the player's room, and the
     // player's room screen closes.
     [Fact]
