@@ -123,13 +123,16 @@ public class TalentElem : HotFixBridge, ITalentClick
         }
         SaveBtn.SetActive(false);
         mBkTex.color = new Color(0, 0, 0);
-        // This comparer never returns 1, so it is not a strict ordering and the sort may not give
-        // ascending tPos.
+        // Sort by ascending tPos.
         list.Sort((TalentTreePro o, TalentTreePro oo) =>
         {
             if (o.tPos < oo.tPos)
             {
                 return -1;
+            }
+            if (o.tPos > oo.tPos)
+            {
+                return 1;
             }
             return 0;
         });
@@ -260,8 +263,8 @@ public class TalentElem : HotFixBridge, ITalentClick
             {
                 if (myPointNum >= mTalent.oneAddPoint)
                 {
-                    // Here NowLv is set to the remaining point count, not to a number of levels.
-                    mTalent.NowLv = myPointNum;
+                    // Here NowLv is set to as many levels as the remaining points can buy.
+                    mTalent.NowLv = myPointNum / mTalent.oneAddPoint;
                     mTalentTemp.SetTalentLvLab();
                 }
             }
