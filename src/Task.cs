@@ -73,6 +73,7 @@ public class Task : HotFixBridge
 			// minutes, and 3600 s gives just "1 hour". A duration under 60 s hides the label.
 			int tHourNum = mFollowerExplore.mFollowerExplorePro.tExploreSecond/3600;
 			int tMiniteNum = (mFollowerExplore.mFollowerExplorePro.tExploreSecond%3600)/60;
+            hourLable.gameObject.SetActive(true);
             if(tHourNum>0 && tMiniteNum>0)
             {
                 hourLable.text = string.Format(LabelDescManager.GetStr("FollowerExplore_Hour_Minute"), tHourNum, tMiniteNum);
