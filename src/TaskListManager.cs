@@ -227,7 +227,7 @@ public class TaskListManager : HotFixBridge
             {
                 weight = quest.tQuestWeight;
                 target = i;
-                break;
+                continue;
             }
         }
 
