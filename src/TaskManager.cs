@@ -254,8 +254,7 @@ public class TaskManager : HotFixBridge
                 }
 
         }
-        // Values and ids are indexed together, so this relies on each dialogue contributing as
-        // many value parts as ids.
+        // Values and ids are indexed together; NpcTalkFunc adds one id for each value part.
         npcTalk.text = qDialogueValueList[talkIndex];
         talkIndex++;
     }
@@ -448,12 +447,13 @@ public class TaskManager : HotFixBridge
         passSlider.value = (float)speed / (float)_proData.tFinishConditionValue;
         // With target value 1201 the description comes from the quest named by tFinishConditionID
         // instead of this one.
+        QuestPro descPro = _proData;
         if (_proData.tFinishConditionValue == 1201)
         {
-            _proData = data[_proData.tFinishConditionID];
-            taskDesc = _proData.tDesc;
+            descPro = data[_proData.tFinishConditionID];
+            taskDesc = descPro.tDesc;
         }
-        passLab.text = GetTaskDesc(_proData, taskDesc, paramObjs);
+        passLab.text = GetTaskDesc(descPro, taskDesc, paramObjs);
         // The close button is hidden while a reward is waiting so the player must hand the quest
         // in.
         closeBtn.SetActive(_currentState != QuestState.QUEST_STATUS_FLAG_CAN_DONE);
@@ -487,8 +487,8 @@ public class TaskManager : HotFixBridge
     public static NpcPro GetNpcData(int id, QuestState state)
     {
         NpcPro npcPro = null;
-        // The Lua override key given here is shared with GetTaskDesc.
-        if (LuaHander.UseLuaStatic<NpcPro>("Login/TaskManager_Lua.GetTaskDesc", out npcPro, id, state))
+        // The Lua override key given here is specific to GetNpcData.
+        if (LuaHander.UseLuaStatic<NpcPro>("Login/TaskManager_Lua.GetNpcData", out npcPro, id, state))
         {
             return npcPro;
         }
@@ -719,11 +719,15 @@ public class TaskManager : HotFixBridge
                 // Each dialogue row may hold several lines separated by '^'.
                 var value = dialogue.tDialogueValue.Split('^');
                 qDialogueValueList.AddRange(value);
-                qDialogueIdList.Add(dialogue.tDialogueId);
+                for (int i = 0; i < value.Length; i++)
+                {
+                    qDialogueIdList.Add(dialogue.tDialogueId);
+                }
             }
         }
         // Restarts the dialogue from the first line whenever the quest state is rebuilt.
         talkIndex = 0;
+        npcNextBtn.SetActive(true);
         SetTalkText();
     }
 }
