@@ -284,7 +284,7 @@ public class TeamBatBoosEve : HotFixBridge {
             }
             else
             {
-                return 0;
+                return p1.tHp < p2.tHp ? 1 : 0;
             }
         });
 
@@ -308,8 +308,8 @@ public class TeamBatBoosEve : HotFixBridge {
     }
 
     /// <summary>
-    /// Keeps one Spine model per monster under spineObj. It stops early if the model already
-    /// exists, and hides earlier children before loading a new one.
+    /// Keeps one Spine model per monster under spineObj. Only this monster's model stays shown: an
+    /// existing one is shown again, else every child is hidden and a new one is loaded.
     /// </summary>
     private void CreateSpine(int modelId)
     {
@@ -317,13 +317,16 @@ public class TeamBatBoosEve : HotFixBridge {
             return;
 
         MonsterPro model = MonsterProDicExtract.GetMonsterValue(DownLoadDataManager.Instance.monsterDic, modelId);
+        bool hasModel = false;
         for (int i = 0; i < spineObj.transform.childCount; i++)
         {
-            if (spineObj.transform.GetChild(i).name == model.ModelName)
-            {
-                return;
-            }
-            spineObj.transform.GetChild(i).gameObject.SetActive(false);
+            bool isModel = spineObj.transform.GetChild(i).name == model.ModelName;
+            spineObj.transform.GetChild(i).gameObject.SetActive(isModel);
+            hasModel |= isModel;
+        }
+        if (hasModel)
+        {
+            return;
         }
 
         System.Action<GameObject> callBack = (objPrefab) =>
