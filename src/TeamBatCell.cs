@@ -56,18 +56,17 @@ public class TeamBatCell : HotFixBridge
 		gameObject.SetActive (true);
 		mSprite.spriteName = mPro.tMap;
 
-		// Only one child under eventParent stays active: the one named after tImg. Children before
-		// the match are hidden and the loop stops on a match, so children after it keep their old
-		// state.
+		// Only one child under eventParent stays active: the one named after tImg. Every other
+		// child is hidden.
 		bool mContainChild = false;
+		nullObj = null;
 		for (int i = 0; i < eventParent.transform.childCount; i++) {
 			if (eventParent.transform.GetChild (i).name == mPro.tImg) {
 				mContainChild = true;
 				eventParent.transform.GetChild (i).gameObject.SetActive (true);
-				break;
+				nullObj = eventParent.transform.GetChild (i).gameObject;
 			} else {
 				eventParent.transform.GetChild (i).gameObject.SetActive (false);
-				mContainChild = false;
 			}
 		}
 
@@ -81,8 +80,8 @@ public class TeamBatCell : HotFixBridge
 			}
 		}
 
-		// nullObj is only set when an icon is created here, so on reuse these offsets are not
-		// applied again and nullObj still points at the earlier icon.
+		// nullObj points at this cell's current icon, whether found or created here, or is null
+		// when there is none.
 		switch (mPro.tImg) {
 		case "kaishi":
 			if (nullObj != null) {
@@ -146,7 +145,7 @@ public class TeamBatCell : HotFixBridge
 			return;
 		
 		// The load callback may come back after Init, so acAnimation and anim stay null until then
-		// and SetAnimition before that would fail.
+		// and SetAnimition does nothing before that.
 		acAnimation = NGUITools.AddChild (gameObject, go);
 
 		acAnimation.SetActive (false);
@@ -215,6 +214,9 @@ public class TeamBatCell : HotFixBridge
 		if (UseLua ("SetAnimition", isShow))
 			return;
 
+		if (acAnimation == null || anim == null)
+			return;
+
 		
 		string mImg = mPro.tImg;
 
@@ -224,7 +226,8 @@ public class TeamBatCell : HotFixBridge
 			case "kaishi":
 				break;
 			case "zhandou":
-				nullObj.SetActive (false);
+				if (nullObj != null)
+					nullObj.SetActive (false);
 				anim.gameObject.transform.localPosition = new Vector3 (0, 25, 0);
 				anim.PlayAnimation (true, "zhandou", true);
 				acAnimation.SetActive (true);
@@ -240,7 +243,8 @@ public class TeamBatCell : HotFixBridge
 				acAnimation.SetActive (true);
 				break;
 			case "baoxiang":
-				nullObj.SetActive (false);
+				if (nullObj != null)
+					nullObj.SetActive (false);
 				anim.gameObject.transform.localPosition = new Vector3 (0, 25, 0);
 				anim.PlayAnimation (true, "baoxiang_zhong", false);
 				acAnimation.SetActive (true);
@@ -261,7 +265,7 @@ public class TeamBatCell : HotFixBridge
 			acAnimation.SetActive (false);
 			// Battle and treasure icons were hidden while their effect played, so they are shown
 			// again here.
-			if (mImg == "baoxiang" || mImg == "zhandou") {
+			if ((mImg == "baoxiang" || mImg == "zhandou") && nullObj != null) {
 				nullObj.SetActive (true);
 			}
 		}
