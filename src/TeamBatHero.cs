@@ -42,6 +42,7 @@ public class TeamBatHero : HotFixBridge
 		if (UseLua ("ClearHero")) {
 			return;
 		}
+		heroData = null;
 		heroSpr.atlas = lobbyShare;
 		heroSpr.spriteName = "touxiangwenhao";
 		kuangSpr.spriteName = string.Empty;
