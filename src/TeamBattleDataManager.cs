@@ -213,6 +213,7 @@ public class TeamBattleDataManager
             if (!DownLoadDataManager.Instance.mTeamBattleEventProDic.ContainsKey(tTeamBattleEventProId))
             {
                 Debug.LogError("InitTeamBattleEventProList TeamBattleEventPro not fuond, proId = " + tTeamBattleEventProId);
+                continue;
             }
             this.mTeamBattleEventProList.Add(DownLoadDataManager.Instance.mTeamBattleEventProDic[tTeamBattleEventProId]);
         }
@@ -323,7 +324,7 @@ public class TeamBattleDataManager
             {
                 Debuger.LogError("HpInit CommonGatePro找不到 commonGateId = " + commonGateProId);
             }
-            teamBossHp.mCommonGatePro = dwDataMgr.commonGateDic[commonGateProId];
+            teamBossHp.mCommonGatePro = dwDataMgr.commonGateDic.ContainsKey(commonGateProId) ? dwDataMgr.commonGateDic[commonGateProId] : null;
             teamBossHp.mSeatIndex = br.ReadInt32();
             teamBossHp.mLayer = br.ReadInt32();
             teamBossHp.mIsFinish = br.ReadInt32();
