@@ -47,14 +47,22 @@ public class TeamBtAnswerEve : HotFixBridge
 			gameObject.SetActive(false);
 			isEveAfter = false;
 			ShowButton();
+
+			// A close by hand under autoplay also asks the play manager for the next action.
+			if (go != null && UserDataManager.Instance.mBattleDataManager.isBotting)
+			{
+				LocalMessage.SendLocalMessage(LocalOpcodes.TeamBattlePlayManager, "SetAction", null);
+			}
 		}
 	}
 	private void AnswerResult(GameObject go)
 	{
 		if (UseLua("AnswerResult", go)) return;
 
-		// A hand click stops autoplay only while it is off and this seat still has life. Clicks
-		// made by ChooseBox under autoplay never send StopBotting.
+		// A pending auto-answer is dropped, so a question gets one answer. While autoplay is off, a
+		// click restarts its idle countdown (StopBotting) if this seat still has life; clicks made
+		// by ChooseBox under autoplay never send StopBotting.
+		StopCoroutine("ChooseBox");
 		if (!UserDataManager.Instance.mBattleDataManager.isBotting)
 		{
 			if (UserDataManager.Instance.mTeamBattleDataManager.GetSelfTeamRoomSeat().tLife !=0)
