@@ -159,9 +159,9 @@ public class TeamBttleMap : HotFixBridge
 				continue;
 			}
 
-			// A new figure is added only when more occupied seats have been handled than figures
-			// exist. It is stored under the seat id being handled.
-			if (j >= playerCellDic.Count)
+			// A new figure is added only when no figure exists yet for the seat id being handled.
+			// It is stored under that seat id.
+			if (!playerCellDic.ContainsKey(item.tSeatId))
 			{
 				TeamPlayer playMakerCell = NGUITools.AddChild(playerParent, mTeamPlayer.gameObject).GetComponent<TeamPlayer>();
 				playMakerCell.gameObject.layer = LayerMask.NameToLayer("UI");
