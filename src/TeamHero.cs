@@ -96,7 +96,12 @@ public class TeamHero : HotFixBridge
 			battleLab.text = mTeamRoomSeat.tBattleEffect.ToString();
 
 			// A figure is made only when none exists. ClearHero destroys it only for an empty
-			// seat, so otherwise the existing figure is kept.
+			// seat; a figure belonging to another member or model is destroyed here.
+			if (this.hero != null && this.hero.name != mTeamRoomSeat.tUserId + mTeamRoomSeat.mImg)
+			{
+				Destroy(this.hero);
+				this.hero = null;
+			}
 			if (this.hero == null)
 			{
 				CreateSpine(mTeamRoomSeat.mImg);
