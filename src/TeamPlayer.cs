@@ -24,11 +24,11 @@ public class TeamPlayer : HotFixBridge
 		get { return stopSeat; }
 		// Setting this starts the walk, because Update compares it with currentSeat. It also
 		// refreshes the cell at the current step. Writing the public field directly skips that
-		// refresh.
+		// refresh. The stop is clamped into the list as in SetPalyerPosion.
 		set
 		{
 			List<TeamBattleEventPro> cellList = UserDataManager.Instance.mTeamBattleDataManager.mTeamBattleEventProList;
-			stopSeat = value;
+			stopSeat = Mathf.Clamp(value, 0, cellList.Count - 1);
 
 			mapCellDic[cellList[currentSeat].tSeatId].ShowStatus();
 		}
@@ -138,6 +138,7 @@ public class TeamPlayer : HotFixBridge
 		{
 			currentSeat = cellList.Count - 1;
 		}
+		stopSeat = currentSeat;
 		mapCellDic[cellList[currentSeat].tSeatId].ShowStatus();
 		this.transform.localPosition = mapCellDic[cellList[currentSeat].tSeatId].transform.localPosition;
 
