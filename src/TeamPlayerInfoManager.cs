@@ -82,13 +82,13 @@ public class TeamPlayerInfoManager:HotFixBridge
         lineUpGrid.repositionNow = true;
 
         int j = 0;
+        heroDataList.Clear();
         // Heroes fill slots in troop order, so a troop longer than maxTroopsCell goes past the end
         // of the list and throws, and an id absent from heroMap throws too.
         foreach (int a in troopIdList)
         {
             mTeamBatHeroList[j].InitHero(heroMap[a], ShowHeroManager, TroopTypeEnum.TROOP_TYPE_COMMON, 0);
-            // heroDataList is never cleared here, so calling Init again adds the same heroes a
-            // second time.
+            // heroDataList is cleared before this loop, so it holds only this member's heroes.
             heroDataList.Add(heroMap[a]);
             j++;
         }
