@@ -20,17 +20,14 @@ public class TextTipsInfo : MonoBehaviour
     public void Init(string info,Color color,System.Action<string> onFinish)
     {
         // The callback must be stored before the label is set so the reported text matches what is
-        // shown.
+        // shown. A slot recycled before its tween ends first releases the notice it still holds.
+        if (_onFinish != null)
+        {
+            _onFinish(textLabel.text);
+        }
         _onFinish = onFinish;
         Init(info.Trim());
         textLabel.color = color;
-
-        if (_onFinish != null)
-        {
-            // Fires immediately after the tween starts, not when it ends, and receives the trimmed
-            // text rather than the raw argument.
-            _onFinish(textLabel.text);
-        }
     }
 
     /// <summary>
@@ -51,5 +48,13 @@ public class TextTipsInfo : MonoBehaviour
         // Clearing the flag lets the manager reuse this slot for the next notice.
         isInUsed = false;
         gameObject.SetActive(false);
+
+        if (_onFinish != null)
+        {
+            // Fires when the tween ends and receives the trimmed text, as the manager counts it.
+            System.Action<string> onFinish = _onFinish;
+            _onFinish = null;
+            onFinish(textLabel.text);
+        }
     }
 }
