@@ -25,7 +25,7 @@ public class TextTipsManager : MonoBehaviour
             this.gameObject.layer = LayerMask.NameToLayer("UI");
         // At most two copies of the same text are counted as on screen; a third identical notice
         // is dropped.
-        if(GetTextShowNum(info)>2)
+        if(GetTextShowNum(info.Trim())>2)
         {
             return;
         }
@@ -63,6 +63,7 @@ public class TextTipsManager : MonoBehaviour
         // "00009" before "00010".
         hideObj.name = (i).ToString("00000");
         hideObj.gameObject.SetActive(true);
+        AddToDic(info.Trim());
         hideObj.Init(info, color,RemoveFromDic);
         i++;
         textTipsSort.Reposition();
