@@ -72,6 +72,7 @@ public class TipsManager :HotFixBridge
         }
 
         tipsLabel.text = info;
+        tipsLabel.color = color;
         // Plain notice: both action buttons are hidden and only closing remains.
         ensureQuitBtn.gameObject.SetActive(false);
         quitBtn.gameObject.SetActive(false);
