@@ -134,10 +134,9 @@ public class TitleManager : HotFixBridge
         TitlePro use = new TitlePro();
         if (!useId.Equals(0))
         {
-            // If the equipped id is not among the shown titles, Find returns null and the
-            // following lines will fail. With no shown titles at all, sortData[0] in the else
-            // branch throws as well.
-            use = sortData.Find((o) => { return o.tId == useId; });
+            // If the equipped id is not among the shown titles, the first shown title is used
+            // instead. With no shown titles at all, sortData[0] throws.
+            use = sortData.Find((o) => { return o.tId == useId; }) ?? sortData[0];
             SetData(use);
             index=sortData.IndexOf(use);
             firstId = use.tId;
