@@ -91,6 +91,7 @@ public class TopInfoManager : HotFixBridge
 	/// </summary>
 	private void ClosePopObj(GameObject go)
 	{
+        GetLastUnClosedCount = 0;
         if (GuideManager.Instance.OnStart)
         {
             PopViewManager.Instance.CloseAllPop();
@@ -145,8 +146,8 @@ public class TopInfoManager : HotFixBridge
         }
 	}
 	/// <summary>
-	/// The counter only grows and is reset nowhere in this class, so once it passes the cache size
-	/// every later lookup returns null.
+	/// The counter is reset at each close-button press; once it passes the cache size within one
+	/// press, later lookups return null.
 	/// </summary>
 	private TopInfo GetLastUnClosedInfo(int instanceId)
 	{
@@ -228,7 +229,7 @@ public class TopInfoManager : HotFixBridge
 		// Must run before lastShowInfo is replaced below, so the entry holds the previous state.
 		lastDepthCache[instanceID] = lastShowInfo;
 		titleLabel.text = title;
-        lastShowInfo = new TopInfo(instanceID, depth, channelType, chatShowType, isEnableChat, title, isCanGotoVip, popObj, isCustomClose, isOnlyReturnBtn, isOnTopDepth);
+        lastShowInfo = new TopInfo(instanceID, depth, channelType, type, isEnableChat, title, isCanGotoVip, popObj, isCustomClose, isOnlyReturnBtn, isOnTopDepth);
 		chatComponent.Reset(channelType, type, isEnableChat);
 		this.hideInfo.alpha = (isOnlyReturnBtn ? 0f : 1f);
         if (mPanel != null)
@@ -271,6 +272,19 @@ public class TopInfoManager : HotFixBridge
             lastInstanceId = lastShowInfo.instanceId;
             hideInfo.alpha = (lastShowInfo.isOnlyReturnBtn ? 0f : 1f);
         }
+        else if (topInfo != null)
+        {
+            // The popup above this one saved this popup's state; give it this popup's saved state.
+            foreach (KeyValuePair<int, TopInfo> pair in lastDepthCache)
+            {
+                if (pair.Key != instanceId && pair.Value != null && pair.Value.instanceId == instanceId)
+                {
+                    lastDepthCache[pair.Key] = topInfo;
+                    break;
+                }
+            }
+        }
+        lastDepthCache.Remove(instanceId);
 		// When no popups are left, all tracking is reset and the bar is parked off screen again.
 		if (refCount <= 0)
 		{
@@ -370,7 +384,10 @@ public class TopInfoShowCtrl : HotFixBridge
 		if (GlobalModule.Instance.currentScene == "Lobby")
 		{
             // The bar is shown only in the Lobby scene; the title passed in is always empty.
-            TopInfoManager.Instance.ShowPop(base.gameObject, needDepth, this.channelType, this._ChatShowType, empty, isEnableChat, isCanGoToVip, isCustomClose, isOnlyReturnBtn, isOnTopDepth);
+            if (TopInfoManager.Instance != null)
+            {
+                TopInfoManager.Instance.ShowPop(base.gameObject, needDepth, this.channelType, this._ChatShowType, empty, isEnableChat, isCanGoToVip, isCustomClose, isOnlyReturnBtn, isOnTopDepth);
+            }
             LobbyInvisible.Instance.HideObj(true);
 		}
 	}
