@@ -463,6 +463,10 @@ public class Trajectory : HotFixBridge
                 // DestroyDelay call is harmless.
                 DestroyTrajectory();
             }
+            else if (trajectory.tDestroyTime <= 0)
+            {
+                DestroyTrajectory();
+            }
         }
     }
 
