@@ -26,6 +26,7 @@ public class TweenBar : MonoBehaviour {
             if(nowWidth > nextWidth)
             {
                 changeWidth = 0;
+                nowWidth = nextWidth;
             }
 
             barSprite.width = (int)nowWidth;
@@ -37,6 +38,7 @@ public class TweenBar : MonoBehaviour {
             if(nowWidth < nextWidth)
             {
                 changeWidth = 0;
+                nowWidth = nextWidth;
             }
             barSprite.width = (int)nowWidth;
             HideSprite();
