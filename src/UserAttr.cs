@@ -69,8 +69,8 @@ public class UserAttr
 
     public void SetAttr(AttrType attrType, int value)
     {
-        // This throws if attrType was never added through CheckValid, because SetAttr creates no
-        // entry.
+        // CheckValid creates the entry on first access; unknown types are ignored.
+        if (!CheckValid(attrType)) return;
         mUserAttrList[attrType].mValue = value;
     }
 
