@@ -110,7 +110,7 @@ public class CsInt16 : ICsValueType
 
     public int CompareTo(object obj)
     {
-        return value.CompareTo(obj);
+        return value.CompareTo(obj is CsInt16 ? (object)((CsInt16)obj).value : obj);
     }
 }
 
@@ -190,7 +190,7 @@ public class CsUInt32 : ICsValueType
 
     public int CompareTo(object obj)
     {
-        return value.CompareTo(obj);
+        return value.CompareTo(obj is CsUInt32 ? (object)((CsUInt32)obj).value : obj);
     }
 }
 
@@ -271,7 +271,7 @@ public class CsUInt64 : ICsValueType
 
     public int CompareTo(object obj)
     {
-        return value.CompareTo(obj);
+        return value.CompareTo(obj is CsUInt64 ? (object)((CsUInt64)obj).value : obj);
     }
 }
 
@@ -351,7 +351,7 @@ public class CsInt32 : ICsValueType
 
     public int CompareTo(object obj)
     {
-        return value.CompareTo(obj);
+        return value.CompareTo(obj is CsInt32 ? (object)((CsInt32)obj).value : obj);
     }
 }
 
@@ -431,7 +431,7 @@ public class CsInt64 : ICsValueType
 
     public int CompareTo(object obj)
     {
-        return value.CompareTo(obj);
+        return value.CompareTo(obj is CsInt64 ? (object)((CsInt64)obj).value : obj);
     }
 }
 
@@ -511,7 +511,7 @@ public class CsByte : ICsValueType
 
     public int CompareTo(object obj)
     {
-        return value.CompareTo(obj);
+        return value.CompareTo(obj is CsByte ? (object)((CsByte)obj).value : obj);
     }
 }
 
@@ -582,6 +582,6 @@ public class CsFloat : ICsValueType
 
     public int CompareTo(object obj)
     {
-        return value.CompareTo(obj);
+        return value.CompareTo(obj is CsFloat ? (object)((CsFloat)obj).value : obj);
     }
 }
