@@ -228,7 +228,7 @@ public class VipShopManage : HotFixBridge
                     int iSpeedLen = iSpeedVal.ToString().Length;
                     // The factor keeps the two leading digits of the speed. For example, 12345
                     // gives factor 1000, 12345/1000 = 12, and 12/10.0 = 1.2, shown as "1.2MB/S".
-                    int factor  = (int)Math.Pow(10, iSpeedLen - 2);
+                    int factor  = (int)Math.Pow(10, Math.Max(0, iSpeedLen - 2));
 
                     JRIcon cJRIcon = contenTransform.Find(_gbjName).GetChild(i).GetComponent<JRIcon>();
                     cJRIcon.SetIconId($"{cSkillTableData.id + mPageNum:D06}");
