@@ -32,11 +32,14 @@ public class VoidDoorManager : HotFixBridge {
 		}
 		List<SingleActivityPro> mList = new List<SingleActivityPro>(DownLoadDataManager.Instance.mSingleActivityProDic.Values);
 		List<SingleActivityPro> mVirtualList = mList.FindAll((SingleActivityPro o) => { return o.tIsVirtual == 1; });
-		// The comparer never returns 1, so the sort is not a strict ordering and equal or reversed
-		// pairs may keep any order.
+		// The comparer orders by tSort ascending; equal pairs may keep any order.
 		mVirtualList.Sort((o,oo) => { if (o.tSort < oo.tSort)
 			{
 				return -1;
+			}
+			if (o.tSort > oo.tSort)
+			{
+				return 1;
 			}
 			return 0; });
 		int index = 0;
