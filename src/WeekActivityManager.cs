@@ -242,12 +242,14 @@ public class WeekActivityManager : HotFixBridge
             case Opcodes.OA_CHANGE:
                 // The mark type rebuilds the whole list instead, because it hides rows that were
                 // already claimed and shows only one of them. proData is set only after a tab has
-                // been built, so it must be non-null before these packets arrive.
-                if (proData.tType == (int)OAType.OA_Type_GET_MARK)//获取徽记特殊处理
+                // been built, so nothing is refreshed before then.
+                if (proData != null && proData.tType == (int)OAType.OA_Type_GET_MARK)//获取徽记特殊处理
                 {
-                    OnClickOperation(currentSelected);
+                    GameObject selected = currentSelected;
+                    currentSelected = null;
+                    OnClickOperation(selected);
                 }
-                else
+                else if (proData != null)
                 {
                     if (currentSelected == null)
                     {
@@ -259,11 +261,13 @@ public class WeekActivityManager : HotFixBridge
                 }
                 break;
             case Opcodes.OA_RECEIVE_REWARDS://领取奖励
-                if (proData.tType == (int)OAType.OA_Type_GET_MARK)//获取徽记特殊处理
+                if (proData != null && proData.tType == (int)OAType.OA_Type_GET_MARK)//获取徽记特殊处理
                 {
-                    OnClickOperation(currentSelected);
+                    GameObject selected = currentSelected;
+                    currentSelected = null;
+                    OnClickOperation(selected);
                 }
-                else
+                else if (proData != null)
                 {
                     if (currentSelected == null)
                     {
@@ -367,9 +371,9 @@ public class WeekActivityManager : HotFixBridge
         int id = sender.GetComponent<WeekToggleScript>().id;
         sender.GetComponent<UIToggle>().Set(true);
         currentSelected = sender;
-        // currentSelected is updated before this check, so a tab without config still counts as
-        // chosen and a second click on it does nothing.
-        if (!OAdataDic.ContainsKey(id))
+        // currentSelected is updated before this check, so a tab without config or player data
+        // still counts as chosen and a second click on it does nothing.
+        if (!OAdataDic.ContainsKey(id) || !OAdataMap.ContainsKey(id))
         {
             return;
         }
@@ -571,6 +575,18 @@ public class WeekActivityManager : HotFixBridge
         WeekToggleScript back = currentSelected.GetComponent<WeekToggleScript>();
         int id = back.id;
         back.RedCircleDisplay();//当前标题红点
+        if (!OAdataMap.ContainsKey(id))
+        {
+            return;
+        }
+        investCount = 0;
+        foreach (var sub in OAdataMap[id].mOneOADic.Values)
+        {
+            if (OAdataDic.ContainsKey(sub.index) && OAdataDic[sub.index].ContainsKey(sub.subIndex))
+            {
+                investCount += sub.mLastReceiveCount;
+            }
+        }
         List<int> temp = new List<int>();
         temp.AddRange(OAdataMap.Keys);
         List<SubOAData> SubOAList = new List<SubOAData>(OAdataMap[id].mOneOADic.Values);
@@ -624,7 +640,7 @@ public class WeekActivityManager : HotFixBridge
                     case OAType.OA_Type_COMBINE_GEM:
                     case OAType.OA_Type_GET_MARK:
                     case OAType.OA_Type_Invest://投资
-                        obj.GetComponent<OASingleRechargeDesc>().SetData(proData, item, 0);
+                        obj.GetComponent<OASingleRechargeDesc>().SetData(proData, item, investCount);
                         break;
                     case OAType.OA_Type_ColloctGoods:
                         obj.GetComponent<OAGetPropDesc>().Init(proData, item);
@@ -721,6 +737,10 @@ public class WeekActivityManager : HotFixBridge
                 }
                 foreach (var item1 in OAdataMap[item].mOneOADic.Values)
                 {
+                    if (!OAdataDic.ContainsKey(item1.index) || !OAdataDic[item1.index].ContainsKey(item1.subIndex))
+                    {
+                        continue;
+                    }
                     if (RealDay(OAdataDic[item1.index][item1.subIndex]) != day)
                     {
                         continue;
