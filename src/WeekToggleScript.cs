@@ -48,6 +48,11 @@ public class WeekToggleScript : HotFixBridge
             CallMethod("RedCircleDisplay");
             return;
         }
+        if (!oaDataMap.ContainsKey(id) || !OAdataDic.ContainsKey(id))
+        {
+            redCircle.gameObject.SetActive(false);
+            return;
+        }
         SubOAData subData = null;
         foreach (var item in oaDataMap[id].mOneOADic.Values)
         {
