@@ -72,6 +72,8 @@ public class WorldBossManager : HotFixBridge
     private List<RewardGoodPro> initAllRewardList = new List<RewardGoodPro>();
     private List<RewardGoodPro> initRankRewardList = new List<RewardGoodPro>();
     private List<WorldRankCell> mWorldRankCell = new List<WorldRankCell>();
+    private List<WorldBossSkillCell> mSkillCellList = new List<WorldBossSkillCell>();
+    private Dictionary<UIGrid, List<WorldBossFallCell>> mFallCellDic = new Dictionary<UIGrid, List<WorldBossFallCell>>();
 
     private float refreshRankTime;
     public static bool isShowHint = false;
@@ -268,9 +270,8 @@ public class WorldBossManager : HotFixBridge
 
         bossLvLab.text = string.Format(LabelDescManager.GetStr("WorldBossManager_FormatLv"), bossHeroData.mLv);
         int i = 0;
-        // The cell list is created fresh on each call, so new cells are added every time and older
-        // children in the grid are neither reused nor hidden.
-        List<WorldBossSkillCell> mWorldBossSkillCell = new List<WorldBossSkillCell>();
+        // The cell list is kept between calls, so existing cells are reused and extra ones hidden.
+        List<WorldBossSkillCell> mWorldBossSkillCell = mSkillCellList;
         foreach (int item in mMonsterData.tSkillsList)
         {
             // A skill id of 0 marks an empty slot and gets no cell.
@@ -357,9 +358,13 @@ public class WorldBossManager : HotFixBridge
     private void InitRewardGridCell(List<RewardGoodPro> initRewardList, UIGrid showGrid, bool isShowNum)
     {
         int i = 0;
-        // As with the skill cells, this list is local, so each call adds another set of cells to
-        // showGrid.
-        List<WorldBossFallCell> mWorldBossFallCell = new List<WorldBossFallCell>();
+        // As with the skill cells, the list for each grid is kept, so cells in showGrid are reused.
+        List<WorldBossFallCell> mWorldBossFallCell;
+        if (!mFallCellDic.TryGetValue(showGrid, out mWorldBossFallCell))
+        {
+            mWorldBossFallCell = new List<WorldBossFallCell>();
+            mFallCellDic[showGrid] = mWorldBossFallCell;
+        }
         foreach (RewardGoodPro item in initRewardList)
         {
             if (i >= mWorldBossFallCell.Count)
