@@ -39,6 +39,12 @@ public class TeamBatBoxEve : HotFixBridge {
         {
             gameObject.SetActive(false);
             InitClear();
+
+            // A close by hand under autoplay also asks the play manager for the next action.
+            if (go != null && Singleton<UserDataManager>.Instance.mBattleDataManager.isBotting)
+            {
+                LocalMessage.SendLocalMessage(LocalOpcodes.TeamBattlePlayManager, "SetAction");
+            }
         }
     }
 
