@@ -106,4 +106,57 @@ public class TeamBattleTests
         Assert.Equal("1", rows[1].lifeLab.text);
         Close(play);
     }
+
+    // the board of EnterBoard with the own seat only, at a quiz (right answer 1) under autoplay,
+    // with the scene open and its requests so far read
+    static TeamBattlePlayManager OpenQuizUnderAutoplay()
+    {
+        EnterBoard(bw => { bw.Write(1); WriteSeat(bw, 1, 7, "Me", 5); });
+        Harness.Receive(Opcodes.TEAM_BATTLE_QUESTION_INIT, bw =>
+        {
+            foreach (string text in new[] { "Q", "A", "B", "C" }) Harness.WriteString(bw, text);
+            bw.Write(1);
+        });
+        Harness.Receive(Opcodes.TEAM_BATTLE_ACTION_TYPE, bw => bw.Write((int)TeamBattleActionTypeEnum.TeamBattleActionTypeEnumAnswer));
+        Singleton<UserDataManager>.Instance.mBattleDataManager.isBotting = true;
+        TeamBattlePlayManager play = OpenScene();
+        Harness.Sent();
+        return play;
+    }
+
+    // Under autoplay the quiz answers itself after a second; a tap on a choice before then is the
+    // question's one answer.
+    [Fact]
+    public void ATappedAnswerUnderAutoplayIsTheQuestionsOnlyAnswer()
+    {
+        TeamBattlePlayManager play = OpenQuizUnderAutoplay();
+
+        UICamera.Click(play.mEventManager.mTeamBtAnswerEve.toggle2.gameObject);
+        for (int second = 0; second < 2; second++) PlayerLoop.Step(1f);
+
+        List<KeyValuePair<Opcodes, BinaryReader>> answers = Harness.Sent().Where(p => p.Key == Opcodes.TEAM_BATTLE_ANSWER).ToList();
+        Assert.Equal(new[] { Harness.Crypt(2) }, answers.Select(p => Harness.Fields(p.Value).Single()).ToArray());
+        Singleton<UserDataManager>.Instance.mBattleDataManager.isBotting = false;
+        Close(play);
+    }
+
+    // Under autoplay, the quiz's result closed by hand: autoplay goes on to the next action (the
+    // dice, a second later).
+    [Fact]
+    public void QuizResultClosedByHandUnderAutoplayGoesOnToTheDice()
+    {
+        TeamBattlePlayManager play = OpenQuizUnderAutoplay();
+        PlayerLoop.Step(1f);   // the auto-answer
+        Harness.Sent();
+
+        Harness.Receive(Opcodes.TEAM_BATTLE_ANSWER_MSG, bw => { bw.Write(0); bw.Write(1); });
+        Harness.Receive(Opcodes.TEAM_BATTLE_ACTION_TYPE, bw => bw.Write((int)TeamBattleActionTypeEnum.TeamBattleActionTypeEnumDice));
+        Harness.Receive(Opcodes.TEAM_BATTLE_ANSWER, null);
+        UICamera.Click(play.mEventManager.mTeamBtAnswerEve.closeBtn);
+        for (int second = 0; second < 2; second++) PlayerLoop.Step(1f);
+
+        Assert.Contains(Opcodes.TEAM_BATTLE_DICE, Harness.Sent().Select(p => p.Key));
+        Singleton<UserDataManager>.Instance.mBattleDataManager.isBotting = false;
+        Close(play);
+    }
 }
