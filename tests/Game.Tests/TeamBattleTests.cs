@@ -159,4 +159,19 @@ public class TeamBattleTests
         Singleton<UserDataManager>.Instance.mBattleDataManager.isBotting = false;
         Close(play);
     }
+
+    // The board was built with seats 1 and 2; a seat change then fills seat 3. The board adds a
+    // figure for the newly seated player instead of looking up one that was never made.
+    [Fact]
+    public void SeatChangeFillingANewSeatAddsItsFigure()
+    {
+        EnterBoard(bw => { bw.Write(2); WriteSeat(bw, 1, 7, "Me", 5); WriteSeat(bw, 2, 8, "Mate", 3); });
+        TeamBattlePlayManager play = OpenScene();
+
+        Harness.Receive(Opcodes.TEAM_BATTLE_ROOM_SEAT_CHANGE, bw => { bw.Write(1); WriteSeat(bw, 3, 9, "New", 4); });
+
+        List<TeamPlayer> figures = play.mTeamBttleMap.playerParent.GetComponentsInChildren<TeamPlayer>().ToList();
+        Assert.Equal(new[] { 7, 8, 9 }, figures.Select(f => f.teamRoomSeat.tUserId).OrderBy(id => id));
+        Close(play);
+    }
 }
