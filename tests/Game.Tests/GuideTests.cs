@@ -80,6 +80,21 @@ public class GuideTests
         Assert.Equal(0, Singleton<UserDataManager>.Instance.mNormalDataManager.mPlotId);
     }
 
+    // title 2 is owned and equipped but not shown in the list (its show column is 0)
+    [Fact]
+    public void TitleScreenOpensWhenTheEquippedTitleIsNotListed()
+    {
+        Harness.LoadTables("TitlePro", Harness.Row(1, 0, 0, 0, 0, 0, "Hero", "d1", "t1", "0", "0", "0", 0, 0, 0, 1, "0", "", "")
+            + "\n" + Harness.Row(2, 0, 0, 0, 0, 0, "Old", "d2", "t2", "0", "0", "0", 0, 0, 0, 0, "0", "", ""));
+        Harness.Receive(Opcodes.TITLE_SC_INIT, bw => { bw.Write(1); bw.Write(2); bw.Write(TimeManager.GetEpochSyn() + 86400); });
+        Harness.Receive(Opcodes.TITLE_USER_SC_CHANGE, bw => bw.Write(2));
+        TitleManager title = SocialTests.Panel<TitleManager>("TitlePanel");
+        PlayerLoop.Step();
+        Assert.Equal("Hero", title.nameLab.text);
+        UnityEngine.Object.Destroy(title.gameObject);
+        PlayerLoop.Step();
+    }
+
     [Fact]
     public void MusicSwitchIsStoredSentAndShownOnTheServersAnswer()
     {
