@@ -56,6 +56,11 @@ public class OATittlePrefabDesc : HotFixBridge
         {
             return;
         }
+        if (!oaDataMap.ContainsKey(id) || !OAdataDic.ContainsKey(id))
+        {
+            redCircle.gameObject.SetActive(false);
+            return;
+        }
         SubOAData tempData = null;
         bool isFirstInvestDay = true;
         // The first entry that decides the dot ends the scan; if none decides it, the dot is
