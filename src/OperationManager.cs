@@ -419,6 +419,10 @@ public class OperationManager : HotFixBridge
         dateTime.text = TimeManager.GetTimeString(TimeManager.GetEpochSyn(), string.Format(LabelDescManager.GetStr("OA_Datetime"), "yyyy", "MM", "dd"));
         int id = desc.id;
         desc.RedCircleDisplay();
+        if (!OAdataMap.ContainsKey(id))
+        {
+            return;
+        }
         // proData keeps the type of the last row built, so an investment selection goes to the
         // investment panel here.
         if (proData.tType == (int)OAType.OA_Type_Invest)
