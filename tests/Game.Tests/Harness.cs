@@ -82,11 +82,11 @@ public static class Harness
     }
 
     // the fields of a request whose fields are all strings (the crypt form)
-    public static List<string> Fields(BinaryReader br)
+    public static string[] Fields(BinaryReader br)
     {
         List<string> fields = new List<string>();
         while (br.BaseStream.Position < br.BaseStream.Length) fields.Add(ReadString(br));
-        return fields;
+        return fields.ToArray();
     }
 
     public static void WriteString(BinaryWriter bw, string text)

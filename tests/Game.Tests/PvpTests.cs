@@ -32,7 +32,7 @@ public class PvpTests
         bw.Write(userId); Harness.WriteString(bw, name); bw.Write(900); bw.Write((int)state);
     }
 
-    static List<string> SentFields(Opcodes opcode)
+    static string[] SentFields(Opcodes opcode)
     {
         var all = Harness.Sent();
         Assert.True(all.Count == 1, string.Join(",", all.Select(a => a.Key)));
