@@ -125,7 +125,6 @@ public class TeamPlayer : HotFixBridge
 			skeleton.transform.localScale = new Vector3(Mathf.Abs(skeleton.transform.localScale.x), skeleton.transform.localScale.y, skeleton.transform.localScale.z);
 		}
 		currentSeat = teamRoomSeat.tStepIndex;
-		stopSeat = currentSeat;
 		layer = teamRoomSeat.tInLayer;
 		List<TeamBattleEventPro> cellList = UserDataManager.Instance.mTeamBattleDataManager.mTeamBattleEventProList;
 		// currentSeat is clamped into the list: with 10 entries, 12 becomes 9 and −1 becomes 0.
