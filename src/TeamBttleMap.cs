@@ -145,7 +145,6 @@ public class TeamBttleMap : HotFixBridge
 	{
 		if (UseLua("SetPlay", isIChange)) return;
 
-		int j = 0;
 		foreach (TeamRoomSeat item in UserDataManager.Instance.mTeamBattleDataManager.mTeamRoomSeatList)
 		{
 			if (item.tTeamRoomStatus == TeamRoomStatus.TeamRoomStatusNoUser)
@@ -173,7 +172,6 @@ public class TeamBttleMap : HotFixBridge
 			// object. Figures that have left or are on another floor are hidden again just after.
 			playerCellDic[item.tSeatId].gameObject.SetActive(true);
 			playerCellDic[item.tSeatId].Init(item, mapCellDic);
-			j++;
 
 			if (item.mIsLeave || item.tInLayer != UserDataManager.Instance.mTeamBattleDataManager.GetSelfTeamRoomSeat().tInLayer)
 			{
