@@ -1,7 +1,7 @@
 using System;
 using LuaInterface;
 
-// The getters that DownLoadDataManagerWrap.Register (DownLoadDataManagerWrap.2.cs) binds and no other part defines.
+// The getters that DownLoadDataManagerWrap.Register (DownLoadDataManagerWrap.Register.cs) binds and no other part defines.
 public partial class DownLoadDataManagerWrap {
 	// The DownLoadDataManager at slot 1, or a Lua error naming the member, as in the other getters.
 	static DownLoadDataManager Self(IntPtr L, string member) {
