@@ -80,16 +80,14 @@ public class BoxIntegralInCellWrap
 		// A direct cast lets an empty slot through as null, but a wrapped object of another type
 		// throws InvalidCastException here before the null check is reached.
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			// If slot 1 is a Lua table rather than a cell, the field was looked up on something
 			// that is not an instance, and the error names it as an unknown member. Any other null
 			// reports indexing a nil value. luaL_error raises a Lua error, so the return only
 			// satisfies the C# signature.
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroSpriteBtn");
 			}
@@ -105,12 +103,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name buyBtn");
 			}
@@ -125,12 +121,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroSprite");
 			}
@@ -145,12 +139,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name frameHeroSprite");
 			}
@@ -165,12 +157,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name professionSprite");
 			}
@@ -185,12 +175,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name frameProfessionSprite");
 			}
@@ -205,12 +193,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroNameLab");
 			}
@@ -225,12 +211,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroCostLab");
 			}
@@ -245,12 +229,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name gradeSprite");
 			}
@@ -265,12 +247,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name starGrid");
 			}
@@ -285,12 +265,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name stars");
 			}
@@ -307,12 +285,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name soldOverSprite");
 			}
@@ -327,12 +303,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name spriteMask");
 			}
@@ -347,12 +321,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name haveLabObj");
 			}
@@ -367,12 +339,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroSpriteBtn");
 			}
@@ -391,12 +361,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name buyBtn");
 			}
@@ -411,12 +379,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroSprite");
 			}
@@ -434,12 +400,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name frameHeroSprite");
 			}
@@ -454,12 +418,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name professionSprite");
 			}
@@ -474,12 +436,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name frameProfessionSprite");
 			}
@@ -494,12 +454,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroNameLab");
 			}
@@ -514,12 +472,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name heroCostLab");
 			}
@@ -534,12 +490,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name gradeSprite");
 			}
@@ -554,12 +508,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name starGrid");
 			}
@@ -574,12 +526,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name stars");
 			}
@@ -596,12 +546,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name soldOverSprite");
 			}
@@ -616,12 +564,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name spriteMask");
 			}
@@ -636,12 +582,10 @@ public class BoxIntegralInCellWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		BoxIntegralInCell boxIntegralInCell = (BoxIntegralInCell)luaObject;
-		bool flag = boxIntegralInCell == null;
-		if (flag)
+		if (boxIntegralInCell == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				return LuaDLL.luaL_error(L, "unknown member name haveLabObj");
 			}

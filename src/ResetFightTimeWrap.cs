@@ -74,12 +74,10 @@ public class ResetFightTimeWrap
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
 		// A null here means either a plain Lua table that has no such field or a nil receiver. The
 		// two error messages tell these cases apart.
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name canBuyTimeLab");
 			}
@@ -99,12 +97,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name costLab");
 			}
@@ -122,12 +118,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name closeBtn");
 			}
@@ -145,12 +139,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name confirmBtn");
 			}
@@ -168,12 +160,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name closeMask");
 			}
@@ -194,12 +184,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name panelList");
 			}
@@ -221,12 +209,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name canBuyTimeLab");
 			}
@@ -246,12 +232,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name costLab");
 			}
@@ -269,12 +253,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name closeBtn");
 			}
@@ -292,12 +274,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name confirmBtn");
 			}
@@ -315,12 +295,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name closeMask");
 			}
@@ -341,12 +319,10 @@ public class ResetFightTimeWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetFightTime resetFightTime = (ResetFightTime)obj;
-		bool flag = resetFightTime == null;
-		if (flag)
+		if (resetFightTime == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name panelList");
 			}

@@ -49,8 +49,7 @@ public class ResetTimesProWrap
 		}
 		else
 		{
-			bool flag2 = num == 1;
-			if (flag2)
+			if (num == 1)
 			{
 				string s = LuaScriptMgr.GetString(L, 1);
 				ResetTimesPro obj2 = new ResetTimesPro(s);
@@ -80,12 +79,10 @@ public class ResetTimesProWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetTimesPro resetTimesPro = (ResetTimesPro)obj;
-		bool flag = resetTimesPro == null;
-		if (flag)
+		if (resetTimesPro == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name tResetType");
 			}
@@ -103,12 +100,10 @@ public class ResetTimesProWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetTimesPro resetTimesPro = (ResetTimesPro)obj;
-		bool flag = resetTimesPro == null;
-		if (flag)
+		if (resetTimesPro == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name tResetCost");
 			}
@@ -126,12 +121,10 @@ public class ResetTimesProWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetTimesPro resetTimesPro = (ResetTimesPro)obj;
-		bool flag = resetTimesPro == null;
-		if (flag)
+		if (resetTimesPro == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name tResetType");
 			}
@@ -151,12 +144,10 @@ public class ResetTimesProWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ResetTimesPro resetTimesPro = (ResetTimesPro)obj;
-		bool flag = resetTimesPro == null;
-		if (flag)
+		if (resetTimesPro == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name tResetCost");
 			}

@@ -105,8 +105,7 @@ public class ResoursesManagerWrap
 		LuaTypes luaTypes = LuaDLL.lua_type(L, 3);
 		// A value that is not a Lua function is treated as a .NET Action<Texture>. The as cast
 		// makes a mismatched type null and does not raise an error.
-		bool flag = luaTypes != LuaTypes.LUA_TFUNCTION;
-		if (flag)
+		if (luaTypes != LuaTypes.LUA_TFUNCTION)
 		{
 			action = (LuaScriptMgr.GetNetObject(L, 3, typeof(Action<UnityEngine.Texture>)) as Action<UnityEngine.Texture>);
 		}
@@ -128,8 +127,7 @@ public class ResoursesManagerWrap
 		}
 		Action<string> action2 = null;
 		LuaTypes luaTypes2 = LuaDLL.lua_type(L, 4);
-		bool flag2 = luaTypes2 != LuaTypes.LUA_TFUNCTION;
-		if (flag2)
+		if (luaTypes2 != LuaTypes.LUA_TFUNCTION)
 		{
 			action2 = (LuaScriptMgr.GetNetObject(L, 4, typeof(Action<string>)) as Action<string>);
 		}

@@ -80,15 +80,13 @@ public class SociatyFightManagerWrap
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
 		// A null manager means slot 1 held nil or the class table; both end in a Lua error.
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			// The object is missing. A table in slot 1 means the field was looked up on the class
 			// table instead of an instance, anything else means the script indexed nil, so the two
 			// cases get different messages.
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name scrollList");
 			}
@@ -110,12 +108,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name rankBtn");
 			}
@@ -135,12 +131,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name infoBtn");
 			}
@@ -160,12 +154,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name closeBtn");
 			}
@@ -185,12 +177,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name addCountBtn");
 			}
@@ -210,12 +200,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name defendBtn");
 			}
@@ -235,12 +223,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name backGround");
 			}
@@ -260,12 +246,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_nameLabel");
 			}
@@ -285,12 +269,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_nameLabel");
 			}
@@ -310,12 +292,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_scoreLabel");
 			}
@@ -335,12 +315,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_scoreLabel");
 			}
@@ -360,12 +338,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_heartLabel");
 			}
@@ -385,12 +361,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_heartLabel");
 			}
@@ -410,12 +384,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name timeLabel");
 			}
@@ -435,12 +407,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name countLabel");
 			}
@@ -460,12 +430,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name defineNumLab");
 			}
@@ -485,12 +453,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_markSpr");
 			}
@@ -510,12 +476,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_markBg");
 			}
@@ -535,12 +499,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_markSpr");
 			}
@@ -560,12 +522,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_markBg");
 			}
@@ -585,12 +545,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name rankPrefab");
 			}
@@ -611,12 +569,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name scrollList");
 			}
@@ -640,12 +596,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name rankBtn");
 			}
@@ -666,12 +620,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name infoBtn");
 			}
@@ -692,12 +644,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name closeBtn");
 			}
@@ -718,12 +668,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name addCountBtn");
 			}
@@ -744,12 +692,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name defendBtn");
 			}
@@ -770,12 +716,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name backGround");
 			}
@@ -796,12 +740,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_nameLabel");
 			}
@@ -822,12 +764,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_nameLabel");
 			}
@@ -848,12 +788,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_scoreLabel");
 			}
@@ -874,12 +812,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_scoreLabel");
 			}
@@ -900,12 +836,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_heartLabel");
 			}
@@ -926,12 +860,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_heartLabel");
 			}
@@ -952,12 +884,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name timeLabel");
 			}
@@ -978,12 +908,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name countLabel");
 			}
@@ -1004,12 +932,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name defineNumLab");
 			}
@@ -1030,12 +956,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_markSpr");
 			}
@@ -1056,12 +980,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name l_markBg");
 			}
@@ -1082,12 +1004,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_markSpr");
 			}
@@ -1108,12 +1028,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name r_markBg");
 			}
@@ -1134,12 +1052,10 @@ public class SociatyFightManagerWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		SociatyFightManager sociatyFightManager = (SociatyFightManager)luaObject;
-		bool flag = sociatyFightManager == null;
-		if (flag)
+		if (sociatyFightManager == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name rankPrefab");
 			}

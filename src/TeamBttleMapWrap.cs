@@ -71,14 +71,12 @@ public class TeamBttleMapWrap
 		// holds some other C# type, before the null check runs.
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			// A table in slot 1 means the script asked a plain table for this member, so the error
 			// names an unknown member rather than a nil receiver.
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name mapCell");
 			}
@@ -97,12 +95,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name mTeamPlayer");
 			}
@@ -120,12 +116,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name allCellParent");
 			}
@@ -143,12 +137,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name playerParent");
 			}
@@ -166,12 +158,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name suiji");
 			}
@@ -189,12 +179,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name baoxiang");
 			}
@@ -212,12 +200,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name zhandou");
 			}
@@ -235,12 +221,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name dati");
 			}
@@ -258,12 +242,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name boss");
 			}
@@ -281,12 +263,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name kaishi");
 			}
@@ -304,12 +284,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name mapCell");
 			}
@@ -329,12 +307,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name mTeamPlayer");
 			}
@@ -352,12 +328,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name allCellParent");
 			}
@@ -377,12 +351,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name playerParent");
 			}
@@ -400,12 +372,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name suiji");
 			}
@@ -423,12 +393,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name baoxiang");
 			}
@@ -446,12 +414,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name zhandou");
 			}
@@ -469,12 +435,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name dati");
 			}
@@ -492,12 +456,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name boss");
 			}
@@ -515,12 +477,10 @@ public class TeamBttleMapWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		TeamBttleMap teamBttleMap = (TeamBttleMap)luaObject;
-		bool flag = teamBttleMap == null;
-		if (flag)
+		if (teamBttleMap == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name kaishi");
 			}

@@ -50,14 +50,12 @@ public class WeixinRewardElemWrap
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
 		// Casting to UnityEngine.Object makes the comparison use Unity's equality, so a destroyed
 		// entry counts as null as well as a missing one.
-		bool flag = (UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null;
-		if (flag)
+		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
 		{
 			// A table at index 1 means a script object that lacks this member; any other type
 			// means the script indexed nil, so the messages differ.
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				// luaL_error raises a Lua error and does not return, so the push below runs only
 				// for a live entry.
@@ -77,12 +75,10 @@ public class WeixinRewardElemWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
-		bool flag = (UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null;
-		if (flag)
+		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name itemNumLab");
 			}
@@ -100,12 +96,10 @@ public class WeixinRewardElemWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
-		bool flag = (UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null;
-		if (flag)
+		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name itemNameLab");
 			}
@@ -125,12 +119,10 @@ public class WeixinRewardElemWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
-		bool flag = (UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null;
-		if (flag)
+		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
-			bool flag2 = luaTypes == LuaTypes.LUA_TTABLE;
-			if (flag2)
+			if (luaTypes == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name itemNumLab");
 			}
