@@ -7,7 +7,7 @@ using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
-// The account, server choice and announcement jobs (notes/start-and-jobs.md §4.1): the register and
+// The account, server choice and announcement jobs: the register and
 // login pop-ups send their requests through SendPacket, the LOGIN reply reaches LoginManager through
 // PacketManager and is kept in the account history that AccountListManager switches between; the
 // server list fills from GET_RECOMMEND_SERVER and the chosen server is the one ENTER_GAME connects to;

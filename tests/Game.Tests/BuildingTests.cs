@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The buildings and idle economy job (notes/start-and-jobs.md §4.14): the player's buildings come in
+// The buildings and idle economy job: the player's buildings come in
 // through PacketManager into BuildingDataManager; the upgrade panel shows the next level's cost and
 // sends BUILDING_UP_LV once the player confirms.
 [Collection("Game")]

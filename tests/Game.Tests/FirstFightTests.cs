@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// The first scripted fight (notes/start-and-jobs.md §4.2): once the new role is made, the server
+// The first scripted fight: once the new role is made, the server
 // enters the lobby with the guide's first step pending; when that step's custom fight is 1, the
 // program goes to the Fight scene with the FIRST_FIGHT battle type instead of the lobby.
 [Collection("Game")]

@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The guide, plot and settings jobs (notes/start-and-jobs.md §4.16): the server triggers a guide
+// The guide, plot and settings jobs: the server triggers a guide
 // through PacketManager and GuideManager walks its steps, reporting them through SendPacket; the
 // settings panel's switches go to the server through SendPacket and come back through PacketManager.
 [Collection("Game")]

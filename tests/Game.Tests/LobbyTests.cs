@@ -4,7 +4,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// The lobby's own jobs (notes/start-and-jobs.md §4.3, §4.16): renaming with a rename card, changing the
+// The lobby's own jobs: renaming with a rename card, changing the
 // role head, and the lobby's stamina recovery timer.
 [Collection("Game")]
 public class LobbyTests

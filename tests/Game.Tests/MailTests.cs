@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The mail job (notes/start-and-jobs.md §4.9): MAIL_* packets fill MailDataManager through PacketManager;
+// The mail job: MAIL_* packets fill MailDataManager through PacketManager;
 // the mail row, the mail pop-up and the mail list send MAIL_READ_MAIL and MAIL_RECEIVE_REWARDS.
 [Collection("Game")]
 public class MailTests

@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The PVP rooms (notes/start-and-jobs.md §4.15): the room list (PVPLobby, PVPUI), the two-player
+// The PVP rooms: the room list (PVPLobby, PVPUI), the two-player
 // room (PVPRoom, PVPInfo) and their data, FightRoomDataManager, which the PROROOM_* packets fill;
 // and the team battle's room creation pop-up (CreatRoomManager), whose reply fills
 // TeamBattleDataManager.

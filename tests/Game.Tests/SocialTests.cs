@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The chat and friends, guild and rankings jobs (notes/start-and-jobs.md §4.10-§4.12): their packets
+// The chat and friends, guild and rankings jobs: their packets
 // fill UserChatDataManager, LeagueDataManager and RankDataManager through PacketManager; the chat
 // window, the friend search window, the guild science panel and the rank panel show them and send
 // their requests through SendPacket.

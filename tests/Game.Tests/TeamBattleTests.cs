@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The team battle (notes/start-and-jobs.md §4.15): in the TeamBattle scene the play manager builds
+// The team battle: in the TeamBattle scene the play manager builds
 // the dice board (TeamBttleMap) and the players' rows (TeamBattleUiManager) from what the server's
 // TEAM_BATTLE_* packets put in TeamBattleDataManager; the dice button sends TEAM_BATTLE_DICE and
 // the server's move event walks the figure.
