@@ -37,7 +37,7 @@ public class SocialTests
         Harness.WriteString(bw, text);
         bw.Write(1000); bw.Write(0);                   // time, message type
         bw.Write(0); bw.Write(0); bw.Write(0);         // no reward, no system notice, no chat notice
-        for (int i = 0; i < (int)CustomDefine.ChatDataValueMax; i++) Harness.WriteString(bw, "");
+        for (int i = 0; i < CustomDefine.ChatDataValueMax; i++) Harness.WriteString(bw, "");
         bw.Write(0);                                   // title
         bw.Write(0); bw.Write(0); bw.Write(0);         // max hit, battle effect, legion
     }
