@@ -6,7 +6,7 @@ public static class NGUITools
     // a copy of the prefab under the parent, at its origin and on its layer
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
-        GameObject go = (GameObject)Object.Instantiate(prefab);
+        GameObject go = Object.Instantiate(prefab);
         Attach(parent, go);
         return go;
     }
