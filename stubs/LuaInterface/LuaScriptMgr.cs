@@ -577,8 +577,7 @@ return register, getpath, {__gc = gc}, setmetatable({}, {__mode = 'v'})
         {
             double d = (double)v;
             if (t.IsEnum) return Enum.ToObject(t, (long)d);
-            TypeCode code = Type.GetTypeCode(t);
-            return Convert.ChangeType(code < TypeCode.Single ? Math.Truncate(d) : d, t);
+            return Convert.ChangeType(Type.GetTypeCode(t) < TypeCode.Single ? Math.Truncate(d) : d, t);
         }
         if (v is LuaFunction && typeof(Delegate).IsAssignableFrom(t)) return ToDelegate((LuaFunction)v, t);
         throw new LuaException(string.Format("bad argument #{0} ({1} expected, got {2})", index, t.Name, v.GetType().Name));
