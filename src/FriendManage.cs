@@ -199,8 +199,7 @@ public class FriendManage : HotFixBridge
     static ChatUser FindUser(int userId)
     {
         UserChatDataManager chatData = Singleton<UserDataManager>.Instance.mUserChatDataManager;
-        ChatUser user = chatData.mFriendChatUserList.Find(o => o.tUserId == userId);
-        return user ?? chatData.mLastChatUserList.Find(o => o.tUserId == userId);
+        return chatData.mFriendChatUserList.Find(o => o.tUserId == userId) ?? chatData.mLastChatUserList.Find(o => o.tUserId == userId);
     }
 
     void ClosePop(GameObject go)
