@@ -125,8 +125,7 @@ public class Session
                 break;
             case Opcodes.USER_ENTER_LOBBY:
                 {
-                    string name = Str(br);
-                    accounts.TryGetValue(name, out account);
+                    accounts.TryGetValue(Str(br), out account);
                     if (account == null)
                         Send(Opcodes.USER_ENTER_LOBBY, ErrFailed);
                     else if (account.HeroProId == 0)
