@@ -25,7 +25,7 @@ public class LobbyTests
     [Fact]
     public void RenameConfirmedWithACardSendsChangeNameAndTheReplyHidesThePanel()
     {
-        Harness.LoadTables("IntPro", Harness.Row(2200, 7, "rename cost id"),
+        Harness.LoadTables("IntPro", Harness.Row((int)IntProEnum.INT_CHANGE_NAME_COST_ID, 7, "rename cost id"),
             "ConsumePro", Harness.Row(7, 0, 1, "1|5001|1", "", "", "", "", ""),
             "ItemPro", Harness.Row(5001, "Rename card", "", "icon_card", "c1", 0, 0, 0, 0, 0, 1, 99, 0, 0, 0, 0, 0, 0, 0,
                 (int)ItemType.ITEM_TYPE_COMMON, 0, 0, "0", "0", 0, 0, 0, 0, "0"));
@@ -138,8 +138,8 @@ public class LobbyTests
     static void NewPlayer()
     {
         Harness.LoadTables("VipLvAboutPro", Harness.Row(0, 0, "VIP 0", 0, 0, 0, 1, 0, "vip_0", "vip_0", "-"),
-            "IntPro", string.Join("\n", Harness.Row(1102, 360, "stamina recovery seconds"), Harness.Row(56, 1, "arrow"), Harness.Row(57, 10, "arrow"),
-                Harness.Row(58, 1, "arrow"), Harness.Row(59, 10, "arrow")),
+            "IntPro", string.Join("\n", Harness.Row((int)IntProEnum.INT_STRENGTH_RECOVERY, 360, "stamina recovery seconds"), Harness.Row((int)IntProEnum.INT_MAIN_TASK_ARROW_OPEN, 1, "arrow"), Harness.Row((int)IntProEnum.INT_MAIN_TASK_ARROW_CLOSE, 10, "arrow"),
+                Harness.Row((int)IntProEnum.INT_DAILY_TASK_ARROW_OPEN, 1, "arrow"), Harness.Row((int)IntProEnum.INT_DAILY_TASK_ARROW_CLOSE, 10, "arrow")),
             "HeroMouldPro", Harness.Row(1, "hero_1", 0, 0, 0, 0, 0, 0), "HeroPro", HeroRow(1001, 1),
             "HeroLvUpPro", Harness.Row(1, 0, 100, 0, 0, 0, 0, 0, 0, 0, "1-0") + "\n" + Harness.Row(2, 100, 100, 0, 0, 0, 0, 0, 0, 0, "1-0"),
             "UserAttrPro", string.Join("\n", Enumerable.Range(1, 6).Select(id => Harness.Row(id, 0, 0, 0, 0, 0, "attr", "img", "", 1, 0, 0, 0, 0, 0, 0, 0, 0))),
