@@ -143,7 +143,7 @@ public class LobbyTests
             "HeroMouldPro", Harness.Row(1, "hero_1", 0, 0, 0, 0, 0, 0), "HeroPro", HeroRow(1001, 1),
             "HeroLvUpPro", Harness.Row(1, 0, 100, 0, 0, 0, 0, 0, 0, 0, "1-0") + "\n" + Harness.Row(2, 100, 100, 0, 0, 0, 0, 0, 0, 0, "1-0"),
             "UserAttrPro", string.Join("\n", Enumerable.Range(1, 6).Select(id => Harness.Row(id, 0, 0, 0, 0, 0, "attr", "img", "", 1, 0, 0, 0, 0, 0, 0, 0, 0))),
-            "FunctionSpecialPro", Harness.Row(1, 1), "VipAuthorityPro", Harness.Row(23, "strength limit added", 0));
+            "FunctionSpecialPro", Harness.Row((int)FuncSpecialType.HideNoOpenFuncBtn, 1), "VipAuthorityPro", Harness.Row((int)VipAuthorityType.VIP_STRENGTH_LIMIT_ADD, "strength limit added", 0));
         Harness.Receive(Opcodes.USER_INFO, bw =>
         {
             bw.Write(9); Harness.WriteString(bw, "Arthur"); Harness.WriteString(bw, "hero_1");
