@@ -122,7 +122,7 @@ public class PersonProperty
                 // Rates come in thousandths, like the attribute packets.
                 if (attrId >= RATE_FIRST && attrId < RATE_FIRST + RATE_COUNT)
                 {
-                    mBaseRate[attrId - RATE_FIRST] += mBaseRate[attrId - RATE_FIRST] * factor + value / 1000f;
+                    mBaseRate[attrId - RATE_FIRST] += mBaseRate[attrId - RATE_FIRST] * factor + value / GlobalCalculateTool.iBaseThoFactor;
                 }
                 break;
         }
