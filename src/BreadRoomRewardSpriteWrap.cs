@@ -42,7 +42,7 @@ public class BreadRoomRewardSpriteWrap
     {
         object target = LuaScriptMgr.GetLuaObject(L, 1);
         BreadRoomRewardSprite self = (BreadRoomRewardSprite)target;
-        if ((UnityEngine.Object)self == (UnityEngine.Object)null)
+        if (self == null)
         {
             if (LuaDLL.lua_type(L, 1) == LuaTypes.LUA_TTABLE)
                 LuaDLL.luaL_error(L, "unknown member name " + member);

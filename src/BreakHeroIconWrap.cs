@@ -39,7 +39,7 @@ public class BreakHeroIconWrap
     {
         object target = LuaScriptMgr.GetLuaObject(L, 1);
         BreakHeroIcon self = (BreakHeroIcon)target;
-        if ((UnityEngine.Object)self == (UnityEngine.Object)null)
+        if (self == null)
         {
             if (LuaDLL.lua_type(L, 1) == LuaTypes.LUA_TTABLE)
                 LuaDLL.luaL_error(L, "unknown member name " + member);

@@ -80,10 +80,10 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		// Casting to UnityEngine.Object makes this use Unity's overloaded equality, so a destroyed
+		// ExpeditionManager is a UnityEngine.Object, so this uses Unity's overloaded equality: a destroyed
 		// instance counts as null here as well as a missing one. A value at index 1 that is not an
 		// ExpeditionManager already throws InvalidCastException on the cast above.
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -114,7 +114,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -138,7 +138,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -162,7 +162,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -187,7 +187,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -211,7 +211,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -235,7 +235,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -259,7 +259,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -284,7 +284,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -308,7 +308,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -332,7 +332,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -356,7 +356,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -381,7 +381,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -414,7 +414,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -444,7 +444,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -468,7 +468,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -492,7 +492,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -516,7 +516,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -540,7 +540,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -564,7 +564,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -588,7 +588,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -612,7 +612,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -636,7 +636,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -660,7 +660,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -684,7 +684,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -709,7 +709,7 @@ public class ExpeditionManagerWrap
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		ExpeditionManager _this = (ExpeditionManager)obj;
 
-		if ((UnityEngine.Object)_this == null)
+		if (_this == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 

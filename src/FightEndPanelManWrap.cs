@@ -56,14 +56,14 @@ public class FightEndPanelManWrap
     }
 
     /// <summary>
-    /// Resolves the panel from stack slot 1 for every getter and setter. The cast to
-    /// UnityEngine.Object makes a destroyed panel count as null as well as a missing one.
+    /// Resolves the panel from stack slot 1 for every getter and setter. The panel is a
+    /// UnityEngine.Object, so Unity's == counts a destroyed panel as null as well as a missing one.
     /// luaL_error raises a Lua error and does not return, so callers never go on with a null panel.
     /// </summary>
     private static FightEndPanelMan GetPanel(IntPtr L, string memberName)
     {
         FightEndPanelMan panel = (FightEndPanelMan)LuaScriptMgr.GetLuaObject(L, 1);
-        if ((UnityEngine.Object)panel == (UnityEngine.Object)null)
+        if (panel == null)
         {
             // A table in slot 1 means a script table asked for a name the panel does not have. Any
             // other value is reported as indexing nil.

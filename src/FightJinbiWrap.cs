@@ -61,9 +61,9 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		// The cast to UnityEngine.Object makes this use Unity's equality, so a destroyed component
+		// FightJinbi is a UnityEngine.Object, so this uses Unity's equality: a destroyed component
 		// fails the check as well as a real null.
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -97,7 +97,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -125,7 +125,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -155,7 +155,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -185,7 +185,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -215,7 +215,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -245,7 +245,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -275,7 +275,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -306,7 +306,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -335,7 +335,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -363,7 +363,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -391,7 +391,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -419,7 +419,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -447,7 +447,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -475,7 +475,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -505,7 +505,7 @@ public class FightJinbiWrap
 		
 		FightJinbi obj = (FightJinbi)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			

@@ -59,7 +59,7 @@ public class FightMapWrap
 		
 		// Unity equality applies here, so a destroyed FightMap fails the check just like a null
 		// one.
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -91,7 +91,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -121,7 +121,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -151,7 +151,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -181,7 +181,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -212,7 +212,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -242,7 +242,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -270,7 +270,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -298,7 +298,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			
@@ -326,7 +326,7 @@ public class FightMapWrap
 		
 		FightMap obj = (FightMap)o;
 		
-		if ( (UnityEngine.Object) obj == (UnityEngine.Object) null)
+		if ( obj == null)
 		{
 			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 			

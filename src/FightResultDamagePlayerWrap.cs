@@ -57,9 +57,9 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		// The cast to UnityEngine.Object makes this use Unity's overloaded ==, so a destroyed
+		// FightResultDamagePlayer is a UnityEngine.Object, so this uses Unity's overloaded ==: a destroyed
 		// component is treated as null as well as a real null.
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			// A table in slot 1 means a member lookup on a plain Lua table, which is reported as
@@ -83,7 +83,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -104,7 +104,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -125,7 +125,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -146,7 +146,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -167,7 +167,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -188,7 +188,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -209,7 +209,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -232,7 +232,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -255,7 +255,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -276,7 +276,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -297,7 +297,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -318,7 +318,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -339,7 +339,7 @@ public class FightResultDamagePlayerWrap
 	{
 		object obj = LuaScriptMgr.GetLuaObject(L, 1);
 		FightResultDamagePlayer fightResultDamagePlayer = (FightResultDamagePlayer)obj;
-		if ((UnityEngine.Object)fightResultDamagePlayer == (UnityEngine.Object)null)
+		if (fightResultDamagePlayer == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)

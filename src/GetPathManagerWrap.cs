@@ -70,14 +70,14 @@ public class GetPathManagerWrap
     }
 
     /// <summary>
-    /// Reads the instance from stack slot 1 for every field getter and setter. The cast to
-    /// UnityEngine.Object uses Unity's equality, so a destroyed component counts as null as well as
+    /// Reads the instance from stack slot 1 for every field getter and setter. As a
+    /// UnityEngine.Object it uses Unity's equality, so a destroyed component counts as null as well as
     /// a real nil.
     /// </summary>
     private static GetPathManager GetTarget(IntPtr L, string memberName)
     {
         GetPathManager manager = (GetPathManager)LuaScriptMgr.GetLuaObject(L, 1);
-        if ((UnityEngine.Object)manager == (UnityEngine.Object)null)
+        if (manager == null)
         {
             // The message depends on the slot's type: a table means the member name is unknown,
             // anything else is reported as indexing a nil value.

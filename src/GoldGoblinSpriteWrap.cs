@@ -78,7 +78,7 @@ public class GoldGoblinSpriteWrap
 
 		// Unity's overloaded == treats a destroyed object as null. A sprite whose GameObject is
 		// gone is therefore reported as an error instead of being dereferenced.
-		if ((UnityEngine.Object)target == (UnityEngine.Object)null)
+		if (target == null)
 		{
 			LuaTypes luaType = LuaDLL.lua_type(L, 1);
 

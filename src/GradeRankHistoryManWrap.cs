@@ -63,10 +63,10 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        // The cast selects Unity's overloaded ==, so a destroyed object also counts as null here.
+        // Unity's overloaded == applies, so a destroyed object also counts as null here.
         // luaL_error raises a Lua error and does not return, so the member access below is only
         // reached with a live instance.
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             // A table in slot 1 means a script indexed a plain Lua table with this name, so the
             // error reports an unknown member rather than a nil value.
@@ -85,7 +85,7 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
             if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -102,7 +102,7 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
             if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -119,7 +119,7 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
             if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -138,7 +138,7 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
             if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -157,7 +157,7 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
             if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -174,7 +174,7 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
             if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -191,7 +191,7 @@ public class GradeRankHistoryManWrap
     {
         object obj = LuaScriptMgr.GetLuaObject(L, 1);
         GradeRankHistoryMan gradeRankHistoryMan = (GradeRankHistoryMan)obj;
-        if ((UnityEngine.Object)gradeRankHistoryMan == (UnityEngine.Object)null)
+        if (gradeRankHistoryMan == null)
         {
             LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
             if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -226,7 +226,7 @@ public class GradeRankHistoryManWrap
         // Comparing through UnityEngine.Object uses Unity's equality, so a destroyed instance
         // compares equal to a null one. Values that are not Unity objects become null through
         // "as".
-        bool flag = (UnityEngine.Object)@object == object2;
+        bool flag = @object == object2;
         LuaScriptMgr.Push(L, flag);
         return 1;
     }

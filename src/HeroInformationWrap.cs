@@ -41,10 +41,10 @@ public class HeroInformationWrap {
     private static int get_heroIconSprite(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        // The cast to UnityEngine.Object makes this comparison use Unity's overloaded equality. So
+        // HeroInformation is a UnityEngine.Object, so this comparison uses Unity's overloaded equality. So
         // a card whose object has been destroyed fails the check just like a C# null. The same
         // test guards every getter and setter in this class.
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             // Slot 1 picks the message. A table there means the member was read through a table
             // rather than a card, so the name is reported as unknown. Anything else is reported as
             // an attempt to index nil.
@@ -66,7 +66,7 @@ public class HeroInformationWrap {
     private static int get_jobIconSprite(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name jobIconSprite");
@@ -81,7 +81,7 @@ public class HeroInformationWrap {
     private static int get_gradeSprite(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name gradeSprite");
@@ -96,7 +96,7 @@ public class HeroInformationWrap {
     private static int get_starNumberLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name starNumberLable");
@@ -111,7 +111,7 @@ public class HeroInformationWrap {
     private static int get_heroGradeLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroGradeLable");
@@ -126,7 +126,7 @@ public class HeroInformationWrap {
     private static int get_heroNameLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroNameLable");
@@ -141,7 +141,7 @@ public class HeroInformationWrap {
     private static int get_heroGiftPro(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroGiftPro");
@@ -156,7 +156,7 @@ public class HeroInformationWrap {
     private static int get_heroGigtGrid(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroGigtGrid");
@@ -171,7 +171,7 @@ public class HeroInformationWrap {
     private static int get_mGiftProList(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name mGiftProList");
@@ -188,7 +188,7 @@ public class HeroInformationWrap {
     private static int get_heroStartLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroStartLable");
@@ -203,7 +203,7 @@ public class HeroInformationWrap {
     private static int get_heroStartLable1(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroStartLable1");
@@ -218,7 +218,7 @@ public class HeroInformationWrap {
     private static int get_noGetLab(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name noGetLab");
@@ -233,7 +233,7 @@ public class HeroInformationWrap {
     private static int get_maskSprite(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name maskSprite");
@@ -248,7 +248,7 @@ public class HeroInformationWrap {
     private static int get_heroColorIcon(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroColorIcon");
@@ -263,7 +263,7 @@ public class HeroInformationWrap {
     private static int get_jobIcon(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name jobIcon");
@@ -278,7 +278,7 @@ public class HeroInformationWrap {
     private static int get_star(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name star");
@@ -293,7 +293,7 @@ public class HeroInformationWrap {
     private static int get_MHeroData(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name MHeroData");
@@ -310,7 +310,7 @@ public class HeroInformationWrap {
     private static int get_tweenColor(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name tweenColor");
@@ -325,7 +325,7 @@ public class HeroInformationWrap {
     private static int get_bgColor(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name bgColor");
@@ -344,7 +344,7 @@ public class HeroInformationWrap {
         // destroyed card raises the same messages as reading it.
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroIconSprite");
@@ -363,7 +363,7 @@ public class HeroInformationWrap {
     private static int set_jobIconSprite(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name jobIconSprite");
@@ -378,7 +378,7 @@ public class HeroInformationWrap {
     private static int set_gradeSprite(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name gradeSprite");
@@ -393,7 +393,7 @@ public class HeroInformationWrap {
     private static int set_starNumberLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name starNumberLable");
@@ -408,7 +408,7 @@ public class HeroInformationWrap {
     private static int set_heroGradeLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroGradeLable");
@@ -423,7 +423,7 @@ public class HeroInformationWrap {
     private static int set_heroNameLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroNameLable");
@@ -438,7 +438,7 @@ public class HeroInformationWrap {
     private static int set_heroGiftPro(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroGiftPro");
@@ -453,7 +453,7 @@ public class HeroInformationWrap {
     private static int set_heroGigtGrid(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroGigtGrid");
@@ -468,7 +468,7 @@ public class HeroInformationWrap {
     private static int set_mGiftProList(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name mGiftProList");
@@ -485,7 +485,7 @@ public class HeroInformationWrap {
     private static int set_heroStartLable(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroStartLable");
@@ -500,7 +500,7 @@ public class HeroInformationWrap {
     private static int set_heroStartLable1(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroStartLable1");
@@ -515,7 +515,7 @@ public class HeroInformationWrap {
     private static int set_noGetLab(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name noGetLab");
@@ -530,7 +530,7 @@ public class HeroInformationWrap {
     private static int set_maskSprite(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name maskSprite");
@@ -545,7 +545,7 @@ public class HeroInformationWrap {
     private static int set_heroColorIcon(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name heroColorIcon");
@@ -560,7 +560,7 @@ public class HeroInformationWrap {
     private static int set_jobIcon(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name jobIcon");
@@ -575,7 +575,7 @@ public class HeroInformationWrap {
     private static int set_star(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name star");
@@ -590,7 +590,7 @@ public class HeroInformationWrap {
     private static int set_MHeroData(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name MHeroData");
@@ -607,7 +607,7 @@ public class HeroInformationWrap {
     private static int set_tweenColor(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name tweenColor");
@@ -622,7 +622,7 @@ public class HeroInformationWrap {
     private static int set_bgColor(System.IntPtr L) {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
         HeroInformation obj = (HeroInformation)o;
-        if ((UnityEngine.Object)obj == (UnityEngine.Object)null) {
+        if (obj == null) {
             LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             if (types == LuaInterface.LuaTypes.LUA_TTABLE) {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name bgColor");

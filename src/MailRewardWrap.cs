@@ -70,7 +70,7 @@ public class MailRewardWrap
         MailReward target = (MailReward)luaObj;
         // The check goes through UnityEngine.Object so Unity's equality applies. A popup whose
         // native object has been destroyed is treated like null here.
-        if ((UnityEngine.Object)target == (UnityEngine.Object)null)
+        if (target == null)
         {
             // A plain Lua table in slot 1 means the member was looked up on a table rather than a
             // wrapped popup. That is why it gets a different message from a nil value.

@@ -57,9 +57,9 @@ public class NamePanelWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		NamePanel namePanel = (NamePanel)luaObject;
-		// Cast to UnityEngine.Object so Unity's overloaded equality applies: a panel whose native
+		// NamePanel is a UnityEngine.Object, so Unity's overloaded equality applies: a panel whose native
 		// object was destroyed compares equal to null here, not only a C# null reference.
-		if ((UnityEngine.Object)namePanel == (UnityEngine.Object)null)
+		if (namePanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 			// A table at index 1 means the script indexed a Lua table rather than a wrapped panel,
@@ -84,7 +84,7 @@ public class NamePanelWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		NamePanel namePanel = (NamePanel)luaObject;
-		if ((UnityEngine.Object)namePanel == (UnityEngine.Object)null)
+		if (namePanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaInterface.LuaTypes.LUA_TTABLE)
@@ -105,7 +105,7 @@ public class NamePanelWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		NamePanel namePanel = (NamePanel)luaObject;
-		if ((UnityEngine.Object)namePanel == (UnityEngine.Object)null)
+		if (namePanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaInterface.LuaTypes.LUA_TTABLE)
@@ -142,7 +142,7 @@ public class NamePanelWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		NamePanel namePanel = (NamePanel)luaObject;
-		if ((UnityEngine.Object)namePanel == (UnityEngine.Object)null)
+		if (namePanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaInterface.LuaTypes.LUA_TTABLE)
@@ -165,7 +165,7 @@ public class NamePanelWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		NamePanel namePanel = (NamePanel)luaObject;
-		if ((UnityEngine.Object)namePanel == (UnityEngine.Object)null)
+		if (namePanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaInterface.LuaTypes.LUA_TTABLE)
@@ -186,7 +186,7 @@ public class NamePanelWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		NamePanel namePanel = (NamePanel)luaObject;
-		if ((UnityEngine.Object)namePanel == (UnityEngine.Object)null)
+		if (namePanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaInterface.LuaTypes.LUA_TTABLE)

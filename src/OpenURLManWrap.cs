@@ -25,9 +25,9 @@ public class OpenURLManWrap {
     private static OpenURLMan GetTarget(IntPtr L, string memberName) {
         object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
         OpenURLMan target = (OpenURLMan)luaObject;
-        // The cast to UnityEngine.Object uses Unity's equality, so a destroyed popup also counts
+        // OpenURLMan is a UnityEngine.Object, so Unity's equality applies and a destroyed popup also counts
         // as missing.
-        if ((UnityEngine.Object)target == (UnityEngine.Object)null) {
+        if (target == null) {
             LuaTypes luaType = LuaDLL.lua_type(L, 1);
             // A table at index 1 means the call reached the class table rather than an instance,
             // so the member name is reported as unknown.

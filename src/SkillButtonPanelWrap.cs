@@ -70,10 +70,10 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		// Casting to UnityEngine.Object makes == use Unity's overload, so a component that has
+		// SkillButtonPanel is a UnityEngine.Object, so == uses Unity's overload: a component that has
 		// been destroyed but is still referenced from Lua counts as null here. A plain reference
 		// check would let the access below run on a dead object.
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -102,7 +102,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -126,7 +126,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -150,7 +150,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -174,7 +174,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -200,7 +200,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -224,7 +224,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -248,7 +248,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -272,7 +272,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -299,7 +299,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -323,7 +323,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -347,7 +347,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -371,7 +371,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -397,7 +397,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -421,7 +421,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 
@@ -445,7 +445,7 @@ public class SkillButtonPanelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		SkillButtonPanel skillButtonPanel = (SkillButtonPanel)o;
 
-		if ((UnityEngine.Object)skillButtonPanel == (UnityEngine.Object)null)
+		if (skillButtonPanel == null)
 		{
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 1);
 

@@ -40,10 +40,10 @@ public class SmithyEntryManagerWrap {
 		// non-null object of another type instead of yielding null.
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		// Casting both sides to UnityEngine.Object selects Unity's overloaded equality, so a
+		// SmithyEntryManager is a UnityEngine.Object, so == is Unity's overloaded equality, and a
 		// component whose native object was destroyed also counts as null. A plain reference check
 		// would let a destroyed screen through to the field access below.
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			// Only the error text depends on the Lua type of the first argument. Both branches
 			// raise a Lua error, and luaL_error does not return normally, so the field access
 			// further down is never reached with a null instance.
@@ -65,7 +65,7 @@ public class SmithyEntryManagerWrap {
 	private static int get_markAltarBtn(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name markAltarBtn");
@@ -81,7 +81,7 @@ public class SmithyEntryManagerWrap {
 	private static int get_markSprites(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name markSprites");
@@ -99,7 +99,7 @@ public class SmithyEntryManagerWrap {
 	private static int get_chipDecomposeBtn(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name chipDecomposeBtn");
@@ -115,7 +115,7 @@ public class SmithyEntryManagerWrap {
 	private static int get_chipDecomposeSprites(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name chipDecomposeSprites");
@@ -131,7 +131,7 @@ public class SmithyEntryManagerWrap {
 	private static int get_equipDecomposeBtn(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name equipDecomposeBtn");
@@ -147,7 +147,7 @@ public class SmithyEntryManagerWrap {
 	private static int get_equipDecomposeSprites(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name equipDecomposeSprites");
@@ -163,7 +163,7 @@ public class SmithyEntryManagerWrap {
 	private static int get_redPointSynth(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name redPointSynth");
@@ -179,7 +179,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_exchangeSynthBtn(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name exchangeSynthBtn");
@@ -198,7 +198,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_markAltarBtn(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name markAltarBtn");
@@ -214,7 +214,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_markSprites(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name markSprites");
@@ -232,7 +232,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_chipDecomposeBtn(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name chipDecomposeBtn");
@@ -248,7 +248,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_chipDecomposeSprites(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name chipDecomposeSprites");
@@ -264,7 +264,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_equipDecomposeBtn(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name equipDecomposeBtn");
@@ -280,7 +280,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_equipDecomposeSprites(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name equipDecomposeSprites");
@@ -296,7 +296,7 @@ public class SmithyEntryManagerWrap {
 	private static int set_redPointSynth(System.IntPtr L) {
 		object luaObject = LuaScriptMgr.GetLuaObject(L,1);
 		SmithyEntryManager smithyEntryManager = (SmithyEntryManager)luaObject;
-		if((UnityEngine.Object)smithyEntryManager==(UnityEngine.Object)null) {
+		if(smithyEntryManager==null) {
 			LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L,1);
 			if(luaTypes==LuaInterface.LuaTypes.LUA_TTABLE) {
 				LuaInterface.LuaDLL.luaL_error(L,"unknown member name redPointSynth");

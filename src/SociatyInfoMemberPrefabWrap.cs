@@ -52,7 +52,7 @@ public class SociatyInfoMemberPrefabWrap
 
 		// Comparing as UnityEngine.Object uses Unity's equality, so a destroyed row also takes
 		// this branch; a table in slot 1 gets a different message than other values.
-		if ((UnityEngine.Object)target == (UnityEngine.Object)null)
+		if (target == null)
 		{
 			LuaTypes luaType = LuaDLL.lua_type(L, 1);
 

@@ -48,9 +48,9 @@ public class WeixinRewardElemWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
-		// Casting to UnityEngine.Object makes the comparison use Unity's equality, so a destroyed
+		// WeixinRewardElem is a UnityEngine.Object, so the comparison uses Unity's equality: a destroyed
 		// entry counts as null as well as a missing one.
-		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
+		if (weixinRewardElem == null)
 		{
 			// A table at index 1 means a script object that lacks this member; any other type
 			// means the script indexed nil, so the messages differ.
@@ -75,7 +75,7 @@ public class WeixinRewardElemWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
-		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
+		if (weixinRewardElem == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -96,7 +96,7 @@ public class WeixinRewardElemWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
-		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
+		if (weixinRewardElem == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -119,7 +119,7 @@ public class WeixinRewardElemWrap
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
 		WeixinRewardElem weixinRewardElem = (WeixinRewardElem)luaObject;
-		if ((UnityEngine.Object)weixinRewardElem == (UnityEngine.Object)null)
+		if (weixinRewardElem == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
