@@ -20,22 +20,22 @@ public class ArenaEnemyInfoWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
-			new LuaMethod("InitArenaEnemyInfo", (LuaInterface.LuaCSFunction)InitArenaEnemyInfo),
+			new LuaMethod("InitArenaEnemyInfo", InitArenaEnemyInfo),
 
-			new LuaMethod("New", (LuaInterface.LuaCSFunction)_CreateArenaEnemyInfo),
-			new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction)GetClassType),
-			new LuaMethod("__eq", (LuaInterface.LuaCSFunction)Lua_Eq),
+			new LuaMethod("New", _CreateArenaEnemyInfo),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
 		};
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("nameLabel", (LuaInterface.LuaCSFunction)get_nameLabel, (LuaInterface.LuaCSFunction)set_nameLabel),
-			new LuaField("rankingLabel", (LuaInterface.LuaCSFunction)get_rankingLabel, (LuaInterface.LuaCSFunction)set_rankingLabel),
-			new LuaField("fightLab", (LuaInterface.LuaCSFunction)get_fightLab, (LuaInterface.LuaCSFunction)set_fightLab),
-			new LuaField("challengeBtn", (LuaInterface.LuaCSFunction)get_challengeBtn, (LuaInterface.LuaCSFunction)set_challengeBtn),
-			new LuaField("grid", (LuaInterface.LuaCSFunction)get_grid, (LuaInterface.LuaCSFunction)set_grid),
-			new LuaField("enemyHero", (LuaInterface.LuaCSFunction)get_enemyHero, (LuaInterface.LuaCSFunction)set_enemyHero),
-			new LuaField("heroList", (LuaInterface.LuaCSFunction)get_heroList, (LuaInterface.LuaCSFunction)set_heroList),
+			new LuaField("nameLabel", get_nameLabel, set_nameLabel),
+			new LuaField("rankingLabel", get_rankingLabel, set_rankingLabel),
+			new LuaField("fightLab", get_fightLab, set_fightLab),
+			new LuaField("challengeBtn", get_challengeBtn, set_challengeBtn),
+			new LuaField("grid", get_grid, set_grid),
+			new LuaField("enemyHero", get_enemyHero, set_enemyHero),
+			new LuaField("heroList", get_heroList, set_heroList),
 		};
 
 		LuaScriptMgr.RegisterLib(L, "ArenaEnemyInfo", typeof(ArenaEnemyInfo), regs, fields, typeof(HotFixBridge));

@@ -16,22 +16,22 @@ public class ArenaHeroWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
-			new LuaMethod("GetColorIcon", (LuaInterface.LuaCSFunction)GetColorIcon),
+			new LuaMethod("GetColorIcon", GetColorIcon),
 
-			new LuaMethod("New", (LuaInterface.LuaCSFunction)_CreateArenaHero),
-			new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction)GetClassType),
+			new LuaMethod("New", _CreateArenaHero),
+			new LuaMethod("GetClassType", GetClassType),
 		};
 
 		// GetShowStarLv is registered with a null setter, so Lua can read it but cannot assign it.
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("mHeroId", (LuaInterface.LuaCSFunction)get_mHeroId, (LuaInterface.LuaCSFunction)set_mHeroId),
-			new LuaField("mHeroProId", (LuaInterface.LuaCSFunction)get_mHeroProId, (LuaInterface.LuaCSFunction)set_mHeroProId),
-			new LuaField("mHeroLv", (LuaInterface.LuaCSFunction)get_mHeroLv, (LuaInterface.LuaCSFunction)set_mHeroLv),
-			new LuaField("mStarLv", (LuaInterface.LuaCSFunction)get_mStarLv, (LuaInterface.LuaCSFunction)set_mStarLv),
-			new LuaField("mColor", (LuaInterface.LuaCSFunction)get_mColor, (LuaInterface.LuaCSFunction)set_mColor),
-			new LuaField("mGrade", (LuaInterface.LuaCSFunction)get_mGrade, (LuaInterface.LuaCSFunction)set_mGrade),
-			new LuaField("GetShowStarLv", (LuaInterface.LuaCSFunction)get_GetShowStarLv, null),
+			new LuaField("mHeroId", get_mHeroId, set_mHeroId),
+			new LuaField("mHeroProId", get_mHeroProId, set_mHeroProId),
+			new LuaField("mHeroLv", get_mHeroLv, set_mHeroLv),
+			new LuaField("mStarLv", get_mStarLv, set_mStarLv),
+			new LuaField("mColor", get_mColor, set_mColor),
+			new LuaField("mGrade", get_mGrade, set_mGrade),
+			new LuaField("GetShowStarLv", get_GetShowStarLv, null),
 		};
 
 		// Unlike ArenaEnemyInfo, the base type passed here is object.
