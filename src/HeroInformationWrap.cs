@@ -356,7 +356,7 @@ public class HeroInformationWrap {
         // card, the field name and the new value, in that order. Slot 2 holds the name and is not
         // read. The expected type is passed to GetUnityObject before the cast. Every setter below
         // reads slot 3 the same way and returns 0, since an assignment gives Lua no values back.
-        obj.heroIconSprite = (UISprite)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
+        obj.heroIconSprite = (UISprite)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -371,7 +371,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index jobIconSprite on a nil value");
             }
         }
-        obj.jobIconSprite = (UISprite)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
+        obj.jobIconSprite = (UISprite)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -386,7 +386,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index gradeSprite on a nil value");
             }
         }
-        obj.gradeSprite = (UISprite)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
+        obj.gradeSprite = (UISprite)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -401,7 +401,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index starNumberLable on a nil value");
             }
         }
-        obj.starNumberLable = (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+        obj.starNumberLable = (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -416,7 +416,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index heroGradeLable on a nil value");
             }
         }
-        obj.heroGradeLable = (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+        obj.heroGradeLable = (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -431,7 +431,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index heroNameLable on a nil value");
             }
         }
-        obj.heroNameLable = (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+        obj.heroNameLable = (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -446,7 +446,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index heroGiftPro on a nil value");
             }
         }
-        obj.heroGiftPro = (UISprite)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
+        obj.heroGiftPro = (UISprite)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -461,7 +461,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index heroGigtGrid on a nil value");
             }
         }
-        obj.heroGigtGrid = (UIGrid)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UIGrid));
+        obj.heroGigtGrid = (UIGrid)LuaScriptMgr.GetUnityObject(L, 3, typeof(UIGrid));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -493,7 +493,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index heroStartLable on a nil value");
             }
         }
-        obj.heroStartLable = (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+        obj.heroStartLable = (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -508,7 +508,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index heroStartLable1 on a nil value");
             }
         }
-        obj.heroStartLable1 = (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+        obj.heroStartLable1 = (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -523,7 +523,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index noGetLab on a nil value");
             }
         }
-        obj.noGetLab = (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+        obj.noGetLab = (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -538,7 +538,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index maskSprite on a nil value");
             }
         }
-        obj.maskSprite = (UISprite)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
+        obj.maskSprite = (UISprite)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -553,7 +553,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index heroColorIcon on a nil value");
             }
         }
-        obj.heroColorIcon = (UISprite)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
+        obj.heroColorIcon = (UISprite)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -568,7 +568,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index jobIcon on a nil value");
             }
         }
-        obj.jobIcon = (UISprite)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
+        obj.jobIcon = (UISprite)LuaScriptMgr.GetUnityObject(L, 3, typeof(UISprite));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -583,7 +583,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index star on a nil value");
             }
         }
-        obj.star = (UIGrid)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UIGrid));
+        obj.star = (UIGrid)LuaScriptMgr.GetUnityObject(L, 3, typeof(UIGrid));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -615,7 +615,7 @@ public class HeroInformationWrap {
                 LuaInterface.LuaDLL.luaL_error(L, "attempt to index tweenColor on a nil value");
             }
         }
-        obj.tweenColor = (TweenColor)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(TweenColor));
+        obj.tweenColor = (TweenColor)LuaScriptMgr.GetUnityObject(L, 3, typeof(TweenColor));
         return 0;
     }
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]

@@ -89,28 +89,28 @@ public class OpenURLManWrap {
         OpenURLMan target = GetTarget(L, "titleLab");
         // Setters read the value from index 3 because a field assignment arrives as table, key,
         // value.
-        target.titleLab = (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+        target.titleLab = (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
         return 0;
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     private static int set_closeBtn(IntPtr L) {
         OpenURLMan target = GetTarget(L, "closeBtn");
-        target.closeBtn = (GameObject)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
+        target.closeBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
         return 0;
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     private static int set_markClose(IntPtr L) {
         OpenURLMan target = GetTarget(L, "markClose");
-        target.markClose = (GameObject)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
+        target.markClose = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
         return 0;
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     private static int set_okBtn(IntPtr L) {
         OpenURLMan target = GetTarget(L, "okBtn");
-        target.okBtn = (GameObject)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
+        target.okBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
         return 0;
     }
 

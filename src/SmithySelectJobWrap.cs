@@ -358,7 +358,7 @@ public class SmithySelectJobWrap
 		}
 		// The new value is read from stack index 3 because a Lua field assignment arrives as
 		// (object, key, value); index 2 holds the field name.
-		smithySelectJob.fighterBtn = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.fighterBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -379,7 +379,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index paladinBtn on a nil value");
 			}
 		}
-		smithySelectJob.paladinBtn = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.paladinBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -400,7 +400,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index archerBtn on a nil value");
 			}
 		}
-		smithySelectJob.archerBtn = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.archerBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -421,7 +421,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index hunterBtn on a nil value");
 			}
 		}
-		smithySelectJob.hunterBtn = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.hunterBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -442,7 +442,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index mageBtn on a nil value");
 			}
 		}
-		smithySelectJob.mageBtn = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.mageBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -463,7 +463,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index priestBtn on a nil value");
 			}
 		}
-		smithySelectJob.priestBtn = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.priestBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -484,7 +484,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index otherBtn on a nil value");
 			}
 		}
-		smithySelectJob.otherBtn = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.otherBtn = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -505,7 +505,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index redPointFight on a nil value");
 			}
 		}
-		smithySelectJob.redPointFight = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.redPointFight = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -526,7 +526,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index redPointPaladin on a nil value");
 			}
 		}
-		smithySelectJob.redPointPaladin = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.redPointPaladin = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -547,7 +547,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index redPointArcher on a nil value");
 			}
 		}
-		smithySelectJob.redPointArcher = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.redPointArcher = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -568,7 +568,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index redPointHunter on a nil value");
 			}
 		}
-		smithySelectJob.redPointHunter = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.redPointHunter = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -589,7 +589,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index redPointMage on a nil value");
 			}
 		}
-		smithySelectJob.redPointMage = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.redPointMage = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 
@@ -610,7 +610,7 @@ public class SmithySelectJobWrap
 				LuaDLL.luaL_error(L, "attempt to index redPointPriest on a nil value");
 			}
 		}
-		smithySelectJob.redPointPriest = (GameObject)((object)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject)));
+		smithySelectJob.redPointPriest = (GameObject)LuaScriptMgr.GetUnityObject(L, 3, typeof(GameObject));
 		return 0;
 	}
 

@@ -72,7 +72,7 @@ public class SociatyInfoMemberPrefabWrap
 	private static UILabel GetLabelArg(IntPtr L)
 	{
 		// The new value sits in stack slot 3, after the target in slot 1.
-		return (UILabel)(object)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
+		return (UILabel)LuaScriptMgr.GetUnityObject(L, 3, typeof(UILabel));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
