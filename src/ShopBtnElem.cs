@@ -53,20 +53,20 @@ public class ShopBtnElem : HotFixBridge
             // Checks refresh points from the third to the first. The dot shows when the current
             // time is past a refresh point and the player's recorded refresh time is older than
             // it. A value of 0 disables that refresh point.
-            if( shopPro.tRefreshTime_3 > 0 && int.Parse(TimeManager.GetEpochSecondString(TimeManager.GetEpochSyn()))    > (int)shopPro.tRefreshTime_3 &&
-                tempShopData.tShopRefreshTime < (int)shopPro.tRefreshTime_3)
+            if( shopPro.tRefreshTime_3 > 0 && int.Parse(TimeManager.GetEpochSecondString(TimeManager.GetEpochSyn()))    > shopPro.tRefreshTime_3 &&
+                tempShopData.tShopRefreshTime < shopPro.tRefreshTime_3)
             {
                 // This method only turns the dot on. If no condition matches, the dot keeps its
                 // previous state, and only ClosePoint hides it.
                 redPoint.gameObject.SetActive(true);
             }
-            else if(shopPro.tRefreshTime_2 > 0 && int.Parse(  TimeManager.GetEpochSecondString(  TimeManager.GetEpochSyn()))         > (int)shopPro.tRefreshTime_2 &&
-                tempShopData.tShopRefreshTime < (int)shopPro.tRefreshTime_2)
+            else if(shopPro.tRefreshTime_2 > 0 && int.Parse(  TimeManager.GetEpochSecondString(  TimeManager.GetEpochSyn()))         > shopPro.tRefreshTime_2 &&
+                tempShopData.tShopRefreshTime < shopPro.tRefreshTime_2)
             {
                 redPoint.gameObject.SetActive(true);
             }
-            else if(shopPro.tRefreshTime_1 > 0 && int.Parse(  TimeManager.GetEpochSecondString(  TimeManager.GetEpochSyn()))         > (int)shopPro.tRefreshTime_1 &&
-                tempShopData.tShopRefreshTime < (int)shopPro.tRefreshTime_1)
+            else if(shopPro.tRefreshTime_1 > 0 && int.Parse(  TimeManager.GetEpochSecondString(  TimeManager.GetEpochSyn()))         > shopPro.tRefreshTime_1 &&
+                tempShopData.tShopRefreshTime < shopPro.tRefreshTime_1)
             {
                 redPoint.gameObject.SetActive(true);
             }

@@ -153,14 +153,14 @@ public class ShopDataManager {
             return bLuaResult;
         }
         if (mGoblinShopProId > 0 &&
-            mShopData.ContainsKey((int)mGoblinShopProId) &&
-            DownLoadDataManager.Instance.mShopProDic.ContainsKey((int)mGoblinShopProId) &&
-            mShopData[(int)mGoblinShopProId].tShopCreateTime > 0) {
+            mShopData.ContainsKey(mGoblinShopProId) &&
+            DownLoadDataManager.Instance.mShopProDic.ContainsKey(mGoblinShopProId) &&
+            mShopData[mGoblinShopProId].tShopCreateTime > 0) {
             // Open while the elapsed time since creation is within the configured duration; e.g.
             // created at 1000 with duration 3600, open until epoch 4600 inclusive.
-            if (DownLoadDataManager.Instance.mShopProDic[(int)mGoblinShopProId].tLastTimeSecond > 0 &&
-                TimeManager.GetEpochSyn() - mShopData[(int)mGoblinShopProId].tShopCreateTime <=
-                DownLoadDataManager.Instance.mShopProDic[(int)mGoblinShopProId].tLastTimeSecond) {
+            if (DownLoadDataManager.Instance.mShopProDic[mGoblinShopProId].tLastTimeSecond > 0 &&
+                TimeManager.GetEpochSyn() - mShopData[mGoblinShopProId].tShopCreateTime <=
+                DownLoadDataManager.Instance.mShopProDic[mGoblinShopProId].tLastTimeSecond) {
                 return true;
             }
         }

@@ -92,7 +92,7 @@ public class ShopElem : HotFixBridge
         {
             // Only the request is sent from here. shopId records which shop was entered.
             Singleton<SendPacket>.Instance.GET_GOODS(mShopPro.tShopProId);
-            shopId = (int )mShopPro.tShopProId;
+            shopId = mShopPro.tShopProId;
             Debuger.LogError("SendSuccess+shopId" + mShopPro.tShopProId);
         }
         else

@@ -340,7 +340,7 @@ public class ShopGoodsElem : HotFixBridge
       tempNum = Singleton<UserDataManager>.Instance.mShopDataManager.mSysShopGoods [mshopGoodsPro.tGoodsProId].tGoodsBuyNum;  
 			int numLimit = DownLoadDataManager.Instance.mShopGoodsProDic [mshopGoodsPro.tGoodsProId].tGoodsNumLimit;  
 			buyLimitlab.gameObject.SetActive (shopGoodsPro.tGoodsNumLimit!=0);
-			if (tempNum < (int)numLimit) {
+			if (tempNum < numLimit) {
 				// Remaining stock is numLimit - tempNum. Both branches format the same text.
 				buyLimitlab.text = string.Format (LabelDescManager.GetStr ("Shop_GoodsLeft"), "[-]" + (numLimit - tempNum), numLimit);
 			} else {

@@ -86,7 +86,7 @@ public class VipShopManage : HotFixBridge
             if (tempList[i].tIfShareShop == 1)
             {
                 int num =
-                    (int) Singleton<UserDataManager>.Instance.mShopDataManager.mSysShopGoods[tempList[i].tGoodsProId]
+                    Singleton<UserDataManager>.Instance.mShopDataManager.mSysShopGoods[tempList[i].tGoodsProId]
                         .tGoodsBuyNum;
                 // Sold out only when the limit check passes and the goods-number limit is
                 // non-zero; a zero number limit keeps it listed.
@@ -106,9 +106,8 @@ public class VipShopManage : HotFixBridge
                     .mUserShopGoods.ContainsKey(tempList[i].tGoodsProId))
                 {
                     num =
-                        (int)
-                            Singleton<UserDataManager>.Instance.mShopDataManager.mShopData[tempList[i].tGoodsShopId]
-                                .mUserShopGoods[tempList[i].tGoodsProId].tGoodsBuyNum;
+                        Singleton<UserDataManager>.Instance.mShopDataManager.mShopData[tempList[i].tGoodsShopId]
+                            .mUserShopGoods[tempList[i].tGoodsProId].tGoodsBuyNum;
                 }
                 else
                 {
