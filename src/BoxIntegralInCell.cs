@@ -122,7 +122,7 @@ public class BoxIntegralInCell : HotFixBridge
         {
             mRewardHeroPro = DownLoadDataManager.Instance.mRewardHeroProDic[mShopGoodsPro.tObjectId];
 
-            HeroStarsPro heroStars = HeroStarsPro.GetHeroStarsProByStarLv((int)mRewardHeroPro.tStarLv);
+            HeroStarsPro heroStars = HeroStarsPro.GetHeroStarsProByStarLv(mRewardHeroPro.tStarLv);
             frameColor = heroStars.GetColorIcon();
             frameProfessionColor = heroStars.GetArmsBoundIcon();
             mHeroPro = DownLoadDataManager.Instance.heroDic[mRewardHeroPro.tHeroProId];
@@ -134,7 +134,7 @@ public class BoxIntegralInCell : HotFixBridge
             ShowHeroMsg();
             // Builds the hero at the reward's colour, star level and grade, then recomputes stats
             // for its level.
-            mHeroData = GlobalCalculateTool.HeroModule(mHeroPro, HeroConfig.InitHeroLv, mRewardHeroPro.tColor, (int)mRewardHeroPro.tStarLv);
+            mHeroData = GlobalCalculateTool.HeroModule(mHeroPro, HeroConfig.InitHeroLv, mRewardHeroPro.tColor, mRewardHeroPro.tStarLv);
             mHeroData.mGrade = mRewardHeroPro.tGrade;
             mHeroData = GlobalCalculateTool.GetHeroByLv(mHeroData, (int)mHeroData.mLv);
 

@@ -59,7 +59,7 @@ public class EasyDecomposeScript : HotFixBridge
             return;
         }
 
-        lowMarkList = new List<Mark>(Singleton<UserDataManager>.Instance.mMarkDataManager.mMarkDic.Values).FindAll((Mark o) => { return (int)DownLoadDataManager.Instance.mMarkProDic[o.GetProID()].tColor == (int)MarkColor.LOW_MARK; });
+        lowMarkList = new List<Mark>(Singleton<UserDataManager>.Instance.mMarkDataManager.mMarkDic.Values).FindAll((Mark o) => { return DownLoadDataManager.Instance.mMarkProDic[o.GetProID()].tColor == (int)MarkColor.LOW_MARK; });
         for (int i = 0; i < lowMarkList.Count; i++)
         {
             totalNum = totalNum + lowMarkList[i].tNum;
@@ -67,7 +67,7 @@ public class EasyDecomposeScript : HotFixBridge
         }
         lowNumLab.text = totalNum.ToString();
 
-        middleMarkList = new List<Mark>(Singleton<UserDataManager>.Instance.mMarkDataManager.mMarkDic.Values).FindAll((Mark o) => { return (int)DownLoadDataManager.Instance.mMarkProDic[o.GetProID()].tColor == (int)MarkColor.MIDDLE_MARK; });
+        middleMarkList = new List<Mark>(Singleton<UserDataManager>.Instance.mMarkDataManager.mMarkDic.Values).FindAll((Mark o) => { return DownLoadDataManager.Instance.mMarkProDic[o.GetProID()].tColor == (int)MarkColor.MIDDLE_MARK; });
         for (int i = 0; i < middleMarkList.Count; ++i)
         {
             totalNum1 = totalNum1 + middleMarkList[i].tNum;
@@ -75,7 +75,7 @@ public class EasyDecomposeScript : HotFixBridge
         }
         middleNumLab.text = totalNum1.ToString();
 
-        highMarkList = new List<Mark>(Singleton<UserDataManager>.Instance.mMarkDataManager.mMarkDic.Values).FindAll((Mark o) => { return (int)DownLoadDataManager.Instance.mMarkProDic[o.GetProID()].tColor == (int)MarkColor.HIGH_MARK; });
+        highMarkList = new List<Mark>(Singleton<UserDataManager>.Instance.mMarkDataManager.mMarkDic.Values).FindAll((Mark o) => { return DownLoadDataManager.Instance.mMarkProDic[o.GetProID()].tColor == (int)MarkColor.HIGH_MARK; });
         for (int i = 0; i < highMarkList.Count; ++i)
         {
             totalNum2 = totalNum2 + highMarkList[i].tNum;

@@ -362,7 +362,7 @@ public class FightResultHero : HotFixBridge
             if (showCount > 0)
             {
                 System.Action<GameObject> FunctionOpenCreatSuccess = delegate(GameObject go) {
-                    VisitorCome tempVisitorCome =((GameObject)go).GetComponent<VisitorCome>();
+                    VisitorCome tempVisitorCome =go.GetComponent<VisitorCome>();
                     tempVisitorCome.fightVisitor = false;
                     tempVisitorCome.isfunctionOpen = true;
                     tempVisitorCome.visitorSprEnum = VisitorEnum.Girl;
@@ -386,7 +386,7 @@ public class FightResultHero : HotFixBridge
             //商店开啟动画传送详见：四	消息定义 →服务器下发消息名 →10005-每日首次登陆
             System.Action<GameObject> RandomShopCreatSuccess = delegate(GameObject go) {
 
-                VisitorCome tempVisitorCome =((GameObject)go).GetComponent<VisitorCome>();
+                VisitorCome tempVisitorCome =go.GetComponent<VisitorCome>();
                 tempVisitorCome.fightVisitor = false;
                 tempVisitorCome.isfunctionOpen = false;
                 tempVisitorCome.visitorSprEnum = VisitorEnum.Random;
@@ -410,7 +410,7 @@ public class FightResultHero : HotFixBridge
         {
             System.Action<GameObject> RandomGateCreatSuccess = delegate(GameObject go) {
 
-                VisitorCome tempVisitorCome =((GameObject)go).GetComponent<VisitorCome>();
+                VisitorCome tempVisitorCome =go.GetComponent<VisitorCome>();
                 tempVisitorCome.fightVisitor = false;
                 tempVisitorCome.isfunctionOpen = false;
                 tempVisitorCome.visitorSprEnum = VisitorEnum.golin;

@@ -1142,7 +1142,7 @@ public class GlobalCalculateTool
                 continue;
 
             HeroFightAttrEnum data = (HeroFightAttrEnum)item.Key;
-            gemFactorDic[data] += (int)item.Value;
+            gemFactorDic[data] += item.Value;
         }
 
         Dictionary<HeroFightAttrEnum, int> tempFactorColor = new Dictionary<HeroFightAttrEnum, int>();
@@ -1173,7 +1173,7 @@ public class GlobalCalculateTool
 
         foreach (var iter in tempAttMap)
         {
-            herodata.mHeroFightAttrMap[(int)iter.Key] += iter.Value;
+            herodata.mHeroFightAttrMap[iter.Key] += iter.Value;
         }
 
         // One suit bonus per suit type and profession. A suit whose count does not end as a key of

@@ -944,7 +944,7 @@ public class HeroData
 		{
 			HeroLvUpPro nowUpPro = DownLoadDataManager.Instance.mHeroLvUpProDic[(int)mLv];
 			HeroLvUpPro nextUpPro = DownLoadDataManager.Instance.mHeroLvUpProDic[(int)mLv + 1];
-			if ((int)mExp + mAddExp >= nextUpPro.tUpNeedExp - nowUpPro.tUpNeedExp)
+			if (mExp + mAddExp >= nextUpPro.tUpNeedExp - nowUpPro.tUpNeedExp)
 			{
 				return true;
 			}
@@ -1049,7 +1049,7 @@ public class HeroData
 			return false;
 		}
 		List<HeroColorPro> mHeroColorListBuColor = HeroColorPro.GetHeroColorListByColor((int)mColor);
-		if ((int)mColor >= HeroColorPro.GetMaxColorID && (int)mColorSubStep >= mHeroColorListBuColor[mHeroColorListBuColor.Count - 1].tStep)
+		if ((int)mColor >= HeroColorPro.GetMaxColorID && mColorSubStep >= mHeroColorListBuColor[mHeroColorListBuColor.Count - 1].tStep)
 		{
 			return false;
 		}
@@ -1172,7 +1172,7 @@ public class HeroData
 		{
 			heroEssenceItemNum = 0;
 		}
-		if ((int)mGradeExp + heroEssenceItemNum * heroGradePro.tMeEssenceGradeValue < heroGradePro.tConsumeGradeValue)
+		if (mGradeExp + heroEssenceItemNum * heroGradePro.tMeEssenceGradeValue < heroGradePro.tConsumeGradeValue)
 			return false;
 		return true;
 	}

@@ -1338,7 +1338,7 @@ public class HeroMainManager : HotFixBridge
 
                     EquipData equipdata = mBagEquipDataDic[item.Value];
 
-                    EquipPro mEquipPro = DownLoadDataManager.Instance.equipProList[(int)equipdata.tEquipProID];
+                    EquipPro mEquipPro = DownLoadDataManager.Instance.equipProList[equipdata.tEquipProID];
                     KitBagAtlasManager.SetSprite(this.heroEquipSprites[i], mEquipPro.GetIcon());
                     KitBagAtlasManager.SetSprite(this.heroEquipBoundSprites[i], mEquipPro.tColor);
 
@@ -1412,7 +1412,7 @@ public class HeroMainManager : HotFixBridge
                 int wearEquipId = heroWearEquip.EquipPartMap[(int)equipEnums[i]];
                 EquipData equipdata = Singleton<UserDataManager>.Instance.mBagDataManager.mBagEquipData[wearEquipId];
 
-                EquipPro mEquipPro = DownLoadDataManager.Instance.equipProList[(int)equipdata.tEquipProID];
+                EquipPro mEquipPro = DownLoadDataManager.Instance.equipProList[equipdata.tEquipProID];
                 KitBagAtlasManager.SetSprite(this.heroEquipSprites[i], mEquipPro.GetIcon());
                 KitBagAtlasManager.SetSprite(this.heroEquipBoundSprites[i], mEquipPro.tColor);
 

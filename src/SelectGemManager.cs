@@ -49,7 +49,7 @@ public class SelectGemManager : HotFixBridge
         // Counts the gems already set on the equipment, per gem type.
         foreach (KeyValuePair<EquipGemPosEnum, EquipGem> keyValue in equipdata.EquipPosGemMap)
         {
-            int key = (int)keyValue.Value.iGemType;
+            int key = keyValue.Value.iGemType;
             if (usedGemTypeAndNumDic.ContainsKey(key))
             {
                 usedGemTypeAndNumDic[key]++;
