@@ -58,7 +58,7 @@ public class GoblinBossManager : HotFixBridge
         Renderer renderer = spinObj.GetComponent<Renderer>();
         BoxCollider box = spinObj.GetComponent<BoxCollider>();
         box.enabled = false;
-        renderer.sortingOrder = (int)-99;
+        renderer.sortingOrder = -99;
         LobbyInvisible.Instance.controlledRenders.Add(renderer);
         LobbyInvisible.Instance.controlledComponents.Add(spine);
         int commonGateId = DownLoadDataManager.Instance.mRandomGateProDic[UserDataManager.Instance.mRandomGateDataManager.tTriggerId].tCommonGateId;

@@ -108,7 +108,7 @@ public class GodShopNpcManager : HotFixBridge
             Renderer renderer = spinObj.GetComponent<Renderer>();
             BoxCollider box = spinObj.GetComponent<BoxCollider>();
             box.enabled = false;
-            renderer.sortingOrder = (int)-99;
+            renderer.sortingOrder = -99;
             LobbyInvisible.Instance.controlledRenders.Add(renderer);
             LobbyInvisible.Instance.controlledComponents.Add(spine);
 

@@ -190,7 +190,7 @@ public class GradeRankManager :HotFixBridge
 
         int totalFreeTime = DownLoadDataManager.Instance.GetIntProValue(IntProEnum.INT_SCORE_ARENA_DAILY_FREE_ATK_COUT);
 
-        int currTime = (int)Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_SCORE_ARENA_COUNT);
+        int currTime = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_SCORE_ARENA_COUNT);
         
         fightFreeTimeLab.text = string.Format(LabelDescManager.GetStr("GradeRank_Fight_Time_Lab"), currTime.ToString(), totalFreeTime.ToString());
 
@@ -312,7 +312,7 @@ public class GradeRankManager :HotFixBridge
         {
              
              if(!Singleton<UserDataManager>.Instance.mArenaDataManager.mEnemyUserInfoDic.ContainsKey(mEnemyArenaShowList[i].tUserId))
-                Singleton<SendPacket>.Instance.ARENA_BATTLE_ENEMY((int)mEnemyArenaShowList[i].tUserId , TroopTypeEnum.TROOP_TYPE_ARENA);
+                Singleton<SendPacket>.Instance.ARENA_BATTLE_ENEMY(mEnemyArenaShowList[i].tUserId , TroopTypeEnum.TROOP_TYPE_ARENA);
         }
     }
 
@@ -508,7 +508,7 @@ public class GradeRankManager :HotFixBridge
 
         List<HeroData> heroDataList = new List<HeroData>();
 
-        if (Singleton<UserDataManager>.Instance.mArenaDataManager.mEnemyUserInfoDic.ContainsKey((int)userId))
+        if (Singleton<UserDataManager>.Instance.mArenaDataManager.mEnemyUserInfoDic.ContainsKey(userId))
         {
             for (int i = 0; i < mArenaHeroVec.Count; i++)
             {
@@ -528,7 +528,7 @@ public class GradeRankManager :HotFixBridge
         }
         else
         {
-            Singleton<SendPacket>.Instance.ARENA_BATTLE_ENEMY((int)userId , TroopTypeEnum.TROOP_TYPE_ARENA);
+            Singleton<SendPacket>.Instance.ARENA_BATTLE_ENEMY(userId , TroopTypeEnum.TROOP_TYPE_ARENA);
 
             return;
         }
@@ -538,7 +538,7 @@ public class GradeRankManager :HotFixBridge
         if(heroData == null)
         {
 
-            Singleton<SendPacket>.Instance.ARENA_BATTLE_ENEMY((int)userId , TroopTypeEnum.TROOP_TYPE_ARENA);
+            Singleton<SendPacket>.Instance.ARENA_BATTLE_ENEMY(userId , TroopTypeEnum.TROOP_TYPE_ARENA);
 
             return;
         }

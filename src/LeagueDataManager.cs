@@ -677,7 +677,7 @@ public class LeagueDataManager
 		
 		if (tUserLeagueScience.ContainsKey (iScienceId))
 		{
-			tData = (UserLeagueScience)tUserLeagueScience [iScienceId];
+			tData = tUserLeagueScience [iScienceId];
 		}
 		else
 		{
@@ -852,8 +852,8 @@ public class LeagueDataManager
 					DownLoadDataManager.Instance.monsterDic,
 					iMonsterProId);
 				
-				tempMonsterData.tHp = (long)br.ReadInt64 ();
-				tempMonsterData.tStarHp = (long)br.ReadInt64 ();
+				tempMonsterData.tHp = br.ReadInt64 ();
+				tempMonsterData.tStarHp = br.ReadInt64 ();
 				sBossMonsterTroopData.mMonsterDataList.Add (tempMonsterData);
 			}
 			

@@ -234,7 +234,7 @@ public class TreasureManager : HotFixBridge
         int vipLv = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_VIP_LV);
         // The VIP level is used directly as an index into the authority list, so that list needs
         // one entry per VIP level starting at 0.
-        var maxSkipTimes = (int)DownLoadDataManager.Instance.mVipAuthorityProDic[VipAuthorityType.VIP_SKIP_TREASURE_ABTTLE_COUNT].mVipAuthorityList[vipLv];
+        var maxSkipTimes = DownLoadDataManager.Instance.mVipAuthorityProDic[VipAuthorityType.VIP_SKIP_TREASURE_ABTTLE_COUNT].mVipAuthorityList[vipLv];
         // When no skips are left, the button stays visible but is greyed out. FastFight then shows
         // a tip instead of sending the skip request.
         if (skipTimes == 0)

@@ -342,8 +342,8 @@ public class WorldBossManager : HotFixBridge
                 nowBossHp = 0;
             if (nowBossHp > initBossHp)
                 nowBossHp = initBossHp;
-            bossHPSlider.value = (float)nowBossHp / (float)initBossHp;
-            float hp = (float)nowBossHp / (float)initBossHp * 100;
+            bossHPSlider.value = nowBossHp / initBossHp;
+            float hp = nowBossHp / initBossHp * 100;
             bossHPRestNum.text = DealNum(hp) + "%";
         }
     }
