@@ -3618,7 +3618,7 @@ public class DownLoadDataManager : MonoBehaviour
         nowCostCount = 0;
         int[] costCount = null;
         // The Lua call is passed the two output counters, both still 0, instead of costId.
-        if ((bool)mLuaHander.UseLua<int[], int, int>("GetLastCanCostCount", out costCount, maxCostCount, nowCostCount))
+        if (mLuaHander.UseLua<int[], int, int>("GetLastCanCostCount", out costCount, maxCostCount, nowCostCount))
         {
             maxCostCount = costCount[0];
             nowCostCount = costCount[1];
@@ -3663,7 +3663,7 @@ public class DownLoadDataManager : MonoBehaviour
     public int GetNextCostNum(int costId)
     {
         int costNewPrice;
-        if ((bool)mLuaHander.UseLua<int, int>("GetNextCostNum", out costNewPrice, costId))
+        if (mLuaHander.UseLua<int, int>("GetNextCostNum", out costNewPrice, costId))
         {
             return costNewPrice;
         }
@@ -3716,7 +3716,7 @@ public class DownLoadDataManager : MonoBehaviour
     public int GetCostMultiCountNum(int costId, int costCount, List<int> everyCostNumList = null)
     {
         int totalCost;
-        if ((bool)mLuaHander.UseLua<int, int, int, List<int>>("GetCostMultiCountNum", out totalCost, costId, costCount, everyCostNumList))
+        if (mLuaHander.UseLua<int, int, int, List<int>>("GetCostMultiCountNum", out totalCost, costId, costCount, everyCostNumList))
         {
             return totalCost;
         }

@@ -36,7 +36,7 @@ public class FriendInviteManager : HotFixBridge
         int depth = DepthManager.nextUnusedDepth;
         // Each panel gets consecutive depths starting at the next free depth, so later entries
         // draw on top.
-        for (int i = 0; i < (int)mPanelList.Length; i++)
+        for (int i = 0; i < mPanelList.Length; i++)
         {
             mPanelList[i].depth = depth + i;
         }

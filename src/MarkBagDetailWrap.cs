@@ -54,7 +54,7 @@ public class MarkBagDetailWrap
     static int GetClassType(IntPtr L)
     {
 		// The Type is cached in a static field, so each call pushes the same object.
-		LuaScriptMgr.Push(L, (Type)classType);
+		LuaScriptMgr.Push(L, classType);
 		return 1;
     }
 	

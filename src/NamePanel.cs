@@ -156,7 +156,7 @@ public class NamePanel : HotFixBridge
 
     private void OnReceive( Opcodes opCode )
     {
-        switch( (Opcodes)opCode )
+        switch( opCode )
         {
             case Opcodes.CHANGE_NAME:
                 ClearPlayerPrefs();//改名成功后清除一些playerprefs             

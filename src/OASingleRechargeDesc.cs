@@ -95,7 +95,7 @@ public class OASingleRechargeDesc : HotFixBridge
                     objs.Add(false);
                     // The order here is difficulty, chapter, gate id, false, 0, and the gate view
                     // is assumed to read the arguments by this position.
-                    objs.Add((int)0);
+                    objs.Add(0);
                     LobbyManager.Instance.SwitchPopView(OAType.OA_Type_WinGate, objs);
                     break;
                 }

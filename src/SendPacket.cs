@@ -613,7 +613,7 @@ public class SendPacket : Singleton<SendPacket>
         SendPacketIni(Opcodes.FACE_BOOK_LOGIN);
         PushInt((int)platEnum);
         PushInt((int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform);
-        PushInt((int)code.GetPlatVersionCodeForRuntime().tVersion);
+        PushInt(code.GetPlatVersionCodeForRuntime().tVersion);
         PushString(tStrChannel);
         PushString(strChannelId);
 
@@ -3925,7 +3925,7 @@ public class SendPacket : Singleton<SendPacket>
         foreach (FightHeroData data in fightHeroDataList)
         {
             PushCryptInt(data.monsterData.tId);
-            PushCryptLong((Int64)data.totalInPutHurtDic[userID]);
+            PushCryptLong(data.totalInPutHurtDic[userID]);
         }
         PushCryptLong(totalDamage);
         SendToServer();

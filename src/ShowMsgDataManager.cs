@@ -237,7 +237,7 @@ public class ShowMsgDataManager {
             }
             return null;
         } else {
-            RewardGoodPro rewardGoodPro = new RewardGoodPro((ObjectTypeEnum)rewardType, (int)rewardId, rewardNum, 0);
+            RewardGoodPro rewardGoodPro = new RewardGoodPro((ObjectTypeEnum)rewardType, rewardId, rewardNum, 0);
             rewardGoodPro.mRewardId = rewardId;
             return DownLoadDataManager.Instance.CreateRewardPro(rewardGoodPro, 0);
         }

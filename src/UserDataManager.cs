@@ -143,7 +143,7 @@ public class UserChatDataManager
 		{
 			userChatData.mChatNotice.ReadChatNotice( br );
 		}
-		for ( int i = 0; i < (int)CustomDefine.ChatDataValueMax; i++ )
+		for ( int i = 0; i < CustomDefine.ChatDataValueMax; i++ )
 		{
 			userChatData.mValue[ i ] = PacketManager.Instance.GetString( br );
 		}
