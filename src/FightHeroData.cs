@@ -114,7 +114,7 @@ public class FightHeroData
                     }
 
                     if (heroData.mEnemyUserInfo.mUserSwitchMap.ContainsKey(SwitchTypeEnum.SWITCH_TYPE_MOONCARD) &&
-                                    (byte)heroData.mEnemyUserInfo.mUserSwitchMap[SwitchTypeEnum.SWITCH_TYPE_MOONCARD].tSwitchState == 0)
+                                    heroData.mEnemyUserInfo.mUserSwitchMap[SwitchTypeEnum.SWITCH_TYPE_MOONCARD].tSwitchState == 0)
                     {
                         continue;
                     }
@@ -127,7 +127,7 @@ public class FightHeroData
                     }
 
                     if (Singleton<UserDataManager>.Instance.mNormalDataManager.mUserSwitchMap.ContainsKey(SwitchTypeEnum.SWITCH_TYPE_MOONCARD) &&
-                                    (byte)Singleton<UserDataManager>.Instance.mNormalDataManager.mUserSwitchMap[SwitchTypeEnum.SWITCH_TYPE_MOONCARD].tSwitchState == 0)
+                                    Singleton<UserDataManager>.Instance.mNormalDataManager.mUserSwitchMap[SwitchTypeEnum.SWITCH_TYPE_MOONCARD].tSwitchState == 0)
                     {
                         continue;
                     }

@@ -237,7 +237,7 @@ public class HeroGradeUpManager : HotFixBridge {
         for (int i = 0; i < GetItemGetWayLen; ++i)
         {
             //显示“+”的条件就是INT不为0
-            if ((int)essenceItemPro.getWayTypes[i] != (int)FunctionType.FUNCTION_TYPE_BASE)
+            if (essenceItemPro.getWayTypes[i] != FunctionType.FUNCTION_TYPE_BASE)
             {
                 enableGetWay = true;
                 break;
@@ -321,7 +321,7 @@ public class HeroGradeUpManager : HotFixBridge {
                 for (int i = 0; i < GetItemGetWayLen; ++i)
                 {
                     //显示“+”的条件就是INT不为0
-                    if ((int)needItemPro.getWayTypes[i] != (int)FunctionType.FUNCTION_TYPE_BASE)
+                    if (needItemPro.getWayTypes[i] != FunctionType.FUNCTION_TYPE_BASE)
                     {
                         enableGetWay = true;
                         break;

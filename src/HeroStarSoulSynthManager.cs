@@ -395,7 +395,7 @@ public class HeroStarSoulSynthManager : HotFixBridge
                         GateData gateData;
                         // Only stages whose function is marked open (value 0) and that the player
                         // has data for are considered, and only at three stars.
-                        if ((int)Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[notEnoughItem.getWayTypes[j]] == 0 && (Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic.TryGetValue(gateId, out gateData)))
+                        if (Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[notEnoughItem.getWayTypes[j]] == 0 && (Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic.TryGetValue(gateId, out gateData)))
                         {
                             if (gateData.tStarLv >= 3)
                             {
@@ -466,7 +466,7 @@ public class HeroStarSoulSynthManager : HotFixBridge
                     {
                         int gateId = notEnoughItem.getWayValues[j];
                         GateData gateData;
-                        if ((int)Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[notEnoughItem.getWayTypes[j]] == 0 && (Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic.TryGetValue(gateId, out gateData)))
+                        if (Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic[notEnoughItem.getWayTypes[j]] == 0 && (Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic.TryGetValue(gateId, out gateData)))
                         {
                             if (gateData.tStarLv >= 3)
                             {

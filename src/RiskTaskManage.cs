@@ -982,7 +982,7 @@ public class RiskTaskManage : HotFixBridge
         {
             // A hero that is not in the team still counts as unavailable when mHeroState is
             // anything other than 0.
-            if ((int)mheroData.mHeroState == 0)
+            if (mheroData.mHeroState == 0)
             {
                 return false;
             }
