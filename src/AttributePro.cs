@@ -48,7 +48,7 @@ public class AttributePro : IGetKey, IAutoLoad
                 }
                 else
                 {
-                    mAttMap[i] = (float)(int.Parse(tab.ReadTab()));
+                    mAttMap[i] = int.Parse(tab.ReadTab());
                 }
             }
 

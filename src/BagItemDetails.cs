@@ -130,7 +130,7 @@ public class BagItemDetails : HotFixBridge
 		type = BagType.BAG_TYPE_NORMAL;
 		ItemPro itemPro = DownLoadDataManager.Instance.itemProList[itemData.tItemProID];
 		OtherLab.text = LabelDescManager.GetStr("BagManager_Stocks") + ":" + itemData.tNum.ToString();
-		InitICard((ICard)itemPro);
+		InitICard(itemPro);
 		// The sell button is given a handler but is never activated here, so selling an item
 		// relies on the button being activated elsewhere.
 		UIEventListener.Get(sellBtn).onClick = SellFunc;
@@ -266,7 +266,7 @@ public class BagItemDetails : HotFixBridge
 
 		EquipPro equiPro = DownLoadDataManager.Instance.equipProList[equipData.tEquipProID];
 		OtherLab.text = LabelDescManager.GetStr("BagManager_SthengthenLv") + ":" + equipData.tEquipInteLv;
-		InitICard((ICard)equiPro);
+		InitICard(equiPro);
 		//在背包界面，也不开放合成功能
 		UIEventListener.Get(decomposeBtn).onClick = SellFunc;
 		UIEventListener.Get(sthengthenBtn).onClick = SthengthenFunc;

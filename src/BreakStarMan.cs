@@ -123,7 +123,7 @@ public class BreakStarMan : HotFixBridge {
 		nextHpLab.text = (data.mLife+ heroProfessitonAttPro.mAttDic[6]).ToString(); 
 		
 		int type = DownLoadDataManager.Instance.professionDic[data.heroBasePro.tProfession].tAttackType; 
-			Debuger.Log((object)data.heroBasePro.tProfession); 
+			Debuger.Log(data.heroBasePro.tProfession); 
 		// Attack type 2 shows magic attack. Any other type shows physical attack.
 		if (type == 2) 
 		{ 

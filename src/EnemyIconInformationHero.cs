@@ -22,7 +22,7 @@ public class EnemyIconInformationHero : HotFixBridge
 
         lvLabel.text = enemyHeroData.mLv + "";
         // The bar is always drawn full here; the hero data's health is not read.
-        bloodFrontSprite.fillAmount = (float)1;
+        bloodFrontSprite.fillAmount = 1;
         KitBagAtlasManager.SetSprite(enemyHeroIcon, enemyHeroData.GetIcon);
         LoadStar(starUiGrid, enemyHeroData);
     }

@@ -328,7 +328,7 @@ public class FollowerHeroManager : HotFixBridge
         CreatSpine.CreatSpineModel(SpineType.PERSON, mHeroData.heroBasePro.ModelName, spineLoadDoneAction);
 
         professionLable.text = DownLoadDataManager.Instance.professionDic[mHeroData.mProfession].tName;
-        environmentIcon.spriteName = DownLoadDataManager.Instance.mEnvironmentProDic[(int)DownLoadDataManager.Instance.heroDic[mHeroData.mHeroProId].tEnvironment].tStrIcon;
+        environmentIcon.spriteName = DownLoadDataManager.Instance.mEnvironmentProDic[DownLoadDataManager.Instance.heroDic[mHeroData.mHeroProId].tEnvironment].tStrIcon;
         qualityLable.text = HeroColorPro.GetHeroColorListByColor((int)mHeroData.mColor)[0].tStrColorName;
 
         heroLvLable.text = mHeroData.mLv.ToString();

@@ -122,7 +122,7 @@ void OnReceive(Opcodes opCode)
                     tmpItemPro =  DownLoadDataManager.Instance.itemProList[goodsPro.tObjectId];
                     // Matched by reference, so itemPro must be the same instance held in
                     // DownLoadDataManager.itemProList, not a copy.
-                    if ((object)tmpItemPro == (object)this.itemPro) 
+                    if (tmpItemPro == this.itemPro) 
                     {
                         shopGoodsPro = goodsPro;
                         NeedGradeValue = shopGoodsPro.tConsumeValue;

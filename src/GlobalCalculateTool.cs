@@ -1652,7 +1652,7 @@ public class GlobalCalculateTool
             gradeList.AddRange(DownLoadDataManager.Instance.GetConsume(gradePros[i].tConsumeId));
         }
 
-        long iFactor = (long)pLocalGradePro.tDelFactorEssence;
+        long iFactor = pLocalGradePro.tDelFactorEssence;
         // Essence refund is the essence difference between the current and base grade, times a
         // thousandths factor. For example (600 - 100) * 800 / 1000 = 400.
         needEssence += (int)((pLocalGradePro.tConsumeMeEsenceNum - pNowGradePro.tConsumeMeEsenceNum) * iFactor / iBaseThoFactor);

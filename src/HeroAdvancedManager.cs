@@ -537,10 +537,10 @@ public class HeroAdvancedManager : HotFixBridge {
             // Scrolls so the row for the current colour sits about 1.5 rows below the top. For
             // example, with num 6 and itemSize 100 the target y is (5 - 1.5) * 100 = 350. When num
             // is past the end of the list, the last rows are used instead.
-            SpringPanel.Begin(breakScroll.gameObject, new Vector3(0, ((float)(leftCount - 2) - 1.5f) * this.wrap.itemSize, 0f), 7f);
+            SpringPanel.Begin(breakScroll.gameObject, new Vector3(0, (leftCount - 2 - 1.5f) * this.wrap.itemSize, 0f), 7f);
             return;
         }
-        SpringPanel.Begin(breakScroll.gameObject, new Vector3(0, ((float)(num - 1) - 1.5f) * this.wrap.itemSize, 0f), 7f);
+        SpringPanel.Begin(breakScroll.gameObject, new Vector3(0, (num - 1 - 1.5f) * this.wrap.itemSize, 0f), 7f);
     }
 
     /// <summary>

@@ -71,7 +71,7 @@ public class HeroData
 		mLv = monsterPro.tLv;
 		mBattleEffect = monsterPro.tBattleEffect;
 		mStarLv = monsterPro.tStarLv;
-		mColor = (int)monsterPro.tColor;
+		mColor = monsterPro.tColor;
 		mGrade = monsterPro.tGrade;
 
 		float[,] tempMHeroFightAttr = monsterPro.tHeroFightAttr;
@@ -273,7 +273,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[1] = (float)value;
+			mHeroFightAttrMap[1] = value;
 		}
 	}
 
@@ -289,7 +289,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[2] = (float)value;
+			mHeroFightAttrMap[2] = value;
 		}
 	}
 
@@ -305,7 +305,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[3] = (float)value;
+			mHeroFightAttrMap[3] = value;
 		}
 	}
 
@@ -321,7 +321,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[4] = (float)value;
+			mHeroFightAttrMap[4] = value;
 		}
 	}
 
@@ -337,7 +337,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[5] = (float)value;
+			mHeroFightAttrMap[5] = value;
 		}
 	}
 
@@ -353,7 +353,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[6] = (float)value;
+			mHeroFightAttrMap[6] = value;
 		}
 	}
 
@@ -369,7 +369,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[7] = (float)value;
+			mHeroFightAttrMap[7] = value;
 		}
 	}
 
@@ -385,7 +385,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[8] = (float)value;
+			mHeroFightAttrMap[8] = value;
 		}
 	}
 
@@ -401,7 +401,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[9] = (float)value;
+			mHeroFightAttrMap[9] = value;
 		}
 	}
 
@@ -417,7 +417,7 @@ public class HeroData
 		}
 		set
 		{
-			mHeroFightAttrMap[10] = (float)value;
+			mHeroFightAttrMap[10] = value;
 		}
 	}
 

@@ -109,7 +109,7 @@ public class HeroPrefabOfCombine : HotFixBridge
         progressLab.text = string.Format("{0}/{1}", nowNumber, nowMin);
         // When nowMin is 0 the float division yields infinity or NaN and no exception is thrown;
         // for 3/5 the value is 0.2 * 3 = 0.6.
-        progress.value = 1.0f / (float)nowMin * nowNumber;
+        progress.value = 1.0f / nowMin * nowNumber;
     }
 
 }

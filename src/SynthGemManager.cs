@@ -283,7 +283,7 @@ public class SynthGemManager : HotFixBridge
         int userCoin = UserDataManager.Instance.mUserAttr.GetAttr(AttrType.ATTR_COIN);
         if (userCoin >= gemAttrPro.tConsumeCoin)
         {
-            consumeCoinLab.text = string.Format("{0}{1}/{2}", (object)string.Empty, (object)userCoin, (object)gemAttrPro.tConsumeCoin);
+            consumeCoinLab.text = string.Format("{0}{1}/{2}", string.Empty, userCoin, gemAttrPro.tConsumeCoin);
         }
         else
         {
