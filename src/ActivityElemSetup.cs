@@ -94,7 +94,7 @@ public class ActivityElemSetup :  HotFixBridge
         int currentTimes = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_ARENA_TIMES);
 
         currentAmount.text = string.Format("{0}/{1}", currentTimes, allTimes);
-        mSlider.value = (float)currentTimes / (float)allTimes;
+        mSlider.value = (float)currentTimes / allTimes;
     }
 
 	void StrengthSetData()
@@ -111,7 +111,7 @@ public class ActivityElemSetup :  HotFixBridge
         int userStrength = userAttr.GetAttr(AttrType.ATTR_STRENGTH);
         int strengthLimit = DownLoadDataManager.Instance.mHeroLvUpProDic[userAttr.GetAttr(AttrType.ATTR_LV)].tStrengthLimit + strengthAdd;
         currentAmount.text = userStrength + "/" + strengthLimit;
-        mSlider.value = (float)userStrength / (float)strengthLimit;
+        mSlider.value = (float)userStrength / strengthLimit;
 	}
 
     IEnumerator ArenaCdTime()
@@ -149,7 +149,7 @@ public class ActivityElemSetup :  HotFixBridge
             str = TimeManager.GetTimeString(countDownTime, "HH:mm:ss");
             CDLab.text = str;
 
-            mSlider.value =(float)( lotteryCD - countDownTime) / (float)lotteryCD;
+            mSlider.value =(float)( lotteryCD - countDownTime) / lotteryCD;
 
             if (countDownTime == 0)
             {

@@ -332,7 +332,7 @@ public class BakeryElem : HotFixBridge
             TimeCDLab.text = string.Format(LabelDescManager.GetStr("BreadRoom_CountDown"), TimeManager.GetTimeString(time, "hh:mm:ss"));
             // Progress is elapsed over total, kept in 0.01..0.99; e.g. 600 of 3600 seconds left
             // gives 0.83, shown as "83%".
-            float showValue = 1 - (float)time / (float)totalTime;
+            float showValue = 1 - (float)time / totalTime;
             if (showValue < 0.01f)
             {
                 showValue = 0.01f;

@@ -204,7 +204,7 @@ public class CheckAssets : MonoBehaviour
                 currentFileLabel.text = LabelDescManager.GetStr("CheckAssets_CheckMD5_Tips");
                 if (process.outSize > 0)
                 {
-                    taskProcess.value = ((float)process.inSize) / ((float)process.outSize);
+                    taskProcess.value = ((float)process.inSize) / process.outSize;
                 }
                 else
                 {
@@ -685,7 +685,7 @@ public class CheckAssets : MonoBehaviour
 
             if (process.outSize > 0)
             {
-                taskProcess.value = Mathf.Clamp01((((float)process.inSize) / ((float)process.outSize)));
+                taskProcess.value = Mathf.Clamp01((((float)process.inSize) / process.outSize));
             }
             else
             {

@@ -50,7 +50,7 @@ public class CheckVipShopItemMan : HotFixBridge {
         ShopData mShopData = Singleton<UserDataManager>.Instance.mShopDataManager.mShopData [shopGoodsPro.tGoodsShopId];
 		// The discount factor is in thousandths: a cost of 500 with factor 800 shows 400. The
 		// result is truncated toward zero, not rounded.
-		selledPriceLab.text = ((int)((float)mshopGoodsPro.tConsumeValue * (float)mshopGoodsPro.tDiscounThoFactor / 1000f)).ToString ();
+		selledPriceLab.text = ((int)((float)mshopGoodsPro.tConsumeValue * mshopGoodsPro.tDiscounThoFactor / 1000f)).ToString ();
         recommandSprite.gameObject.SetActive (shopGoodsPro.tIfShowHot == 1);
 		promotionSprite.gameObject.SetActive (shopGoodsPro.tIfShowPromotion == 1);
         // A positive tChestShow means only that many rewards are drawn at random; zero or less

@@ -32,7 +32,7 @@ public class EquipCombineElem :HotFixBridge
                 break;
             case AttributeType.GEM_BIGADD:
                 processLab.text = equipdata.GemNum() + "/" + num;
-                mSlider.value = (float)equipdata.GemNum() / (float)num;
+                mSlider.value = (float)equipdata.GemNum() / num;
                 break;
             case AttributeType.EQUIP_SCORE:
                 processLab.text = equipdata.tEquipGradeLv + "/" + num;

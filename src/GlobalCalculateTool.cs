@@ -710,19 +710,19 @@ public class GlobalCalculateTool
                 // Each product is computed in long before the divide, so a large attack times a
                 // factor in millionths does not overflow int. For example 20000 * 1500000 /
                 // 1000000 = 30000.
-                battleEffectNum = (int)( (long)herodata.mPhysicsAttack * (long)proHeroProfession.tAttackFactor / iBaseFactor );
+                battleEffectNum = (int)( (long)herodata.mPhysicsAttack * proHeroProfession.tAttackFactor / iBaseFactor );
                 break;
 
             case AttackTypeEnum.MAGIC:
-                battleEffectNum = (int)( (long)herodata.mMagicAttack * (long)proHeroProfession.tAttackFactor / iBaseFactor );
+                battleEffectNum = (int)( (long)herodata.mMagicAttack * proHeroProfession.tAttackFactor / iBaseFactor );
                 break;
         }
 
-        battleEffectNum += (int)( (long)(herodata.mPhysicsDefence + herodata.mMagicDefence) * (long)proHeroProfession.tDefenceFactor / iBaseFactor );
-        battleEffectNum += (int)( (long)herodata.mLife * (long)proHeroProfession.tLifeFactor / iBaseFactor );
+        battleEffectNum += (int)( (long)(herodata.mPhysicsDefence + herodata.mMagicDefence) * proHeroProfession.tDefenceFactor / iBaseFactor );
+        battleEffectNum += (int)( (long)herodata.mLife * proHeroProfession.tLifeFactor / iBaseFactor );
         // The profession adjust factor then scales the summed rating, for example 30000 * 1100000
         // / 1000000 = 33000.
-        battleEffectNum = (int)( (long)battleEffectNum * (long)proHeroProfession.tAdjustFactor / iBaseFactor );
+        battleEffectNum = (int)( (long)battleEffectNum * proHeroProfession.tAdjustFactor / iBaseFactor );
 
         herodata.mBattleEffect = battleEffectNum;
         

@@ -106,7 +106,7 @@ public class GoblinBossManager : HotFixBridge
                     long maxHp = UserDataManager.Instance.mRandomGateDataManager.mRandomGateBoss.BossBeginHp();
                     // Float ratio of remaining HP to starting HP. A maxHp of 0 gives NaN or
                     // infinity.
-                    hpSlider.value = (float)nowHp / (float)maxHp;
+                    hpSlider.value = (float)nowHp / maxHp;
                 }
                 break;
             default:

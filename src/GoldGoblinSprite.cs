@@ -510,7 +510,7 @@ public class GoldGoblinSprite : HotFixBridge
                 if(msumBlood != 0)
                 {
                     // Remaining over total. For example, 2500/10000 gives slider 0.25 and "25%".
-                    float presentage = (float)mSurplusBlood / (float)msumBlood;
+                    float presentage = (float)mSurplusBlood / msumBlood;
                     bloodSlider.value = presentage;
                     bloodPrecent.text = System.Math.Round(presentage * 100, 2) + "%";
                 }

@@ -126,7 +126,7 @@ public class HeroData
 		{
 			if (DownLoadDataManager.Instance.mHeroLvUpProDic.ContainsKey(mLv + 1) && DownLoadDataManager.Instance.mHeroLvUpProDic.ContainsKey(mLv))
 			{
-				return (float)this.mExp / (float)((DownLoadDataManager.Instance.mHeroLvUpProDic[mLv + 1].tUpNeedExp) - (DownLoadDataManager.Instance.mHeroLvUpProDic[mLv].tUpNeedExp));
+				return (float)this.mExp / ((DownLoadDataManager.Instance.mHeroLvUpProDic[mLv + 1].tUpNeedExp) - (DownLoadDataManager.Instance.mHeroLvUpProDic[mLv].tUpNeedExp));
 			}
 			return 0;
 		}

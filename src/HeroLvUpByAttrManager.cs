@@ -123,7 +123,7 @@ public class HeroLvUpByAttrManager : HotFixBridge
         int haveExp = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_HERO_REBIRTH_EXP_VALUE);
         if ((haveExp + baseValue) < curMaxValue)
         {
-            endSliderValue = (float)(haveExp + baseValue) / (float)curMaxValue;
+            endSliderValue = (float)(haveExp + baseValue) / curMaxValue;
         }
         else
         {

@@ -250,7 +250,7 @@ public class HeroLvUpManager : HotFixBridge
 			HeroLvUpPro curPro = mHeroLvUpProDic[(int)increaseHerodata.mLv];
 			HeroLvUpPro nextPro = mHeroLvUpProDic[(int)increaseHerodata.mLv + 1];
 			// The fraction of the current level's span. 30 of 120 gives 0.25.
-			expSlider.value = (float)increaseHerodata.mExp / (float)(nextPro.tUpNeedExp - curPro.tUpNeedExp);
+			expSlider.value = (float)increaseHerodata.mExp / (nextPro.tUpNeedExp - curPro.tUpNeedExp);
 			expLab.text = string.Format("{0}{1}/{2}", string.Empty, increaseHerodata.mExp, nextPro.tUpNeedExp - curPro.tUpNeedExp);
 		}
 		else

@@ -121,7 +121,7 @@ public class HeroTrainByAttrManager : HotFixBridge
         {
             // The usable range ends where the stored resource runs out, capped at a full bar. With
             // 150/600 and 200 held, the slider stops at 350/600.
-            endSliderValue = (float)(haveValue + baseValue) / (float)curMaxValue;
+            endSliderValue = (float)(haveValue + baseValue) / curMaxValue;
         }
         else
         { 

@@ -166,7 +166,7 @@ public class OnBuyNewManager : HotFixBridge
             curBuyGroopNum = value;
             totalPriceLab.text = DownLoadDataManager.Instance.GetCostMultiCountNum(costPro.tCostId, curBuyGroopNum, null).ToString();
             // With nothing left the slider is pinned to the full end.
-            buyNumSlider.value = remainGroopNum > 0 ? (float)curBuyGroopNum / (float)remainGroopNum : 1;
+            buyNumSlider.value = remainGroopNum > 0 ? (float)curBuyGroopNum / remainGroopNum : 1;
             curNumLab.text = curBuyGroopNum.ToString();
         }
     }

@@ -163,7 +163,7 @@ public class ShoppingInter : HotFixBridge
 		}
         // The discount factor is in thousandths. For example, a cost of 250 with a factor of 800
         // gives (int)(250 * 800 / 1000) = 200, and any fraction is cut off.
-        mPrice= (int)((float)mshopGoodsPro.tConsumeValue * (float)mshopGoodsPro.tDiscounThoFactor/1000f);              //表里对应的道具购买所需价格
+        mPrice= (int)((float)mshopGoodsPro.tConsumeValue * mshopGoodsPro.tDiscounThoFactor/1000f);              //表里对应的道具购买所需价格
 		// The quantity starts at 1, so the total starts equal to the unit price.
 		totalPrice = mPrice;                               //道具购买的总价
 		realPrice.text = mPrice.ToString();

@@ -402,7 +402,7 @@ public class SiegeManager : HotFixBridge
         else
         {
             // "{0:F}" gives two decimals. Example: 3 wins of 8 gives "37.50".
-            string gaiStr = string.Format("{0:F}", ((double)winCount / (double)allCount) * 100);
+            string gaiStr = string.Format("{0:F}", ((double)winCount / allCount) * 100);
             rankLab.text = string.Format(LabelDescManager.GetStr("Siege_Rank_Rank_Gai"), gaiStr + "%");
         }
         fightTimeLab.text = allCount.ToString();

@@ -237,7 +237,7 @@ public class SignInBenefitsManager : HotFixBridge
             scrollBarLab.text = userSignNum + "/" + showSpRewardId;
             // Float division, because integer division would stay at 0 until the threshold is
             // reached. For example, 7 of 10 gives 0.7.
-            mScrollBar.value = (float)userSignNum / (float)showSpRewardId;
+            mScrollBar.value = (float)userSignNum / showSpRewardId;
             signMask.SetActive(false);
             signIcon.SetActive(false);
         }

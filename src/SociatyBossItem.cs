@@ -63,7 +63,7 @@ public class SociatyBossItem : HotFixBridge
 
         // tStarHp must be non-zero; 300 of 1200 hp gives 0.25 and "25%", with the label truncated
         // toward zero.
-        float percent = (float)mMonster.tHp / (float)mMonster.tStarHp;
+        float percent = (float)mMonster.tHp / mMonster.tStarHp;
         hpSlider.value = percent;
         hpPercentLabel.text = (int)(percent * 100) + "%";
         specialMark.SetActive(bossPro.tType == 2);

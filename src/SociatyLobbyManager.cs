@@ -187,7 +187,7 @@ public class SociatyLobbyManager : HotFixBridge
 		
 		memberNumLabel.text = LabelDescManager.GetStr("Sociaty_Label_MemberNum");
 		memberProgress.text = league.mUserLeagueMap.Count + "/" + maxMember;
-		memberSlider.value = (float)league.mUserLeagueMap.Count / (float)maxMember;
+		memberSlider.value = (float)league.mUserLeagueMap.Count / maxMember;
 		levelLabel.text = LabelDescManager.GetStr("Sociaty_Label_Level");
 		levelLabProgress.text = league.tLeagueLv.ToString();
 		
@@ -197,7 +197,7 @@ public class SociatyLobbyManager : HotFixBridge
 		if (lvDic.ContainsKey(league.tLeagueLv) && !lvDic.ContainsKey(league.tLeagueLv + 1))
 			levelSlider.value = 1;
 		else
-			levelSlider.value = (float)league.tLeagueExp / (float)lvDic[league.tLeagueLv].tUpLvNeedExp;
+			levelSlider.value = (float)league.tLeagueExp / lvDic[league.tLeagueLv].tUpLvNeedExp;
 		
 		rankLabel.text = LabelDescManager.GetStr("Sociaty_Label_Rank");
 		rankLabProgress.text = league.mLeagueRanking.ToString();

@@ -152,7 +152,7 @@ public class Task : HotFixBridge
 			timeLable.text = TimeManager.GetTimeString(contentsTime, "HH:MM:SS");
 			// Slider shows elapsed fraction. For example, a 3600 s task with 900 s left gives
 			// (3600 - 900) / 3600 = 0.75.
-			timeSlider.value = (float)(mFollowerExplore.mFollowerExplorePro.tExploreSecond - contentsTime) / (float)mFollowerExplore.mFollowerExplorePro.tExploreSecond;
+			timeSlider.value = (float)(mFollowerExplore.mFollowerExplorePro.tExploreSecond - contentsTime) / mFollowerExplore.mFollowerExplorePro.tExploreSecond;
 			yield return new WaitForSeconds(1);
 			StopCoroutine("Countdown");
 			StartCoroutine("Countdown");

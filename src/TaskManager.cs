@@ -444,7 +444,7 @@ public class TaskManager : HotFixBridge
         if (speed > _proData.tFinishConditionValue) { speed = _proData.tFinishConditionValue; }
         progressLab.text = speed + "/" + _proData.tFinishConditionValue;
         // A target of zero would give NaN or infinity here.
-        passSlider.value = (float)speed / (float)_proData.tFinishConditionValue;
+        passSlider.value = (float)speed / _proData.tFinishConditionValue;
         // With target value 1201 the description comes from the quest named by tFinishConditionID
         // instead of this one.
         QuestPro descPro = _proData;
