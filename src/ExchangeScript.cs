@@ -34,7 +34,7 @@ public class ExchangeScript : HotFixBridge
         string str = NGUIText.StripSymbols(inputLab.value).Trim();
         if (str == "openluatest")
         {
-            LobbyManager.Instance.SwitchPopView(LobbyPopEnum.Lobby_LuaTestPanel, (Action<GameObject>)null, (Action<string>)null, (List<object>)null);
+            LobbyManager.Instance.SwitchPopView(LobbyPopEnum.Lobby_LuaTestPanel, null, null, null);
             return;
         }
 

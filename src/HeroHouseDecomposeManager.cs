@@ -61,7 +61,7 @@ public class HeroHouseDecomposeManager : HotFixBridge
             {
                 objPrefab.GetComponent<InstructionScript>().instructionEnum = InstructionScript.InstructionEnum.DECOMPOSEHERO;
             };
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_InstructionPanel, handler, (System.Action<string>)null);
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_InstructionPanel, handler, null);
         };
 
     }

@@ -51,7 +51,7 @@ public class HeroLvUpManager : HotFixBridge
 			{
 				self = obj.GetComponent<HeroLvUpManager>();
 			};
-			PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_HeroLvUpPanel, onCreated, (Action<string>)null);
+			PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_HeroLvUpPanel, onCreated, null);
 		}
 		if (self != null)
 		{

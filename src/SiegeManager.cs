@@ -348,13 +348,13 @@ public class SiegeManager : HotFixBridge
             if (attackList.Count < 3)
             {
                 TroopPrefab temp = NGUITools.AddChild(attacTroopkGrid.gameObject, troopPrefab).GetComponent<TroopPrefab>();
-                temp.InitHero((TroopData)null, 0, i, TroopTypeEnum.TROOP_TYPE_COMBINE_ATTACK);
+                temp.InitHero(null, 0, i, TroopTypeEnum.TROOP_TYPE_COMBINE_ATTACK);
                 attackList.Add(temp);
             }
             if (defineList.Count < 3)
             {
                 TroopPrefab temp = NGUITools.AddChild(defineTroopkGrid.gameObject, troopPrefab).GetComponent<TroopPrefab>();
-                temp.InitHero((TroopData)null, 0, i, TroopTypeEnum.TROOP_TYPE_COMBINE);
+                temp.InitHero(null, 0, i, TroopTypeEnum.TROOP_TYPE_COMBINE);
                 defineList.Add(temp);
             }
         }
