@@ -190,14 +190,14 @@ public class DecomposeHeroManager : MonoBehaviour
             herowearequip = new HeroWearEquip();
         }
         Dictionary<int, EquipData> mbagequipdata = Singleton<UserDataManager>.Instance.mBagDataManager.mBagEquipData;
-        equipEnums = new EquipPartTypeEnum[6] {EquipPartTypeEnum.EQUIP_PART_WEAPON ,
+        equipEnums = new EquipPartTypeEnum[equipNum] {EquipPartTypeEnum.EQUIP_PART_WEAPON ,
        EquipPartTypeEnum.EQUIP_PART_HEAD,
        EquipPartTypeEnum.EQUIP_PART_CLOTHES,
        EquipPartTypeEnum.EQUIP_PART_HAND,
        EquipPartTypeEnum.EQUIP_PART_PANTS,
        EquipPartTypeEnum.EQUIP_PART_SHOES};
         // Clears all six slots first so slots left over from a previous hero do not stay visible.
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < equipNum; i++)
         {
             heroEquipSprites[i].spriteName = string.Empty;
             heroEquipBoundSprites[i].spriteName = string.Empty;
@@ -209,7 +209,7 @@ public class DecomposeHeroManager : MonoBehaviour
            
             // Matches each worn part to its fixed slot index in equipEnums; parts outside the six
             // are skipped.
-            for (int j = 0; j < 6; j++)
+            for (int j = 0; j < equipNum; j++)
             {
                 if (keyvale.Key == (int)equipEnums[j])
                 {
