@@ -1861,15 +1861,15 @@ public class GlobalCalculateTool
             case 1:
                 soulMoonStarDic["Sun"] = 0;
                 soulMoonStarDic["Moon"] = deive;
-                soulMoonStarDic["Star"] = 5 - deive;
+                soulMoonStarDic["Star"] = maxShowStarNum - deive;
                 break;
             case 2:
                 soulMoonStarDic["Sun"] = deive;
-                soulMoonStarDic["Moon"] = 5 - deive;
+                soulMoonStarDic["Moon"] = maxShowStarNum - deive;
                 soulMoonStarDic["Star"] = 0;
                 break;
             case 3:
-                soulMoonStarDic["Sun"] = 5;
+                soulMoonStarDic["Sun"] = maxShowStarNum;
                 soulMoonStarDic["Moon"] = 0;
                 soulMoonStarDic["Star"] = 0;
                 break;
@@ -1902,15 +1902,15 @@ public class GlobalCalculateTool
             case 1:
                 stPos = 0;
                 moonPos = deive;
-                starPos = 5 - deive;
+                starPos = maxShowStarNum - deive;
                 break;
             case 2:
                 stPos = deive;
-                moonPos = 5 - deive;
+                moonPos = maxShowStarNum - deive;
                 starPos = 0;
                 break;
             case 3:
-                stPos = 5;
+                stPos = maxShowStarNum;
                 moonPos = 0;
                 starPos = 0;
                 break;
@@ -1958,15 +1958,15 @@ public class GlobalCalculateTool
             case 1:
                 stPos = 0;
                 moonPos = deive;
-                starPos = 5 - deive;
+                starPos = maxShowStarNum - deive;
                 break;
             case 2:
                 stPos = deive;
-                moonPos = 5 - deive;
+                moonPos = maxShowStarNum - deive;
                 starPos = 0;
                 break;
             case 3:
-                stPos = 5;
+                stPos = maxShowStarNum;
                 moonPos = 0;
                 starPos = 0;
                 break;
