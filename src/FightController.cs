@@ -1880,9 +1880,9 @@ public class FightController : HotFixBridge
 		AttackTypeEnum attackType    = AttackTypeEnum.NORMAL;
 		if(skillSinglePro.tHurtType == 0) {
 			damageType   = DamageTypeEnum.NORMAL;
-			// Normal attacks take their type from the profession: a tAttackType of 1 maps to enum
-			// value 1, and anything else maps to 2.
-			attackType   = (AttackTypeEnum)(DownLoadDataManager.Instance.professionDic[person.heroBasePro.tProfession].tAttackType == 1? 1 : 2);
+			// Normal attacks take their type from the profession: a tAttackType of 1 maps to PHYSIC,
+			// and anything else maps to MAGIC.
+			attackType   = DownLoadDataManager.Instance.professionDic[person.heroBasePro.tProfession].tAttackType == 1? AttackTypeEnum.PHYSIC : AttackTypeEnum.MAGIC;
 		}
 		else if(skillSinglePro.tHurtType == 1) {
 			damageType = DamageTypeEnum.SKILL;
