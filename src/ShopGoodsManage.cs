@@ -221,7 +221,7 @@ public class ShopGoodsManage : HotFixBridge
         // in mShopProDic.
         if (!DownLoadDataManager.Instance.mShopProDic.ContainsKey(shopID))
         {
-            shopID = 2;
+            shopID = (int)ShopEnum.SHOP_TYPE_NORMAL;
         }
         if (DownLoadDataManager.Instance.mShopProDic[shopID].tShopType != 4)
         {
@@ -250,7 +250,7 @@ public class ShopGoodsManage : HotFixBridge
             // Shop 6 is sorted a second time after the earlier sort, so its final order comes from
             // HonorShopSort. The earlier sort only matters for ties it leaves, and List.Sort is
             // not stable, so even that order is not kept.
-            if (shopID == 6)
+            if (shopID == (int)ShopEnum.SHOP_TYPE_HONOR)
             {
                 list.Sort(HonorShopSort);
             }
@@ -416,7 +416,7 @@ public class ShopGoodsManage : HotFixBridge
         }
         if (!DownLoadDataManager.Instance.mShopProDic.ContainsKey(mShopID))
         {
-            mShopID = 2;
+            mShopID = (int)ShopEnum.SHOP_TYPE_NORMAL;
         }
         ShopPro shopInfo = DownLoadDataManager.Instance.mShopProDic[mShopID];
         int consumeId = shopInfo.tActiveRefreshValue;
@@ -629,19 +629,19 @@ public class ShopGoodsManage : HotFixBridge
                 InitNormalShopGoods(mShopID);
                 // Shops 16, 19 and 14 open as a single shop from another panel. The tab grid is
                 // hidden, the panel is shifted, and closing returns to the panel they came from.
-                if (mShopID == 16)
+                if (mShopID == (int)ShopEnum.SHOP_TYPE_SOCIATY)
                 {
                     shopGrid.gameObject.SetActive(false);
                     callBackPop = LobbyPopEnum.Lobby_SociatyMainPanel;
                     gameObject.GetComponent<Transform>().localPosition = new Vector3(-70, 0, 0);
                 }
-                else if (mShopID == 19)
+                else if (mShopID == (int)ShopEnum.SHOP_TYPE_EXPEDITION)
                 {
                     shopGrid.gameObject.SetActive(false);
                     callBackPop = LobbyPopEnum.Lobby_ExpeditionPanel;
                     gameObject.GetComponent<Transform>().localPosition = new Vector3(-70, 0, 0);
                 }
-                else if (mShopID == 14)
+                else if (mShopID == (int)ShopEnum.SHOP_TYPE_BOXINTEGRAL)
                 {
                     shopGrid.gameObject.SetActive(false);
                     callBackPop = LobbyPopEnum.Lobby_BoxPanel;
@@ -734,7 +734,7 @@ public class ShopGoodsManage : HotFixBridge
         // mShopID is static and changes even if the shop turns out to be closed. Later refresh and
         // top-up actions then act on this id.
         mShopID = shopEnterId;
-        MateShopTipsLab.gameObject.SetActive(shopEnterId == 3);
+        MateShopTipsLab.gameObject.SetActive(shopEnterId == (int)ShopEnum.SHOP_TYPE_MATE);
 
         SetShopConsumeType(shopEnterId);
         CheckRefreshBtn();
