@@ -223,7 +223,7 @@ public class ShopGoodsManage : HotFixBridge
         {
             shopID = (int)ShopEnum.SHOP_TYPE_NORMAL;
         }
-        if (DownLoadDataManager.Instance.mShopProDic[shopID].tShopType != 4)
+        if (DownLoadDataManager.Instance.mShopProDic[shopID].tShopType != (int)ShopTypeEnum.SHOP_TYPE_TIME)
         {
             List<UserShopGoods> list = new List<UserShopGoods>();
             foreach (UserShopGoods s in Singleton<UserDataManager>.Instance.mShopDataManager.mShopData[shopID].mUserShopGoods.Values)
