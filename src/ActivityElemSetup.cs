@@ -90,7 +90,7 @@ public class ActivityElemSetup :  HotFixBridge
         {
             return;
         }
-        int allTimes = (int)DownLoadDataManager.Instance.intDic[1111].tValue;
+        int allTimes = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ARENA_TIMES_RECOVERY_EVERYDAY].tValue;
         int currentTimes = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_ARENA_TIMES);
 
         currentAmount.text = string.Format("{0}/{1}", currentTimes, allTimes);
@@ -130,7 +130,7 @@ public class ActivityElemSetup :  HotFixBridge
             {
                 CDLab.text = TimeManager.GetTimeString(0, "HH:mm:ss");
             }
-            if(Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_ARENA_TIMES) >= (int)DownLoadDataManager.Instance.intDic[1111].tValue)
+            if(Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_ARENA_TIMES) >= (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ARENA_TIMES_RECOVERY_EVERYDAY].tValue)
             {
                 CDLab.text = TimeManager.GetTimeString(0, "HH:mm:ss");
                 StopCoroutine("ArenaCdTime");
