@@ -644,7 +644,7 @@ public class Arena : HotFixBridge
             case Opcodes.ARENA_ENTER:
                 InitArena();
                 //按钮可用，且清空倒计时
-                if(!DownLoadDataManager.Instance.intDic.ContainsKey(61))
+                if(!DownLoadDataManager.Instance.intDic.ContainsKey((int)IntProEnum.INT_ARENA_REFRESH_CD))
                 {
                     Debuger.LogError(61);
                 }
@@ -653,7 +653,7 @@ public class Arena : HotFixBridge
                 // arena or receiving reward init just redraws the screen.
                 if (isRefresh)
                 {
-                    refreshCd = (int)DownLoadDataManager.Instance.intDic[61].tValue;
+                    refreshCd = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ARENA_REFRESH_CD].tValue;
                     if (refreshCd == 0)
                     {
                         refreshBtn.GetComponent<UIButton>().isEnabled = true;
