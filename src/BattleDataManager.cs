@@ -25,7 +25,7 @@ public class BattleDataManager
         // The loading movie is never played on this platform.
         if (Singleton<PlatDataManager>.Instance.SdkPlatEnum == PlatEnum.PlatEnumTai) return;
 
-        if (!DownLoadDataManager.Instance.intDic.ContainsKey(100))
+        if (!DownLoadDataManager.Instance.intDic.ContainsKey((int)IntProEnum.INT_IS_PLAY_MOVIE))
         {
             Debuger.LogError("intDic not has key:" + 100);
             return;
@@ -33,7 +33,7 @@ public class BattleDataManager
 
         // Playback needs intDic key 100 to be present and set to 1. Otherwise it only logs and
         // returns.
-        if ((int)DownLoadDataManager.Instance.intDic[100].tValue != 1)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_IS_PLAY_MOVIE].tValue != 1)
         {
             Debuger.LogError("不许播放");
             return;
@@ -46,7 +46,7 @@ public class BattleDataManager
             fileName = "loadingMoive.mp4";
 
         FullScreenMovieControlMode cm;
-        if (!DownLoadDataManager.Instance.intDic.ContainsKey(101))
+        if (!DownLoadDataManager.Instance.intDic.ContainsKey((int)IntProEnum.INT_IS_PLAY_MOVIE_NEED_CONTROL))
         {
             cm = FullScreenMovieControlMode.CancelOnInput;
         }
@@ -54,7 +54,7 @@ public class BattleDataManager
         {
             // A value of 1 under intDic key 101 hides the controls. A missing key or any other
             // value lets a tap cancel the movie.
-            if ((int)DownLoadDataManager.Instance.intDic[101].tValue == 1)
+            if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_IS_PLAY_MOVIE_NEED_CONTROL].tValue == 1)
             {
                 cm = FullScreenMovieControlMode.Hidden;
             }
@@ -311,7 +311,7 @@ public class BattleDataManager
             }
             // The scripted first fight always uses the gate id configured under intDic key 20. It
             // overrides any gate picked before.
-            mGateId = (int)DownLoadDataManager.Instance.intDic[20].tValue;
+            mGateId = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_FIRST_FIGHT_COMMON_GATE].tValue;
             InitMyFirstFight();
         }
         else
