@@ -101,7 +101,7 @@ public class BoxManager : HotFixBridge  {
     {
         // Config entry 41 with value 1 shows the integral shop button; any other value hides it.
         // The key must exist in intDic or the lookup throws.
-        if (DownLoadDataManager.Instance.intDic[41].tValue == 1)
+        if (DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_BOXINTEGRAL_BOTTON].tValue == 1)
         {
             integralBtn.SetActive(true);
         }
