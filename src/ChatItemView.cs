@@ -418,8 +418,8 @@ public class ChatManager : HotFixBridge
             // When the player holds an item that gives uses, this returns without showing the
             // purchase prompt.
             if (GlobalCommonFunc.HaveItem(AttrType.ATTR_SPEAK_NUM)) return;
-            int botFirst = (int)DownLoadDataManager.Instance.intDic[1005].tValue;
-            int tAddNumber = (int)DownLoadDataManager.Instance.intDic[1006].tValue;
+            int botFirst = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_CHAT_SPEAK_CARK_PRICE].tValue;
+            int tAddNumber = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_CHAT_SPEAK_CARK_BUY_NUM].tValue;
             int cost = botFirst * tAddNumber;
 
             System.Action AddChatTime = () =>
