@@ -149,10 +149,10 @@ public class CommbineOfHeroManager: HotFixBridge
         // intDic[1101] gives the number of hero slots. Slot objects are created on the first call
         // only, named with descending numbers so the grid sorts them, and later calls just clear
         // them.
-        int heroSerial = (int)DownLoadDataManager.Instance.intDic[1101].tValue;
-        for (int i = 0; i < (int)DownLoadDataManager.Instance.intDic[1101].tValue; i++)
+        int heroSerial = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue;
+        for (int i = 0; i < (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue; i++)
         {
-            if (mTroopHeroList.Count >= (int)DownLoadDataManager.Instance.intDic[1101].tValue)
+            if (mTroopHeroList.Count >= (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue)
             {
                 mTroopHeroList[i].InitClear(lobbyShare);
                 continue;
@@ -283,7 +283,7 @@ public class CommbineOfHeroManager: HotFixBridge
             case AttributeType.TROOP_HERO_STAMP:
                 // Mark progress is flattened as (layer - 1) * maxLv + lv; with maxLv 10, layer 2
                 // lv 3 gives 13. A hero with no mark counts as 0.
-                int maxLv = (int)DownLoadDataManager.Instance.intDic[62].tValue;
+                int maxLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_MARK_MAX_LV].tValue;
                 troopList.Sort((o, oo) => {
 
                     int oData = 0;
