@@ -114,7 +114,7 @@ public class CountRecoveryDataManager {
         }
         int lastUT = mCountRecoveryDic[CountRecoveryType.CRCY_ENERGY].tLastRecoveryUT;
         int speedUT = DownLoadDataManager.Instance.mCountRecoveryProDic[CountRecoveryType.CRCY_ENERGY].tRecoverySpeed;
-        int maxCount = (int)DownLoadDataManager.Instance.intDic[7301].tValue;
+        int maxCount = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTR_ENERGY_MAX_NUM].tValue;
         int attrCount = UserDataManager.Instance.mUserAttr.GetAttr(AttrType.ATTR_ENERGY);
         if (lastUT + speedUT - TimeManager.GetEpochSyn() <= 0) {
             if (attrCount < maxCount) {
