@@ -529,7 +529,7 @@ public class EquipManager : HotFixBridge
         }
 
         //隐藏强化的按钮
-        if (DownLoadDataManager.Instance.intDic[73].tValue == 1)
+        if (DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SHIELDING_EQUIPSTHENGTHENSYSTEM].tValue == 1)
         {
             sthengthenBtn.SetActive(false);
         }
