@@ -408,7 +408,7 @@ public class ExchengSoulMan : HotFixBridge
 
         // Config entry 20235 names the consume row for the swap item; 0 means no item option and
         // gold is shown.
-        int item_type = (int)(DownLoadDataManager.Instance.intDic[20235].tValue);
+        int item_type = (int)(DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_SWAP_CONSUME_ID].tValue);
 
         if (item_type != 0)
         {
@@ -476,7 +476,7 @@ public class ExchengSoulMan : HotFixBridge
         }
 
         // Config entry 20234 is the player level at which the swap opens.
-        int opleve= (int)(DownLoadDataManager.Instance.intDic[20234].tValue);
+        int opleve= (int)(DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_SWAP_NEED_USER_LV].tValue);
         int mlv = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_LV);
         if (mlv < opleve)
         {
