@@ -157,7 +157,7 @@ public class ExpeditionManager : HotFixBridge
 		CheckCorrect();
 		// costId is read before the reset count label is built, and ReStart uses it later, so Init
 		// must run before the reset button is useful.
-		costId = DownLoadDataManager.Instance.intDic[7702].tValue;
+		costId = DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_EXPEDITION_RESET_GATE_COST_ID].tValue;
 		var num = 0;
 		var intNum = 0;
 		DownLoadDataManager.Instance.GetLastCanCostCount(costId, out num, out intNum);
