@@ -103,7 +103,7 @@ public class ExpeditionPlayInfo : HotFixBridge
 		troopIdList = enemyInfo.mArenaEnemyTroop.mTroopHeroIdList;
 		// The number of lineup slots comes from config entry 1101. Slots are created once and then
 		// reused and cleared on each Init.
-		maxTroopsCell = (int)DownLoadDataManager.Instance.intDic[1101].tValue;
+		maxTroopsCell = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue;
 		KitBagAtlasManager.SetSprite(userSpr, enemyInfo.tStrRoleHead);
 
 		if (heroMap.ContainsKey(enemyInfo.tNowMainHeroId))
