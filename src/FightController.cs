@@ -2068,7 +2068,7 @@ public class FightController : HotFixBridge
 		yield return new WaitForSeconds(1f);
 		// Energy is added to every team that has skill buttons, once per second. The coroutine
 		// restarts itself after each pass.
-		int energy = (int)DownLoadDataManager.Instance.intDic[5].tValue;
+		int energy = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_ADD_ENERGY_SECOND].tValue;
 		foreach(FightCamp camp in fightCampList)
 		{
 			foreach(FightTeam team in camp.fightTeamList)
