@@ -200,7 +200,7 @@ public class FightDamage
                 // Defence reduction: damage²/(damage + k·defence), where k is intDic[14] in
                 // thousandths. With damage 100, k 1000 and defence 100, the hit becomes 50, then
                 // ×0.95–1.05 jitter.
-                val = damage + (int)DownLoadDataManager.Instance.intDic[14].tValue * 1f / 1000 * dRes;
+                val = damage + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_DEFENCE_FACTOR].tValue * 1f / 1000 * dRes;
                 if (val == 0)
                 {
                     damage *= (UnityEngine.Random.Range(950, 1050) * 1f / 1000);
@@ -216,12 +216,12 @@ public class FightDamage
                 if (enemyPerson.personTypeEnum == PersonTypeEnum.MONSTER)
                 {
                     //玩家对怪物普攻 会有伤害变化
-                    damage *= ((int)DownLoadDataManager.Instance.intDic[12].tValue / 1000f);
+                    damage *= ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_COMMON_ATTACK_HURT_COMPUTER].tValue / 1000f);
                 }
                 else
                 {
                     //玩家普攻会有伤害变化
-                    damage *= ((int)DownLoadDataManager.Instance.intDic[11].tValue) / 1000f;
+                    damage *= ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_COMMON_ATTACK_HURT_PLAYER].tValue) / 1000f;
                 }
 
                 //普通暴击 = 暴击率-抗暴击
