@@ -120,7 +120,7 @@ public class FightHeroHeadPrefab : HotFixBridge
         if (UseLua(SetSpBarStr)) return;
         
         // intDic[7] is the SP cap used to fill the bar.
-        int maxSp = (int)DownLoadDataManager.Instance.intDic[7].tValue;
+        int maxSp = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_NUM_OF_SP].tValue;
 
         spBar.value = fightHeroData.spPoint * 1f / maxSp;
     }
