@@ -309,8 +309,8 @@ public class FightPersonController : HotFixBridge
         bloodPrefab = FightController.Instance.bloodPrefab;
         shadowPrefab = FightController.Instance.shadowPrefab;
         this.team = team;
-        mEnergyAttack = (int)DownLoadDataManager.Instance.intDic[1].tValue;
-        cEnergyHurt = (int)DownLoadDataManager.Instance.intDic[4].tValue;
+        mEnergyAttack = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_ATTACT_ADD_ENERGY_SELF].tValue;
+        cEnergyHurt = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_HURT_ADD_ENERGY_OTHER].tValue;
 
 
         /* 怪物释放技能  召唤怪物释放技能 初始化警报  */
