@@ -205,7 +205,7 @@ public class FightResultHero : HotFixBridge
     void HeroHpAdd(string mString) {
         if (this.UseLua<string>("HeroHpAdd", mString)) { return; }
         // The restore percentage shown comes from config table entry 7704.
-        int backLifePerOfAssault = (int)DownLoadDataManager.Instance.intDic[7704].tValue;
+        int backLifePerOfAssault = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_EXPEDITION_RESTORE_HP].tValue;
         mHpTween.GetComponent<UILabel>().text = string.Format(LabelDescManager.GetStr("Expedition_Hero_Hp_Restore_Tips"), backLifePerOfAssault);
         hpAnimation.gameObject.SetActive(false);
         mHpTween.gameObject.SetActive(true);
