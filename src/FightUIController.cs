@@ -79,7 +79,7 @@ public class FightUIController : HotFixBridge
 
         // Config entry 86 decides whether the speed button is shown. When it is not 1, the button
         // is hidden and the saved speed is forced to 1, so SetFastScale later picks normal speed.
-        if((int)(DownLoadDataManager.Instance.intDic[86].tValue) == 1)
+        if((int)(DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_FIGHT_FAST_BTN].tValue) == 1)
         {
             fastBtn.gameObject.SetActive(true);
         }
