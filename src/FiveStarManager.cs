@@ -59,7 +59,7 @@ public class FiveStarManager : HotFixBridge
                 break;
         }
         // Reads the reward id from config entry 3300, which must exist or the lookup throws.
-        int itemId = (int)DownLoadDataManager.Instance.intDic[3300].tValue;
+        int itemId = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_EVALUATE_GET_REWARD_ID].tValue;
 
         List<RewardGoodPro> tList = DownLoadDataManager.Instance.GetReward(itemId, 1000);
         int index = 0;
@@ -110,7 +110,7 @@ public class FiveStarManager : HotFixBridge
         string url = Singleton<PlatDataManager>.Instance.mEvaluateUrl;
         Application.OpenURL(url);
         // The wait length in seconds comes from config entry 103.
-        int time = (int)DownLoadDataManager.Instance.intDic[103].tValue;
+        int time = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_FIVE_STAR_GETREWARD_TIME].tValue;
         yield return new WaitForSeconds(time);
         // Refreshes only if the server has already moved the status to Enter while the player was
         // away.
