@@ -94,7 +94,7 @@ public class FriendShipItem : HotFixBridge
         var heroDic = DownLoadDataManager.Instance.heroDic;
 
         // The slot count comes from config entry 1101. Each slot starts as a placeholder portrait.
-        for (int i = 0; i < DownLoadDataManager.Instance.intDic[1101].tValue; i++)
+        for (int i = 0; i < DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue; i++)
         {
             if (i >= mHeroList.Count)
             {
