@@ -75,7 +75,7 @@ public class GiftSelect : HotFixBridge
         {
             // Config entry 1815 equal to 1 also excludes heroes with mIfTroop set; main heroes are
             // always excluded.
-            if ((int)DownLoadDataManager.Instance.intDic[1815].tValue == 1)
+            if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue == 1)
             {
                 if (DownLoadDataManager.Instance.heroDic[LstHeroDatas[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && LstHeroDatas[i].mIfTroop==0 && LstHeroDatas[i].mIsMainHero==0)
                 {
