@@ -257,7 +257,7 @@ public class GlobRask : HotFixBridge
         // Config entry 1815 equal to 1 also excludes heroes with mIfTroop set. A hero must hold
         // every monster gift ID; lists of more than three IDs match no case and send an empty
         // list.
-        if ((int)DownLoadDataManager.Instance.intDic[1815].tValue == 1)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue == 1)
         {
             switch (mMonsterClass.giftIdList.Count)
             {
