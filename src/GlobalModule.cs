@@ -853,14 +853,14 @@ public class GlobalModule : MonoBehaviour
        
         // intDic entry 100 must exist and equal 1 for the movie to play; in every skip path
         // callBack still runs, so the lobby flow always continues.
-        if (!DownLoadDataManager.Instance.intDic.ContainsKey(100))
+        if (!DownLoadDataManager.Instance.intDic.ContainsKey((int)IntProEnum.INT_IS_PLAY_MOVIE))
         {
             Debuger.LogError("intDic not has key:" + 100);
             callBack();
             return;
         }
 
-        if ((int)DownLoadDataManager.Instance.intDic[100].tValue != 1)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_IS_PLAY_MOVIE].tValue != 1)
         {
             Debuger.LogError("不许播放");
             callBack();
