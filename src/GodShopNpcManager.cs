@@ -40,7 +40,7 @@ public class GodShopNpcManager : HotFixBridge
         }
 
         // The NPC id comes from the int table entry 23.
-        int minID = (int)DownLoadDataManager.Instance.intDic[23].tValue;
+        int minID = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GODLIN_SHOP_ID].tValue;
         GodlinShopNpc(npcPro[minID]);
         _time = time;
         _cd = cd;
