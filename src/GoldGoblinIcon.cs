@@ -76,7 +76,7 @@ public class GoldGoblinIcon : HotFixBridge
     {
         if (func == "GobLin_Shop")
         {
-            int shopId = (int)DownLoadDataManager.Instance.intDic[23].tValue;
+            int shopId = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GODLIN_SHOP_ID].tValue;
             NpcPro npcPro = DownLoadDataManager.Instance.mNpcProDic[shopId];
             KitBagAtlasManager.SetSprite(goblinIcon, npcPro.tIcon);
         }
