@@ -234,7 +234,7 @@ public class GoldGoblinSprite : HotFixBridge
     {
         int mSign = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_ENERGY);
         // intDic[7301] holds the energy cap. The same key is read again in the ENERGY_BUY reply.
-        int mMaxSign = (int)DownLoadDataManager.Instance.intDic[7301].tValue;
+        int mMaxSign = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTR_ENERGY_MAX_NUM].tValue;
         string energy = mSign + "/" + mMaxSign;
         energyLabel.text = energy;
 
@@ -275,7 +275,7 @@ public class GoldGoblinSprite : HotFixBridge
     {
         // intDic[54] is read in milliseconds and turned into seconds. For example, 5000 gives 5 s
         // between rank requests.
-        float refrash = (int)DownLoadDataManager.Instance.intDic[54].tValue/1000.0f;//时间
+        float refrash = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GoldGoblin_RANK_REFRESHTIME].tValue/1000.0f;//时间
         while (true)
         {
             // Rank replies come back through OnReceive as RANK_GET_SIMP_RANK_INFO, which fills the
@@ -341,7 +341,7 @@ public class GoldGoblinSprite : HotFixBridge
         // click does nothing.
         if (!GlobalCommonFunc.HaveItem(AttrType.ATTR_ENERGY))
         {
-            int needCostGold = DownLoadDataManager.Instance.GetNextCostNum((int)DownLoadDataManager.Instance.intDic[7302].tValue);
+            int needCostGold = DownLoadDataManager.Instance.GetNextCostNum((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTR_ENERGY_BUY_COST_ID].tValue);
             Action action = () =>
             {
                 // Gold is checked again when the player confirms, not when the dialog is built.
@@ -355,7 +355,7 @@ public class GoldGoblinSprite : HotFixBridge
                 Singleton<SendPacket>.Instance.ENERGY_BUY();
             };
             
-            int mSignCanBuyItemId =(int)DownLoadDataManager.Instance.intDic[7303].tValue;
+            int mSignCanBuyItemId =(int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTR_ENERGY_BUY_ADD_NUM].tValue;
 
             GlobalModule.Instance.ShowTips(string.Format(LabelDescManager.GetStr("GoldGoblin_ShowCost"), needCostGold, mSignCanBuyItemId), action); 
         }
@@ -369,7 +369,7 @@ public class GoldGoblinSprite : HotFixBridge
         if(UseLua("AddEnergyBtn")){
             return;
         }
-        int needCostGold = DownLoadDataManager.Instance.GetNextCostNum((int)DownLoadDataManager.Instance.intDic[7302].tValue);
+        int needCostGold = DownLoadDataManager.Instance.GetNextCostNum((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTR_ENERGY_BUY_COST_ID].tValue);
         Action action = () =>
         {
             if (Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_GOLD) < needCostGold)
@@ -522,7 +522,7 @@ public class GoldGoblinSprite : HotFixBridge
                 break;
             case Opcodes.ENERGY_BUY://购买体力成功
                 int mbuySign = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_ENERGY);
-                int mbuyMaxSign = (int)DownLoadDataManager.Instance.intDic[7301].tValue;
+                int mbuyMaxSign = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTR_ENERGY_MAX_NUM].tValue;
                 string mbuyEnergy = mbuySign + "/" + mbuyMaxSign;
                 energyLabel.text = mbuyEnergy;
                 GlobalModule.Instance.ShowTextTips(LabelDescManager.GetStr("GoldGoblin_EnergyBuySucceed"));
