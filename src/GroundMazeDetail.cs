@@ -475,7 +475,7 @@ public class GroundMazeDetail : HotFixBridge
         }
         if (go == resetBtn)
         {
-            int id = (int)DownLoadDataManager.Instance.intDic[7202].tValue;
+            int id = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SUPERGATE_RESET_GATE].tValue;
 
             int needGold = DownLoadDataManager.Instance.GetNextCostNum(id);
 
