@@ -194,7 +194,7 @@ public class GroundMazeManager:HotFixBridge
                 if (GlobalCommonFunc.HaveItem(AttrType.ATTR_SUPER_SPACE_RESET_GATE_COUNT)) return;
                 // MACROSS_House buys a reset of the gate count, not a challenge count. Its cost id
                 // comes from a global int setting rather than the attribute table.
-                proId = (int) DownLoadDataManager.Instance.intDic[7206].tValue;
+                proId = (int) DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SUPER_SPACE_BUY_RESET_GATE_COUNT_COSTID].tValue;
                 needGold = DownLoadDataManager.Instance.GetNextCostNum(proId);
 
                 if (GlobalCommonFunc.GetIsNeedToVip(proId)) return;
