@@ -57,7 +57,7 @@ public class HeroPrefabOfBag : HotFixBridge
 
         if (heroId != 0 && Troops.Instance.troopType == TroopTypeEnum.TROOP_TYPE_CHRONO)
         {
-            int a = (int)DownLoadDataManager.Instance.intDic[7201].tValue;
+            int a = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SUPERGATE_RESET_HERO].tValue;
             int needGold = DownLoadDataManager.Instance.GetNextCostNum(a);
             // When this VIP check returns true, no dialog is shown and nothing is sent.
             if (GlobalCommonFunc.GetIsNeedToVip(a))
@@ -71,11 +71,11 @@ public class HeroPrefabOfBag : HotFixBridge
         }
         if (heroId != 0 && Troops.Instance.troopType == TroopTypeEnum.TROOP_TYPE_EXPEDITION)
         {
-            if (!DownLoadDataManager.Instance.intDic.ContainsKey(7703))
+            if (!DownLoadDataManager.Instance.intDic.ContainsKey((int)IntProEnum.INT_EXPEDITION_RESETH_ERO_COST_ID))
             {
                 Debuger.LogError("intpro not has key:" + 7703);
             }
-            int a = (int)DownLoadDataManager.Instance.intDic[7703].tValue;
+            int a = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_EXPEDITION_RESETH_ERO_COST_ID].tValue;
             int needGold = DownLoadDataManager.Instance.GetNextCostNum(a);
             if (GlobalCommonFunc.GetIsNeedToVip(a))
             {
@@ -159,7 +159,7 @@ public class HeroPrefabOfBag : HotFixBridge
 
             // Exploring heroes are greyed and labelled only in common battles, and only when
             // config value 1815 equals 1.
-            int fakeTroop = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
+            int fakeTroop = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue;
             if (heroData.mHeroState == HeroState.HERO_STATE_FOLLOWER_EXPLORE && Singleton<UserDataManager>.Instance.mBattleDataManager.mBattleType == BattleType.COMMON && fakeTroop == 1)
             {
                 black.gameObject.SetActive(true);
@@ -261,7 +261,7 @@ public class HeroPrefabOfBag : HotFixBridge
             }
 
             //异乡人处理
-            int fakeTroop = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
+            int fakeTroop = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue;
             // This runs after the switch, so the exploring rule overrides the overlay state set
             // there.
             if (heroData != null && heroData.mHeroState == HeroState.HERO_STATE_FOLLOWER_EXPLORE && Singleton<UserDataManager>.Instance.mBattleDataManager.mBattleType == BattleType.COMMON && fakeTroop == 1)
