@@ -86,10 +86,10 @@ public class HintManager
         int nowDay = TimeManager.GetNowDayEpochFromString("0");
         // The four windows are offsets from the start of today taken from int config entries. For
         // example, a day start of 1,000,000 plus an offset of 43,200 gives 1,043,200.
-        int startOne = nowDay + (int)DownLoadDataManager.Instance.intDic[2102].tValue;
-        int overOne = nowDay + (int)DownLoadDataManager.Instance.intDic[2103].tValue;
-        int startTwo = nowDay + (int)DownLoadDataManager.Instance.intDic[2104].tValue;
-        int overTwo = nowDay + (int)DownLoadDataManager.Instance.intDic[2105].tValue;
+        int startOne = nowDay + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LUNCH_BEGIN].tValue;
+        int overOne = nowDay + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LUNCH_END].tValue;
+        int startTwo = nowDay + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_DINNER_BEGIN].tValue;
+        int overTwo = nowDay + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_DINNER_END].tValue;
         int hintNum = 0;
         int canGetRewardNum = 0;
         int hintNumTest = 0;
