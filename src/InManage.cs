@@ -642,7 +642,7 @@ public class InManage : HotFixBridge
 
 		int restTimes = Singleton<UserDataManager>.Instance.mDailyActivityData.tFollowerExploreTimes;
 		// Purchases stop once the current count reaches the configured maximum.
-		int maxValue = (int)DownLoadDataManager.Instance.intDic[1409].tValue;
+		int maxValue = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_FOLLOWER_EXPLORE_DAILY_TIMES].tValue;
 		System.Action onAction = () =>
 		{
 			if (Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_GOLD) < needGold)
@@ -922,7 +922,7 @@ public class InManage : HotFixBridge
 		List<HeroData> herolist = new List<HeroData>();
 		// When the config flag is 1, heroes that are in a troop are also left out of the idle
 		// list.
-		if ((int)DownLoadDataManager.Instance.intDic[1815].tValue == 1)
+		if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue == 1)
 		{
 			List<HeroData> tableList = new List<HeroData>();
 			// 遍历整理空闲英雄
