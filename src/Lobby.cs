@@ -1163,7 +1163,7 @@ public class Lobby : HotFixBridge
             // time is the last recovery time plus the value stored under intDic key 1102, minus
             // now.
             int time = Singleton<UserDataManager>.Instance.mStrengthRecoveryDataManager.mLastRecoveryUT +
-                (int)DownLoadDataManager.Instance.intDic[1102].tValue -
+                (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_STRENGTH_RECOVERY].tValue -
                 TimeManager.GetEpochSyn();
             // A recovery request is sent when time is an exact multiple of INT_STRENGTH_RECOVERY
             // and stamina is below the level limit. For example, with time 360 and an interval of
@@ -1427,7 +1427,7 @@ public class Lobby : HotFixBridge
             case Opcodes.SYS_NOTICE_SC_CHANGE:
             case Opcodes.SYS_TIME_NOTICE_SC_CHANGE:
                 // Notices are added only when the value under intDic key 40 is exactly 1.
-                if ((int)DownLoadDataManager.Instance.intDic[40].tValue == 1)
+                if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_PUBLIC_NOTICE_SWITCH].tValue == 1)
                 {
                     PublicNoticeManager.AddNotice();
                 }
@@ -1772,7 +1772,7 @@ public class Lobby : HotFixBridge
             fiveStarBtn.SetActive(false);
             return;
         }
-        if (!DownLoadDataManager.Instance.intDic.ContainsKey(3300))
+        if (!DownLoadDataManager.Instance.intDic.ContainsKey((int)IntProEnum.INT_EVALUATE_GET_REWARD_ID))
         {
             fiveStarBtn.SetActive(false);
             return;
