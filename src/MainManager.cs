@@ -259,7 +259,7 @@ public class MainManager : HotFixBridge
 
         // The arrows show inside the inclusive level ranges from config keys 56 to 57 and 58 to
         // 59. A missing key throws.
-        arrowEff1.SetActive(lv >= intDic[56].tValue && lv <= intDic[57].tValue);
-        arrowEff2.SetActive(lv >= intDic[58].tValue && lv <= intDic[59].tValue);
+        arrowEff1.SetActive(lv >= intDic[(int)IntProEnum.INT_MAIN_TASK_ARROW_OPEN].tValue && lv <= intDic[(int)IntProEnum.INT_MAIN_TASK_ARROW_CLOSE].tValue);
+        arrowEff2.SetActive(lv >= intDic[(int)IntProEnum.INT_DAILY_TASK_ARROW_OPEN].tValue && lv <= intDic[(int)IntProEnum.INT_DAILY_TASK_ARROW_CLOSE].tValue);
     }
 }
