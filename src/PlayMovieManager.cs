@@ -131,13 +131,13 @@ public class PlayMovieManager : HotFixBridge
 
         // Setting 101 with value 1 hides the controls so input cannot cancel; a missing setting or
         // any other value lets a tap cancel.
-        if (!DownLoadDataManager.Instance.intDic.ContainsKey(101))
+        if (!DownLoadDataManager.Instance.intDic.ContainsKey((int)IntProEnum.INT_IS_PLAY_MOVIE_NEED_CONTROL))
         {
             controlMod = FullScreenMovieControlMode.CancelOnInput;
         }
         else
         {
-            if (DownLoadDataManager.Instance.intDic[101].tValue == 1)
+            if (DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_IS_PLAY_MOVIE_NEED_CONTROL].tValue == 1)
             {
                 controlMod = FullScreenMovieControlMode.Hidden;
             }
