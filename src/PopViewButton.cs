@@ -23,14 +23,14 @@ public class PopViewButton : HotFixBridge
         {
             // The table value with key 35 equal to 0 hides the strategy button; intDic must
             // contain keys 35 and 72 or the lookup throws.
-            if ((int)DownLoadDataManager.Instance.intDic[35].tValue == 0)
+            if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GONGLUE_OPEN].tValue == 0)
             {
                 gameObject.SetActive(false);
             }
         }
         if (popEnum == LobbyPopEnum.Lobby_BoxPanel)
         {
-            if ((int)DownLoadDataManager.Instance.intDic[72].tValue == 1)
+            if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SHIELDING_BOXSYSTEM].tValue == 1)
             {
                 gameObject.SetActive(false);
             }
