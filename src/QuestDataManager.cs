@@ -34,12 +34,12 @@ public class QuestDataManager
         // entry 2102 would open lunch at tZeroTime + 43200.
         int tZeroTime = TimeManager.GetNowDayEpochFromString("0") + TimeManager._timeZoneOffset;
 
-        int tQuestOpenTimeLunch = tZeroTime + (int)DownLoadDataManager.Instance.intDic[2102].tValue;
-        int tQuestOverTimeLunch = tZeroTime + (int)DownLoadDataManager.Instance.intDic[2103].tValue;
-        int tQuestOpenTimeDinner = tZeroTime + (int)DownLoadDataManager.Instance.intDic[2104].tValue;
-        int tQuestOverTimeDinner = tZeroTime + (int)DownLoadDataManager.Instance.intDic[2105].tValue;
-        int tQuestOpenTimeLateSnak = tZeroTime + (int)DownLoadDataManager.Instance.intDic[2106].tValue;
-        int tQuestOverTimeLateSnak = tZeroTime + (int)DownLoadDataManager.Instance.intDic[2107].tValue;
+        int tQuestOpenTimeLunch = tZeroTime + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LUNCH_BEGIN].tValue;
+        int tQuestOverTimeLunch = tZeroTime + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LUNCH_END].tValue;
+        int tQuestOpenTimeDinner = tZeroTime + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_DINNER_BEGIN].tValue;
+        int tQuestOverTimeDinner = tZeroTime + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_DINNER_END].tValue;
+        int tQuestOpenTimeLateSnak = tZeroTime + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LAST_SNACK_BEGIN].tValue;
+        int tQuestOverTimeLateSnak = tZeroTime + (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LAST_SNACK_END].tValue;
 
         // A meal quest still marked can-done outside its window is stale, so the server is asked
         // to recheck it; only one request is sent per call.
