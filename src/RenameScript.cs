@@ -44,7 +44,7 @@ public class RenameScript : HotFixBridge
         if (UseLua("Init")) return;
 
         //先读取基础数据
-        int renameID = (int)DownLoadDataManager.Instance.intDic[2200].tValue;
+        int renameID = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_CHANGE_NAME_COST_ID].tValue;
 
         // Reset before the lookup so that owning no matching card leaves the count at zero and the
         // confirm button falls through to the shop prompt.
