@@ -815,7 +815,7 @@ public class RiskTaskManage : HotFixBridge
         giftSelectLable.text = LabelDescManager.GetStr("FollowerExploration_ShowAllGift1");
         // Setting 1815 equal to 1 also hides heroes with a non-zero mIfTroop. This same switch is
         // checked in SelectHeroDataFromHeroMap and SendAllHeroQuset.
-        if ((int)DownLoadDataManager.Instance.intDic[1815].tValue == 1)
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue == 1)
    
         {
             // 过滤英雄出征和主将
@@ -1086,7 +1086,7 @@ public class RiskTaskManage : HotFixBridge
         tempHeroList = tempUserHeroList.ToList();
         for (int i = 0; i < tempHeroList.Count; i++)
         {
-            if ((int)DownLoadDataManager.Instance.intDic[1815].tValue == 1)
+            if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue == 1)
             {
                 // A hero qualifies when its template's tStrGift contains the talent type. heroData
                 // must hold the mHeroProId of every listed hero.
@@ -1194,7 +1194,7 @@ public class RiskTaskManage : HotFixBridge
         {
             return;
         }
-        int mFellowExploreTimes = (int)DownLoadDataManager.Instance.intDic[1409].tValue;
+        int mFellowExploreTimes = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_FOLLOWER_EXPLORE_DAILY_TIMES].tValue;
         int tempTaskTime = Singleton<UserDataManager>.Instance.mDailyActivityData.tFollowerExploreTimes;
         int numberlimit = 0;
         int curUseNum = 0;
@@ -1478,7 +1478,7 @@ public class RiskTaskManage : HotFixBridge
         Dictionary<int, HeroData> tempHeroTyepMap = new Dictionary<int, HeroData>();
         Dictionary<int, HeroPro> hero = DownLoadDataManager.Instance.heroDic;
         bool flag = false;
-        int setting = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
+        int setting = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue;
 
         // Pass one: for each global sub-task, at most one free hero is picked for the sub-task's
         // first talent (giftIdList[0]). A talent that a hero already in the team covers is
@@ -1589,7 +1589,7 @@ public class RiskTaskManage : HotFixBridge
 
                 if (!savaHeroInformationList.Contains(herData))
                 {
-                    if ((int)DownLoadDataManager.Instance.intDic[1815].tValue == 1)
+                    if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue == 1)
                     {
                         if (herData.mIsMainHero != BoolEnum.BOOL_TRUE && herData.mIfTroop == 0 && herData.mHeroState != HeroState.HERO_STATE_FOLLOWER_EXPLORE)
                         {
