@@ -93,7 +93,7 @@ public class RoleChangeMgr : HotFixBridge
     private void Init()
     {
         // Config entry 1820 gives a cost id, and the label shows the next cost for that id.
-        int mID = (int)DownLoadDataManager.Instance.intDic[1820].tValue;
+        int mID = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_CH_PRO_COST_ID].tValue;
         int tCostID = DownLoadDataManager.Instance.mCostProDic[mID].tCostId;
         costDiamondLabel.text = DownLoadDataManager.Instance.GetNextCostNum(tCostID).ToString();
 
