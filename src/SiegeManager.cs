@@ -409,7 +409,7 @@ public class SiegeManager : HotFixBridge
         LabelSet();
         // Target hero count = per-slot count in entry 1101 times the slots the player's level
         // unlocks (0 to 3).
-        int defAttCount = (int)DownLoadDataManager.Instance.intDic[1101].tValue * SetMaxHero();
+        int defAttCount = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue * SetMaxHero();
         attackNumLab.text = string.Format("({0}/{1})", attackTraopSum, defAttCount);
         if (attackTraopSum < defAttCount)
         {
@@ -493,9 +493,9 @@ public class SiegeManager : HotFixBridge
         int useLv = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_LV);
         List<int> lvList = new List<int>()
         {
-            (int)DownLoadDataManager.Instance.intDic[66].tValue,
-            (int)DownLoadDataManager.Instance.intDic[67].tValue,
-            (int)DownLoadDataManager.Instance.intDic[68].tValue
+            (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_ONE].tValue,
+            (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_TWO].tValue,
+            (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_THREE].tValue
         };
         foreach (var temp in lvList)
         {
