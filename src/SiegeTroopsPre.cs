@@ -78,12 +78,12 @@ public class SiegeTroopsPre : HotFixBridge
 
         List<int> heroIdList = troopData.mTroopHeroIdList;
         Dictionary<int, HeroData> heroDataDic = Singleton<UserDataManager>.Instance.mHeroDataManager.mHeroMap;
-        int number = (int)DownLoadDataManager.Instance.intDic[1101].tValue;
+        int number = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue;
         // Icon slots are created once, with the count taken from config 1101. Later calls only
         // clear them. New slots are named counting down: with 5 slots, "0005" through "0001".
-        for (int i = 0; i < (int)DownLoadDataManager.Instance.intDic[1101].tValue; i++)
+        for (int i = 0; i < (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue; i++)
         {
-            if (mTroopHeroList.Count >= (int)DownLoadDataManager.Instance.intDic[1101].tValue)
+            if (mTroopHeroList.Count >= (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue)
             {
                 mTroopHeroList[i].InitClear(lobbyShare);
             }
@@ -116,15 +116,15 @@ public class SiegeTroopsPre : HotFixBridge
             {
                 case 0:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_OutWall_Solider");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[66].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_ONE].tValue;
                     break;
                 case 1:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_InWall_Solider");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[67].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_TWO].tValue;
                     break;
                 case 2:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_MyWall_Solider");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[68].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_THREE].tValue;
                     break;
             }
         }
@@ -136,15 +136,15 @@ public class SiegeTroopsPre : HotFixBridge
             {
                 case 0:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_First_Troop");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[66].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_ONE].tValue;
                     break;
                 case 1:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_Second_Troop");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[67].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_TWO].tValue;
                     break;
                 case 2:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_Three_Troop");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[68].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_THREE].tValue;
                     break;
             }
         }
