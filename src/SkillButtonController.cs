@@ -41,9 +41,9 @@ public class SkillButtonController
 	{
 		this.iMe = iMe;
 		this.myFightTeam = myFightTeam;
-		maxSkillCell = (int)DownLoadDataManager.Instance.intDic[6].tValue;
-		maxSkillConnect = (int)DownLoadDataManager.Instance.intDic[13].tValue;
-		maxEnergy = (int)DownLoadDataManager.Instance.intDic[9].tValue;;
+		maxSkillCell = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_NUM_OF_SKILLCELL].tValue;
+		maxSkillConnect = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_MAX_SKILL_CONNECT].tValue;
+		maxEnergy = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_MAX_ENERGY].tValue;;
 		ChangeEnergy(0);
 		SetMainHero(mainHeroDataList);
 	}
@@ -84,14 +84,14 @@ public class SkillButtonController
 		// values are in milliseconds, so 1500 becomes 1.5 seconds.
 		if(myFightTeam.mainPersonListNow.Count == 4)
 		{
-			maxCreatTime = (int)DownLoadDataManager.Instance.intDic[15].tValue *1.0f*0.001f;
+			maxCreatTime = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_SKILLBUTTON_CREAT_CD].tValue *1.0f*0.001f;
 		}
 		else
 		{
-			maxCreatTime = (int)DownLoadDataManager.Instance.intDic[64].tValue *1.0f*0.001f;
+			maxCreatTime = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_SKILLBUTTON_CREAT_CD_3P].tValue *1.0f*0.001f;
 		}
 
-		int otherSkillFactor = (int)DownLoadDataManager.Instance.intDic[65].tValue;
+		int otherSkillFactor = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_MAIN_HERO_CREAT_SKILL_FACTOR].tValue;
 		// The header hero gets an even share of the remaining percentage plus the reserved share:
 		// with a reserved 40 and three heroes, (100-40)/3+40 = 60.
 		if(max > 0)
@@ -241,7 +241,7 @@ public class SkillButtonController
 	{
 		FightPersonController person = skillCellData.mainHeroData.person;
 		skillCellData.mainHeroData.spPoint += skillCellData.connect.cellNum;
-		int maxSp = (int)DownLoadDataManager.Instance.intDic[7].tValue;
+		int maxSp = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_NUM_OF_SP].tValue;
 		if(skillCellData.mainHeroData.spPoint > maxSp)
 		{
 			skillCellData.mainHeroData.spPoint = maxSp;
@@ -452,7 +452,7 @@ public class SkillButtonController
 			if(otherList.Count == 0)
 				return;
 			// The player side plays ordinary combos only when the bar is full.
-			if(!iEnemy && skillList.Count != (int)DownLoadDataManager.Instance.intDic[6].tValue)
+			if(!iEnemy && skillList.Count != (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_NUM_OF_SKILLCELL].tValue)
 				return;
 			//放常规技能
 
@@ -520,8 +520,8 @@ public class SkillCellData
 		}
 		mainHeroData = controller.skillTypeDataList[mainHeroDataDex];
 		iNew = true;
-		int max = (int)DownLoadDataManager.Instance.intDic[6].tValue;
-		int needSp = (int)DownLoadDataManager.Instance.intDic[7].tValue;
+		int max = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_NUM_OF_SKILLCELL].tValue;
+		int needSp = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INI_NUM_OF_SP].tValue;
 		// A hero whose SP is full turns this tile into an SP tile only if it is a monster or has
 		// skill 4; the SP is then spent.
 		if(!fake && mainHeroData.spPoint >= needSp)
