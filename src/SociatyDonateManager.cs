@@ -287,13 +287,13 @@ public class SociatyDonateManager : HotFixBridge
 
         //货币捐献次数及增加值
 
-        var conibDonateEXP = (int)DownLoadDataManager.Instance.intDic[36].tValue;
+        var conibDonateEXP = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SOCIATY_COINDONATE].tValue;
 
 
-        var sparDonateTimes = (int)DownLoadDataManager.Instance.intDic[44].tValue;
-        var sparDonateEXp = (int)DownLoadDataManager.Instance.intDic[45].tValue;
+        var sparDonateTimes = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SOCIATY_COIN_CONTRIBUTE].tValue;
+        var sparDonateEXp = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SOCIATY_COIN_EXPERIENCE].tValue;
 
-        var diaDonateValue = (int)DownLoadDataManager.Instance.intDic[37].tValue;
+        var diaDonateValue = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SOCIATY_DIAMOND].tValue;
 
         coinDonateLab.text = string.Format(LabelDescManager.GetStr("Sociaty_DonateType_One"), conibDonateEXP, sparDonateTimes, sparDonateEXp);
 
