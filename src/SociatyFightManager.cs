@@ -143,7 +143,7 @@ public class SociatyFightManager : HotFixBridge {
         }
         // The required total scales with the number of troops in the map, not capped at three,
         // e.g. config 5 with 4 troops needs 20 while only three are counted.
-        int curNeedCount = (int)DownLoadDataManager.Instance.intDic[1101].tValue * attackTroopDic.Count;
+        int curNeedCount = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue * attackTroopDic.Count;
         defineNumLab.text = string.Format("({0}/{1})", curNum, curNeedCount);
         if (curNum < curNeedCount) {
             defineNumLab.color = Color.red;
