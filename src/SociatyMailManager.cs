@@ -86,7 +86,7 @@ public class SociatyMailManager : HotFixBridge {
         {
             return;
         }
-		int sendMax = (int)DownLoadDataManager.Instance.intDic[2413].tValue;
+		int sendMax = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_SEND_MAIL_COUNT_LIMIT].tValue;
 		int haveSendCount = Singleton<UserDataManager>.Instance.mDailyActivityData.tLeagueSendMailCount;
 		Debuger.Log("currentSendCount::+" + haveSendCount);
 		
