@@ -269,7 +269,7 @@ public class SociatyMarkSettingManager : HotFixBridge
         costNum = 0;
         if (markIcon.spriteName != soMarkIconName || bgIcon.spriteName != soBgIconName)
         {
-            int index = (int)DownLoadDataManager.Instance.intDic[2414].tValue;
+            int index = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_CHANGE_ICON_COST_ID].tValue;
             costNum += index > 0 ? DownLoadDataManager.Instance.GetNextCostNum(index) : 0;
         }
         costLabel.text = costNum > 0 ? costNum.ToString() : "0";
