@@ -180,7 +180,7 @@ public class SociatyMemberManager : HotFixBridge
         }
         if (!league.mImpeachUserList.Contains(Singleton<UserDataManager>.Instance.mUserAttr.tUserId))
         {
-            GlobalModule.Instance.ShowTips(string.Format(LabelDescManager.GetStr("Sociaty_Member_PromotionText"), (int)DownLoadDataManager.Instance.intDic[2416].tValue / 3600 / 24), OnPromoteTips);
+            GlobalModule.Instance.ShowTips(string.Format(LabelDescManager.GetStr("Sociaty_Member_PromotionText"), (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_IMPEACHE_TIME_SECOND].tValue / 3600 / 24), OnPromoteTips);
         }
         else
         {
