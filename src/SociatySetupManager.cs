@@ -280,7 +280,7 @@ public class SociatySetupManager : HotFixBridge
             // Coin creation checks the coin price from config key 2402; the diamond path uses key
             // 2403.
             if (GlobalModule.Instance.IsRequestEnough(AttrType.ATTR_COIN,
-                                                      (int) (DownLoadDataManager.Instance.intDic[2402].tValue)))
+                                                      (int) (DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_CREATE_NEED_COIN].tValue)))
             {
                 Singleton<SendPacket>.Instance.LEAGUE_CREATE(LeagueCreateEnum.LEAGUE_CREATE_ENUM_COIN,
                                                              soMarkSpr.spriteName + "|" + markBg.spriteName,
@@ -309,7 +309,7 @@ public class SociatySetupManager : HotFixBridge
 
         if (JudgeSociatyMessageComplete(SociatySettingType.CreateSociaty))
         {
-            if (GlobalModule.Instance.IsGoldEnough((int) (DownLoadDataManager.Instance.intDic[2403].tValue), false))
+            if (GlobalModule.Instance.IsGoldEnough((int) (DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_CREATE_NEED_GOLD].tValue), false))
             {
                 Singleton<SendPacket>.Instance.LEAGUE_CREATE(LeagueCreateEnum.LEAGUE_CREATE_ENUM_GOLD,
                                                              soMarkSpr.spriteName + "|" + markBg.spriteName,
@@ -380,7 +380,7 @@ public class SociatySetupManager : HotFixBridge
 
         leagueSetTypeList = new List<LeagueSetTypeEnum>();
         leagueSetValueList = new List<string>();
-        int numChangeName = (int)DownLoadDataManager.Instance.intDic[2412].tValue;
+        int numChangeName = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_CHANGE_NAME_COST_ID].tValue;
         // Cost applies only when the name changes; a config value of 0 or less makes renaming
         // free.
         int cost = numChangeName > 0 ? DownLoadDataManager.Instance.GetNextCostNum(numChangeName) : 0;
@@ -583,8 +583,8 @@ public class SociatySetupManager : HotFixBridge
         }
         soNameInput.value = LabelDescManager.GetStr("Sociaty_Search_Tip");
         soAnnounceInput.text = LabelDescManager.GetStr("Sociaty_AnnounceDefaultLab");
-        int coinCost = (int)DownLoadDataManager.Instance.intDic[2402].tValue;
-        int diamondCost = (int)DownLoadDataManager.Instance.intDic[2403].tValue;
+        int coinCost = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_CREATE_NEED_COIN].tValue;
+        int diamondCost = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_LEAGUE_CREATE_NEED_GOLD].tValue;
         coinCreateBtnLab.text = string.Format(LabelDescManager.GetStr("SociatyCreat_CoinForTai"), coinCost);
         diamondCreateBtnLab.text = string.Format(LabelDescManager.GetStr("SociatyCreat_DiamondForTai"), diamondCost);
         // A join level of 0 is written back as 1 on the shared league object, not just shown.
