@@ -129,12 +129,12 @@ public class SociatyWarLobbyManager : HotFixBridge {
         // the top threshold, 10 at the middle, 5 at the lowest, and 0 below all.
         int level = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_LV);
         // numSum
-        if (level >= (int)DownLoadDataManager.Instance.intDic[68].tValue) {
-            curNeedCount = (int)DownLoadDataManager.Instance.intDic[1101].tValue * 3;
-        } else if (level >= (int)DownLoadDataManager.Instance.intDic[67].tValue) {
-            curNeedCount = (int)DownLoadDataManager.Instance.intDic[1101].tValue * 2;
-        } else if (level >= (int)DownLoadDataManager.Instance.intDic[66].tValue) {
-            curNeedCount = (int)DownLoadDataManager.Instance.intDic[1101].tValue;
+        if (level >= (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_THREE].tValue) {
+            curNeedCount = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue * 3;
+        } else if (level >= (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_TWO].tValue) {
+            curNeedCount = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue * 2;
+        } else if (level >= (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_ONE].tValue) {
+            curNeedCount = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue;
         }
 		
 		attackNumLab.text = string.Format("({0}/{1})", curAttackNum,curNeedCount);
