@@ -127,7 +127,7 @@ public class TaskListManager : HotFixBridge
 		}
 
         // Config entry 42 set to 0 hides the random slot whatever the unlock state is.
-        if ((int)DownLoadDataManager.Instance.intDic[42].tValue == 0 || !LobbyManager.Instance.CheckFunOpen(FunctionType.FUNCTION_TYPE_RANDOM_QUEST, false))
+        if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.RANDOM_TASK_SWITCH].tValue == 0 || !LobbyManager.Instance.CheckFunOpen(FunctionType.FUNCTION_TYPE_RANDOM_QUEST, false))
 		{
 			itemList [2].gameObject.SetActive (false);
 		}
