@@ -168,7 +168,7 @@ public class TaskManager : HotFixBridge
         }
         // The cooldown is read from int table entry 2100 in seconds; Substring(3, 2) keeps only
         // the minutes of "HH:mm:ss", e.g. 1800 gives "30".
-        int cd = (int)DownLoadDataManager.Instance.intDic[2100].tValue;
+        int cd = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_RAND_GIVE_UP_CD].tValue;
         GlobalModule.Instance.ShowTips(string.Format(LabelDescManager.GetStr("Task_AbandonLab"), TimeManager.GetTimeString(cd, "HH:mm:ss").Substring(3, 2)), OnAbandonTips);
     }
     /// <summary>
@@ -650,15 +650,15 @@ public class TaskManager : HotFixBridge
                 {
                     // Table values are seconds from midnight divided into whole hours, e.g. 43200
                     // shows as "12:00".
-                    int begin = ((int)DownLoadDataManager.Instance.intDic[2102].tValue) / 3600;
-                    int end = ((int)DownLoadDataManager.Instance.intDic[2103].tValue) / 3600;
+                    int begin = ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LUNCH_BEGIN].tValue) / 3600;
+                    int end = ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_LUNCH_END].tValue) / 3600;
                     string time = begin + ":00 - " + end + ":00";
                     return taskDesc + time;
                 }
             case FinishCondition.QUEST_FINISH_FLAG_RECEIVE_STRENGTH_DINNER:
                 {
-                    int begin = ((int)DownLoadDataManager.Instance.intDic[2104].tValue) / 3600;
-                    int end = ((int)DownLoadDataManager.Instance.intDic[2105].tValue) / 3600;
+                    int begin = ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_DINNER_BEGIN].tValue) / 3600;
+                    int end = ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_QUEST_STRENGTH_DINNER_END].tValue) / 3600;
                     string time = begin + ":00 - " + end + ":00";
                     return taskDesc + time;
                 }
