@@ -198,7 +198,7 @@ public class TeamBattleManager : HotFixBridge
         }
         // Config entry 2500 gives the VIP index used both for the gold price and for the VIP gate
         // below.
-        int vipIndex = (int)DownLoadDataManager.Instance.intDic[2500].tValue;
+        int vipIndex = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TEAM_BATTLE_ATK_NUM_COST_ID].tValue;
         int needGold = DownLoadDataManager.Instance.GetNextCostNum(vipIndex);        
         if (GlobalCommonFunc.GetIsNeedToVip(vipIndex))
         {
@@ -416,7 +416,7 @@ public class TeamBattleManager : HotFixBridge
         {
             return;
         }
-        int leftTime = (int)DownLoadDataManager.Instance.intDic[2501].tValue;
+        int leftTime = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TEAM_BATTLE_ATK_FREE_TIMES].tValue;
         timesLab.text = string.Format("{0}{1}/{2}", LabelDescManager.GetStr("ManyActivities_ChallengeNum")
             , Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_TEAM_BATTLE_ATK_NUM), leftTime);
         doubleLab.text = Singleton<UserDataManager>.Instance.mTeamBattleDataManager.mDoubleTimeDesc;
