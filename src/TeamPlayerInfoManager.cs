@@ -59,7 +59,7 @@ public class TeamPlayerInfoManager:HotFixBridge
         troopIdList = Singleton<UserDataManager>.Instance.mArenaDataManager.mEnemyUserInfoDic[mTeamRoomSeat.tUserId].mArenaEnemyTroop.mTroopHeroIdList;
         // Slot count is read from config entry 1101; it can differ from the number of heroes in
         // the troop.
-        maxTroopsCell = (int)DownLoadDataManager.Instance.intDic[1101].tValue;
+        maxTroopsCell = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue;
         KitBagAtlasManager.SetSprite(userSpr, mTeamRoomSeat.mImg);
         KitBagAtlasManager.SetSprite(userKuangSpr, mTeamRoomSeat.mHeroStarsPro.GetColorIcon());
         userLvLab.text = string.Format(LabelDescManager.GetStr("Common_Lv"), mTeamRoomSeat.tUserLv);
