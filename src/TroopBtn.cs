@@ -110,12 +110,12 @@ public class TroopBtn : HotFixBridge
         // Only the first troop's heroes are shown.
         List<int> heroIdList = mTroopList[0].mTroopHeroIdList;
         Dictionary<int, HeroData> heroDataDic = Singleton<UserDataManager>.Instance.mHeroDataManager.mHeroMap;
-        int number = (int)DownLoadDataManager.Instance.intDic[1101].tValue;
+        int number = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue;
         // Same slot pool as SiegeTroopsPre: slots are created once, then only cleared on later
         // calls.
-        for (int i = 0; i < (int)DownLoadDataManager.Instance.intDic[1101].tValue; i++)
+        for (int i = 0; i < (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue; i++)
         {
-            if (mTroopHeroList.Count >= (int)DownLoadDataManager.Instance.intDic[1101].tValue)
+            if (mTroopHeroList.Count >= (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_TROOP_HERO_MAX].tValue)
             {
                 mTroopHeroList[i].InitClear(lobbyShare);
             }
