@@ -109,21 +109,21 @@ public class TroopPrefab : HotFixBridge
                     Debuger.Log(LabelDescManager.GetStr("Siege_OutWall_Solider") + LabelDescManager.GetStr("Siege_First_Define"));
                     troopNameLab.text = LabelDescManager.GetStr("Siege_OutWall_Solider");
                     rubbishLab.text = LabelDescManager.GetStr("Siege_First_Define");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[66].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_ONE].tValue;
                     SetTroopControl(useLv >= setTroopLv);
                     break;
                 case 1:
                     Debuger.Log("count" + count);
                     troopNameLab.text = LabelDescManager.GetStr("Siege_InWall_Solider");
                     rubbishLab.text = LabelDescManager.GetStr("Siege_Perseverance_Means_victory");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[67].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_TWO].tValue;
                     SetTroopControl(useLv >= setTroopLv);
                     break;
                 case 2:
                     Debuger.Log("count" + count);
                     troopNameLab.text = LabelDescManager.GetStr("Siege_MyWall_Solider");
                     rubbishLab.text = LabelDescManager.GetStr("Siege_TheLast_Come_On");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[68].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_THREE].tValue;
                     SetTroopControl(useLv >= setTroopLv);
                     break;
             }
@@ -137,19 +137,19 @@ public class TroopPrefab : HotFixBridge
                 case 0:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_First_Troop");
                     rubbishLab.text = LabelDescManager.GetStr("Siege_Kill_Them");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[66].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_ONE].tValue;
                     SetTroopControl(useLv >= setTroopLv);
                     break;
                 case 1:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_Second_Troop");
                     rubbishLab.text = LabelDescManager.GetStr("Siege_Victory_Belong_Us");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[67].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_TWO].tValue;
                     SetTroopControl(useLv >= setTroopLv);
                     break;
                 case 2:
                     troopNameLab.text = LabelDescManager.GetStr("Siege_Three_Troop");
                     rubbishLab.text = LabelDescManager.GetStr("Siege_Go_Ahead");
-                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[68].tValue;
+                    setTroopLv = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_ATTACK_CITY_TROOP_THREE].tValue;
                     SetTroopControl(useLv >= setTroopLv);
                     break;
             }
