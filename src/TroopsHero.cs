@@ -255,7 +255,7 @@ public class TroopsHero : HotFixBridge, IHeroClick
                     int third = 0;
                     // Config entry 1815 set to 1 turns on the state ordering, only for common
                     // troops.
-                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
+                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue;
                     if (Troops.Instance.troopType == TroopTypeEnum.TROOP_TYPE_COMMON && isOpenHeroList == 1)
                     {
                         third = System.Convert.ToInt32(oo.mHeroState).CompareTo(System.Convert.ToInt32(o.mHeroState));
@@ -269,7 +269,7 @@ public class TroopsHero : HotFixBridge, IHeroClick
                     int first = o.mHeroProId.CompareTo(oo.mHeroProId);
                     int second = o.mLv.CompareTo(oo.mLv);
                     int third = 0;
-                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
+                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue;
                     if (Troops.Instance.troopType == TroopTypeEnum.TROOP_TYPE_COMMON && isOpenHeroList == 1)
                     {
                         third = System.Convert.ToInt32(oo.mHeroState).CompareTo(System.Convert.ToInt32(o.mHeroState));
@@ -283,7 +283,7 @@ public class TroopsHero : HotFixBridge, IHeroClick
                     int first = o.mHeroProId.CompareTo(oo.mHeroProId);
                     int second = o.mStarLv.CompareTo(oo.mStarLv);
                     int third = 0;
-                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
+                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue;
                     if (Troops.Instance.troopType == TroopTypeEnum.TROOP_TYPE_COMMON && isOpenHeroList == 1)
                     {
                         third = System.Convert.ToInt32(oo.mHeroState).CompareTo(System.Convert.ToInt32(o.mHeroState));
@@ -297,7 +297,7 @@ public class TroopsHero : HotFixBridge, IHeroClick
                     int first = o.mHeroProId.CompareTo(oo.mHeroProId);
                     int second = o.mGrade.CompareTo(oo.mGrade);
                     int third = 0;
-                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[1815].tValue;
+                    int isOpenHeroList = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue;
                     if (Troops.Instance.troopType == TroopTypeEnum.TROOP_TYPE_COMMON && isOpenHeroList == 1)
                     {
                         third = System.Convert.ToInt32(oo.mHeroState).CompareTo(System.Convert.ToInt32(o.mHeroState));
