@@ -802,7 +802,7 @@ public class GoblinShopManage : HotFixBridge
         {
             // The shop's NPC is chosen by the config value under key 23. Each {####} in its three
             // lines becomes the player's nickname.
-            if (DownLoadDataManager.Instance.intDic[23].tValue == elem.tId)
+            if (DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_GODLIN_SHOP_ID].tValue == elem.tId)
             {
                 NpcMouse.text = elem.tName;
                 tips0 = StringParse.MultiLanguageString(DownLoadDataManager.Instance.mDialogueProDic[elem.tChat1][0].tContent).Replace("{####}",tempuserName);
