@@ -79,7 +79,7 @@ public class VoidDoorItem : HotFixBridge {
 		this.mSingle = mSingle;
 		closePop = OnClickCloseThisPopView;
 		// Global setting 74 equal to 1 hides the activity with id 7.
-		if ((int)DownLoadDataManager.Instance.intDic[74].tValue == 1)
+		if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SHIELDING_EXPEDITION].tValue == 1)
 		{
 			if(mSingle.tId == 7)
 			{
