@@ -22,7 +22,7 @@ public class WeixinAdPanel : HotFixBridge {
 		if (UseLua ("Init")) {
 			return;
 		}
-        int rewardId = (int)DownLoadDataManager.Instance.intDic[3301].tValue;
+        int rewardId = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_WEIXIN_GET_REWARD_ID].tValue;
         var reward = DownLoadDataManager.Instance.GetReward(rewardId);
         // The grid is set up for reward.Count children before they are filled by index, so child i
         // matches reward i.
