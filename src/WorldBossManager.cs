@@ -167,7 +167,7 @@ public class WorldBossManager : HotFixBridge
         //Boss技能面板
         skillPart.SetActive(false);
         //排名查询刷新时间
-        refreshRankTime = (int)DownLoadDataManager.Instance.intDic[53].tValue / 1000f;
+        refreshRankTime = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_WORLDBOSS_RANK_REFRESHTIME].tValue / 1000f;
         //挑战次数
         ChangeCostTime();
         //血量数字，Slider差值变化
@@ -245,7 +245,7 @@ public class WorldBossManager : HotFixBridge
         // boss. Every one of these lookups throws if its key or list entry is missing.
         mWorldBossClass = DownLoadDataManager.Instance.mUsingWBMsgDic[mShowBossId];
         levelId = mWorldBossClass.mWBBaseDic[WorldBossEnum.WORLDBOSS_LEVELID];
-        initFightChance = (int)DownLoadDataManager.Instance.intDic[7403].tValue;
+        initFightChance = (int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_WORLD_BOSS_DAILT_FREE_COUNT].tValue;
         mCommonGatePro = DownLoadDataManager.Instance.commonGateDic[levelId];
         int gateId = mCommonGatePro.tGatesList[0];
         int monsterId = DownLoadDataManager.Instance.gateDic[gateId].tMonstersList[0];
