@@ -438,9 +438,9 @@ public class Lobby : HotFixBridge
         }
 
         // Key 2 drives weixinBtn.
-        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey(2))
+        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey((int)PlatFunctionEnum.PLATFORM_WEIXIN))
         {
-            weixinBtn.SetActive(Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[2].tStatus != 0);
+            weixinBtn.SetActive(Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[(int)PlatFunctionEnum.PLATFORM_WEIXIN].tStatus != 0);
         }
         else
         {
@@ -448,9 +448,9 @@ public class Lobby : HotFixBridge
         }
 
         // Key 4 drives friendInviteBtn.
-        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey(4))
+        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey((int)PlatFunctionEnum.PLATFORM_FRIENDINVITE))
         {
-            friendInviteBtn.SetActive(Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[4].tStatus != 0);
+            friendInviteBtn.SetActive(Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[(int)PlatFunctionEnum.PLATFORM_FRIENDINVITE].tStatus != 0);
         }
         else
         {
@@ -1762,12 +1762,12 @@ public class Lobby : HotFixBridge
         }
         // The button needs, in order: HideNoOpenFuncBtn off, channel key 5 present with a non-zero
         // status, and intDic key 3300 present.
-        if (!Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey(5))
+        if (!Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey((int)PlatFunctionEnum.PLATFORM_EVALUATE))
         {
             fiveStarBtn.SetActive(false);
             return;
         }
-        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[5].tStatus == 0)
+        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[(int)PlatFunctionEnum.PLATFORM_EVALUATE].tStatus == 0)
         {
             fiveStarBtn.SetActive(false);
             return;
