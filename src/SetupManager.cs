@@ -44,10 +44,10 @@ public class SetUpManager : HotFixBridge
 
         // Channel function 3 controls the gift code button: shown when its status is non-zero,
         // hidden when the entry is missing.
-        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey(3))
+        if (Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap.ContainsKey((int)PlatFunctionEnum.PLATFORM_CDCODE))
         {
             exchangeRewardBtn.gameObject.SetActive(
-                !(Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[3].tStatus == 0));
+                !(Singleton<PlatDataManager>.Instance.mChannelFunctionStatusMap[(int)PlatFunctionEnum.PLATFORM_CDCODE].tStatus == 0));
         }
         else
         {
