@@ -1692,7 +1692,7 @@ public class FightController : HotFixBridge
 		{
 			if(fightHeroData.person != null)
 			{
-				if (!fightHeroData.person.personStateDic[0] && fightHeroData.person.gameState != 3)
+				if (!fightHeroData.person.personStateDic[(int)PersonStateEnum.DEAD] && fightHeroData.person.gameState != 3)
 				{
 					return;
 				}
@@ -2027,7 +2027,7 @@ public class FightController : HotFixBridge
 		yield return null;
 		if(mPerson == null)
 			yield break;
-		if(mPerson.personStateDic[0])
+		if(mPerson.personStateDic[(int)PersonStateEnum.DEAD])
 			yield break;
 		SkillEffectPro skillEffectPro = DownLoadDataManager.Instance.skillEffectDic[skillTrajectoryPro.tEffect02];
 		GameObject trajectoryPanel = effectPanel;
@@ -2684,7 +2684,7 @@ public class FightController : HotFixBridge
 			List<FightPersonController> personList = new List<FightPersonController>();
 			foreach(FightPersonController person in camp.personList)
 			{
-				if(person != null && !person.personStateDic[0])
+				if(person != null && !person.personStateDic[(int)PersonStateEnum.DEAD])
 				{
 					if(person.personTypeEnum == PersonTypeEnum.SUMMON || person.personTypeEnum == PersonTypeEnum.COPY)
 					{
@@ -2891,7 +2891,7 @@ public class FightController : HotFixBridge
 		{
 			foreach(FightHeroData heroData in teamEn.mainPersonListNow)
 			{
-				if(heroData.person != null && !heroData.person.personStateDic[0])
+				if(heroData.person != null && !heroData.person.personStateDic[(int)PersonStateEnum.DEAD])
 				{
 					if(heroData.monsterData == null)
 						continue;
@@ -2918,7 +2918,7 @@ public class FightController : HotFixBridge
 			{
 				foreach(FightHeroData heroData in teamEn.mainPersonListNow)
 				{
-					if(heroData.person != null && !heroData.person.personStateDic[0])
+					if(heroData.person != null && !heroData.person.personStateDic[(int)PersonStateEnum.DEAD])
 					{
 						heroData.person.ForceDestory();
 					}
