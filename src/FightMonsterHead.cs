@@ -45,7 +45,7 @@ public class FightMonsterHead : HotFixBridge
     void Update()
     {
         //monster为空或者为死亡状态，所有状态下
-        if (monster == null || monster.personStateDic[0] == true)
+        if (monster == null || monster.personStateDic[(int)PersonStateEnum.DEAD] == true)
         {
             mGameObj.SetActive(false);
             return;
