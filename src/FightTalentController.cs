@@ -310,7 +310,7 @@ public class FightTalentController{
     private void ReleaseTalentSkill()
     {
         // personStateDic[0] marks the person as dead here; dead persons release nothing.
-        if (mPersonController != null && !mPersonController.personStateDic[0])
+        if (mPersonController != null && !mPersonController.personStateDic[(int)PersonStateEnum.DEAD])
         {
             FightTalentEffectPro effect = null;
             for (int i = 0; i < nowTalentList.Count; i++)
