@@ -207,7 +207,7 @@ public class FightTeam
         foreach (FightHeroData fightHeroData in mainPersonListNow) {
             if (fightHeroData.person != null)
             {
-                if (!fightHeroData.person.personStateDic[0])
+                if (!fightHeroData.person.personStateDic[(int)PersonStateEnum.DEAD])
                 {
                     li.Add(fightHeroData.person); 
                 }
@@ -257,7 +257,7 @@ public class FightTeam
         {
             if (fightHeroData.person != null)
             {
-                if (fightHeroData.person.personStateDic[0])
+                if (fightHeroData.person.personStateDic[(int)PersonStateEnum.DEAD])
                 {
                     deadNum++;
                 }
