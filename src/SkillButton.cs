@@ -117,7 +117,7 @@ public class SkillButton : HotFixBridge {
 	{
 		FightPersonController person = skillCellData.mainHeroData.person;
 		// A missing fighter or state 0 blacks out the icon and hides the stun mark.
-		if(person == null || person.personStateDic[0])
+		if(person == null || person.personStateDic[(int)PersonStateEnum.DEAD])
 		{
 			stunSprite.SetActive(false);
 			sprite.color = new Color(0,0,0);
@@ -285,7 +285,7 @@ public class SkillButton : HotFixBridge {
 		color = skillCellData.mainHeroData.color;
 		// Living fighters get the break animation in their button colour; a missing fighter or
 		// state 0 gets the grey one.
-		if(skillCellData.mainHeroData.person != null && !skillCellData.mainHeroData.person.personStateDic[0])
+		if(skillCellData.mainHeroData.person != null && !skillCellData.mainHeroData.person.personStateDic[(int)PersonStateEnum.DEAD])
 		{
 			switch(color)
 			{
