@@ -375,7 +375,7 @@ public class SkillButtonController
 				skillConnect = skillConnectList[i];
 				SkillCellData sCell = skillConnect.cellList[0];
 				FightPersonController person = sCell.mainHeroData.person;
-				if(person == null || person.personStateDic[0]) {
+				if(person == null || person.personStateDic[(int)PersonStateEnum.DEAD]) {
 					jnList.Add(sCell);
 				}
 			}
@@ -397,11 +397,11 @@ public class SkillButtonController
 				skillConnect = skillConnectList[i];
 				SkillCellData sCell = skillConnect.cellList[0];
 				FightPersonController person = sCell.mainHeroData.person;
-				if(person.personStateDic[2])
+				if(person.personStateDic[(int)PersonStateEnum.STUN])
 				{
 					break;
 				}
-				if(person.personStateDic[1])
+				if(person.personStateDic[(int)PersonStateEnum.SILENT])
 				{
 					break;
 				}
@@ -411,7 +411,7 @@ public class SkillButtonController
 					break;
 				}
 
-				if(person.personStateDic[0] || person == null) {
+				if(person.personStateDic[(int)PersonStateEnum.DEAD] || person == null) {
 					jnList.Add(sCell);
 				}
 
