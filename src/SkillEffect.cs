@@ -149,7 +149,7 @@ public class SkillEffect : HotFixBridge
 		if(person == null)
 			return;
 		// Timed effects end as soon as their owner enters state 0.
-		if(person.personStateDic[0] && effect.tTime>0)
+		if(person.personStateDic[(int)PersonStateEnum.DEAD] && effect.tTime>0)
 		{
 			DestroyEffect();
 			return;
