@@ -29,7 +29,7 @@ public class SkillTarget
 
     public SkillTarget(FightPersonController mPerson, SkillSinglePro skillSinglePro)
     {
-        if (mPerson == null || mPerson.personStateDic[0] == true)
+        if (mPerson == null || mPerson.personStateDic[(int)PersonStateEnum.DEAD] == true)
         {
             return;
         }
@@ -315,7 +315,7 @@ public class SkillTarget
             target = orderList[(int)skillSinglePro.tTargetType - 1];
         }
         AddTarget(target);
-        if (target.personStateDic[3] == false)
+        if (target.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(target);
         }
@@ -346,7 +346,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -374,7 +374,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -394,7 +394,7 @@ public class SkillTarget
             targetList = orderList;
             foreach (FightPersonController item in targetList)
             {
-                if (item.personStateDic[3] == false)
+                if (item.personStateDic[(int)PersonStateEnum.CLOAK] == false)
                 {
                     AddOutTarget(item);
                 }
@@ -415,7 +415,7 @@ public class SkillTarget
                 }
                 int randomNumber = UnityEngine.Random.Range(0, mPerson.Count);
                 AddTarget(mPerson[randomNumber]);
-                if (mPerson[randomNumber].personStateDic[3] == false)
+                if (mPerson[randomNumber].personStateDic[(int)PersonStateEnum.CLOAK] == false)
                 {
                     AddOutTarget(mPerson[randomNumber]);
                 }
@@ -441,7 +441,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -461,7 +461,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -480,7 +480,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -499,7 +499,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -519,7 +519,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -538,7 +538,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -556,7 +556,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -575,7 +575,7 @@ public class SkillTarget
         // Targets the caster itself; the local name hides the field of the same name.
         FightPersonController targetPerson = this.mPerson;
         AddTarget(targetPerson);
-        if (targetPerson.personStateDic[3] == false)
+        if (targetPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(targetPerson);
         }
@@ -597,7 +597,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -619,7 +619,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -641,7 +641,7 @@ public class SkillTarget
             }
         }
         AddTarget(mPerson);
-        if (mPerson.personStateDic[3] == false)
+        if (mPerson.personStateDic[(int)PersonStateEnum.CLOAK] == false)
         {
             AddOutTarget(mPerson);
         }
@@ -699,7 +699,7 @@ public class SkillTarget
             {
                 mNumber = intList[j];
                 FightPersonController mainPersonController = mFightTeam.mainPersonListNow[mNumber - 1].person;
-                if (mainPersonController != null && mainPersonController.personStateDic[0] == false)
+                if (mainPersonController != null && mainPersonController.personStateDic[(int)PersonStateEnum.DEAD] == false)
                 {
 
                     list.Add(mFightTeam.mainPersonListNow[mNumber - 1].person);
