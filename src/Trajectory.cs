@@ -400,7 +400,7 @@ public class Trajectory : HotFixBridge
             }
 
             // Special effects are skipped while the caster's state 0 flag is set.
-            if (skillSinglePro.tSpecialList != null && !myPerson.personStateDic[0])
+            if (skillSinglePro.tSpecialList != null && !myPerson.personStateDic[(int)PersonStateEnum.DEAD])
             {
                 int speiclCount = skillSinglePro.tSpecialList.Count;
                 int speiclId = 0;
