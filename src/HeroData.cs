@@ -265,15 +265,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(1))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_MANUAL))
 			{
-				return (int)mHeroFightAttrMap[1];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MANUAL];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[1] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MANUAL] = value;
 		}
 	}
 
@@ -281,15 +281,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(2))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_POWER))
 			{
-				return (int)mHeroFightAttrMap[2];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_POWER];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[2] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_POWER] = value;
 		}
 	}
 
@@ -297,15 +297,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(3))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_AGILITY))
 			{
-				return (int)mHeroFightAttrMap[3];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_AGILITY];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[3] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_AGILITY] = value;
 		}
 	}
 
@@ -313,15 +313,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(4))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_MENTALILY))
 			{
-				return (int)mHeroFightAttrMap[4];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MENTALILY];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[4] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MENTALILY] = value;
 		}
 	}
 
@@ -329,15 +329,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(5))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_ENDURANCE))
 			{
-				return (int)mHeroFightAttrMap[5];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_ENDURANCE];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[5] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_ENDURANCE] = value;
 		}
 	}
 
@@ -345,15 +345,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(6))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_LIFE))
 			{
-				return (int)mHeroFightAttrMap[6];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_LIFE];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[6] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_LIFE] = value;
 		}
 	}
 
@@ -361,15 +361,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(7))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_ATTACK))
 			{
-				return (int)mHeroFightAttrMap[7];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_ATTACK];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[7] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_ATTACK] = value;
 		}
 	}
 
@@ -377,15 +377,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(8))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_MAGIC_ATTACK))
 			{
-				return (int)mHeroFightAttrMap[8];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_ATTACK];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[8] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_ATTACK] = value;
 		}
 	}
 
@@ -393,15 +393,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(9))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_DEFENCE))
 			{
-				return (int)mHeroFightAttrMap[9];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_DEFENCE];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[9] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_DEFENCE] = value;
 		}
 	}
 
@@ -409,15 +409,15 @@ public class HeroData
 	{
 		get
 		{
-			if (mHeroFightAttrMap.ContainsKey(10))
+			if (mHeroFightAttrMap.ContainsKey((int)HeroFightAttrEnum.HERO_ATTR_MAGIC_DEFENCE))
 			{
-				return (int)mHeroFightAttrMap[10];
+				return (int)mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_DEFENCE];
 			}
 			return 0;
 		}
 		set
 		{
-			mHeroFightAttrMap[10] = value;
+			mHeroFightAttrMap[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_DEFENCE] = value;
 		}
 	}
 
