@@ -395,21 +395,21 @@ public class DayTaskPrefab : ListItemBase
                 if (!SingleActivityPro.JudgeActivityIsOpen(GroundMazeType.Mystery_House))
                 {
                     isOpen = false;
-                    str = DownLoadDataManager.Instance.mGroundMazeProDic[2].tOpenDec;
+                    str = DownLoadDataManager.Instance.mGroundMazeProDic[(int)GroundMazeType.Mystery_House].tOpenDec;
                 }
                 return isOpen;
             case FinishCondition.QUEST_FINISH_FLAG_GREEDY_HOUSE_COUNT:
                 if (!SingleActivityPro.JudgeActivityIsOpen(GroundMazeType.Elixir_House))
                 {
                     isOpen = false;
-                    str = DownLoadDataManager.Instance.mGroundMazeProDic[3].tOpenDec;
+                    str = DownLoadDataManager.Instance.mGroundMazeProDic[(int)GroundMazeType.Elixir_House].tOpenDec;
                 }
                 return isOpen;
             case FinishCondition.QUEST_FINISH_FLAG_EVOLUTION_HOUSE_COUNT:
                 if (!SingleActivityPro.JudgeActivityIsOpen(GroundMazeType.Evolve_House))
                 {
                     isOpen = false;
-                    str = DownLoadDataManager.Instance.mGroundMazeProDic[4].tOpenDec;
+                    str = DownLoadDataManager.Instance.mGroundMazeProDic[(int)GroundMazeType.Evolve_House].tOpenDec;
                 }
                 return isOpen;
             default:
