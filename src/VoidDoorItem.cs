@@ -128,7 +128,7 @@ public class VoidDoorItem : HotFixBridge {
 			case SingleActivityType.MACROSS:
 				// Maze progress always counts maze 5: gates in its list that already have gate
 				// data.
-				var gateDic = DownLoadDataManager.Instance.mGroundMazeProDic[5].mGroundMazeInfoList;
+				var gateDic = DownLoadDataManager.Instance.mGroundMazeProDic[(int)GroundMazeType.MACROSS_House].mGroundMazeInfoList;
 				total_num = gateDic.Count;
 				foreach (GroundMazeInfo item in gateDic)
 				{
