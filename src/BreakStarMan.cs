@@ -120,7 +120,7 @@ public class BreakStarMan : HotFixBridge {
 		currHpLab.text = data.mLife.ToString();	
 		// Each next value is the current stat plus the table bonus at a fixed key: 6 life, 7
 		// physical attack, 8 magic attack, 9 physical defence, 10 magic defence.
-		nextHpLab.text = (data.mLife+ heroProfessitonAttPro.mAttDic[6]).ToString(); 
+		nextHpLab.text = (data.mLife+ heroProfessitonAttPro.mAttDic[(int)HeroFightAttrEnum.HERO_ATTR_LIFE]).ToString(); 
 		
 		int type = DownLoadDataManager.Instance.professionDic[data.heroBasePro.tProfession].tAttackType; 
 			Debuger.Log(data.heroBasePro.tProfession); 
@@ -129,19 +129,19 @@ public class BreakStarMan : HotFixBridge {
 		{ 
 			int w = data.mMagicAttack; //魔攻      
 			currHAttackLab.text = w.ToString(); 
-			nextHAttackLab.text = (w+ heroProfessitonAttPro.mAttDic[8]).ToString(); 
+			nextHAttackLab.text = (w+ heroProfessitonAttPro.mAttDic[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_ATTACK]).ToString(); 
 		} 
 		else 
 		{ 
 			currHAttackLab.text = data.mPhysicsAttack.ToString(); 
-			nextHAttackLab.text = (data.mPhysicsAttack+ heroProfessitonAttPro.mAttDic[7]).ToString(); 
+			nextHAttackLab.text = (data.mPhysicsAttack+ heroProfessitonAttPro.mAttDic[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_ATTACK]).ToString(); 
 		}
 
 		currHDefLab.text = data.mPhysicsDefence.ToString();	
-		nextHDefLab.text = (data.mPhysicsDefence+ heroProfessitonAttPro.mAttDic[9]).ToString(); //物防
+		nextHDefLab.text = (data.mPhysicsDefence+ heroProfessitonAttPro.mAttDic[(int)HeroFightAttrEnum.HERO_ATTR_PHYSICS_DEFENCE]).ToString(); //物防
 		
 		currMDefLab.text = data.mMagicDefence.ToString();	
-		nextMDefLab.text = (data.mMagicDefence+ heroProfessitonAttPro.mAttDic[10]).ToString(); //魔防
+		nextMDefLab.text = (data.mMagicDefence+ heroProfessitonAttPro.mAttDic[(int)HeroFightAttrEnum.HERO_ATTR_MAGIC_DEFENCE]).ToString(); //魔防
 		
 		max = breakHero.tDebrisNum;
 		owerNum = Singleton<UserDataManager>.Instance.mBagDataManager.GetItemNumByProId(heroPro.tDebrisProID);
