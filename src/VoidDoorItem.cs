@@ -81,7 +81,7 @@ public class VoidDoorItem : HotFixBridge {
 		// Global setting 74 equal to 1 hides the activity with id 7.
 		if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_SHIELDING_EXPEDITION].tValue == 1)
 		{
-			if(mSingle.tId == 7)
+			if((SingleActivityType)mSingle.tId == SingleActivityType.EXPEDITION)
 			{
 				gameObject.SetActive(false);
 			}
