@@ -349,7 +349,7 @@ public class DayTaskPrefab : ListItemBase
             return;
         }
         paramObjs.Clear();
-        if (_proData.tFinishCondition == 322)
+        if ((FinishCondition)_proData.tFinishCondition == FinishCondition.QUEST_FINISH_FLAG_WIN_SUB_CHAPTER)
         {
             Dictionary<int, CommonGatePro> comGateDic = DownLoadDataManager.Instance.commonGateDic;
             if (comGateDic.ContainsKey(_proData.tFinishConditionID))
