@@ -203,7 +203,7 @@ public class ItemData
             }
             // Find returns null when no item of type 7 has this gem's level as its type value, and
             // synitem.GetProID() below would then throw.
-            ItemPro synitem = DownLoadDataManager.Instance.itemProList.Values.ToList<ItemPro>().Find((ItemPro o) => { return o.tItemType == 7 && o.tItemTypeValue == equipgemattr.tGemLv; });
+            ItemPro synitem = DownLoadDataManager.Instance.itemProList.Values.ToList<ItemPro>().Find((ItemPro o) => { return (ItemType)o.tItemType == ItemType.ITEM_GEM_FUSE && o.tItemTypeValue == equipgemattr.tGemLv; });
             int num = this.tNum;
             int min = DownLoadDataManager.Instance.GetIntProValue(IntProEnum.INT_GEM_UP_COMBINE_NEED_NUM);
             // Two thresholds apply: this stack must hold the configured combine count, and some
