@@ -159,7 +159,7 @@ public class ActivityItem : HotFixBridge
         }
 
         //怪物巢穴挑战次数
-        if (mSingle.tId == 1)
+        if ((SingleActivityType)mSingle.tId == SingleActivityType.MONSTERNET)
         {
             int curTime = Singleton<UserDataManager>.Instance.mDailyActivityData.tMonsterNestWeekDayID;
             int userD = Singleton<UserDataManager>.Instance.mDailyActivityData.tMonsterNestTimes;
@@ -167,7 +167,7 @@ public class ActivityItem : HotFixBridge
             timesLimitLab.text = string.Format(str, userD, DownD);
         }
         //王室宝藏挑战次数
-        if (mSingle.tId == 2)
+        if ((SingleActivityType)mSingle.tId == SingleActivityType.ROYALTREASURE)
         {
             int userD = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_TREASEUR_LAST_COUNT);
             // Takes the first tier whose level is above the player's level. If none is found,
