@@ -124,7 +124,7 @@ public class TaskManager : HotFixBridge
         scrollView.GetComponent<UIPanel>().depth = DepthManager.nextUnusedDepth + 1;
         // Main and feeder quests (types 1 and 2) are requested from the server as soon as the
         // panel opens if still not received.
-        if (_proData.tType == 1 || _proData.tType == 2)
+        if ((TaskTypeEnum)_proData.tType == TaskTypeEnum.Main || (TaskTypeEnum)_proData.tType == TaskTypeEnum.Feeder)
         {
             if (_currentState == 0)
             {
@@ -366,7 +366,7 @@ public class TaskManager : HotFixBridge
         Dictionary<int, QuestPro> data = DownLoadDataManager.Instance.mQuestProDic;
         _proData = data[questId];
         // Only type 5 quests can be abandoned; all others hide the abandon button.
-        if (_proData.tType != 5)
+        if ((TaskTypeEnum)_proData.tType != TaskTypeEnum.RandomTask)
         {
             _npcData = GetNpcData(questId, _currentState);
            abandonBtn.SetActive(false);
@@ -399,15 +399,15 @@ public class TaskManager : HotFixBridge
         StartCoroutine("RefreshReward");
         warNameLab.text = _proData.tTitle;
         string taskDesc = _proData.tDesc;
-        if (_proData.tType == 1)
+        if ((TaskTypeEnum)_proData.tType == TaskTypeEnum.Main)
         {
             taskNameSpr.text = LabelDescManager.GetStr("Task_Main");
         }
-        else if (_proData.tType == 2)
+        else if ((TaskTypeEnum)_proData.tType == TaskTypeEnum.Feeder)
         {
             taskNameSpr.text = LabelDescManager.GetStr("Task_Feeder");
         }
-        else if (_proData.tType == 5)
+        else if ((TaskTypeEnum)_proData.tType == TaskTypeEnum.RandomTask)
         {
             taskNameSpr.gameObject.SetActive(false);
         }
