@@ -126,7 +126,7 @@ public class LobbyManager
                         // are skipped by the check above.
                         int cur = OperationManager.CheckKey(mTempOADataDic[key]);
                         Debuger.Log(mTempOADataDic[key][cur].tIndex + " " + mTempOADataDic[key][cur].tSubIndex + " " + (OASystemType)mTempOADataDic[key][cur].tType + " " + (OAEntranceType)mTempOADataDic[key][cur].tEntrancePanel, Color.red);
-                        if (mTempOADataDic[key][cur].tEntrancePanel == 1)
+                        if ((OAEntranceType)mTempOADataDic[key][cur].tEntrancePanel == OAEntranceType.OA_OA_ACTIVITY)
                         {
                             tempOADrawList.Add(key);
                         }
