@@ -77,14 +77,14 @@ public class GiftSelect : HotFixBridge
             // always excluded.
             if ((int)DownLoadDataManager.Instance.intDic[(int)IntProEnum.INT_HERO_STATE_SWITCH].tValue == 1)
             {
-                if (DownLoadDataManager.Instance.heroDic[LstHeroDatas[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && LstHeroDatas[i].mIfTroop==0 && LstHeroDatas[i].mIsMainHero==0)
+                if (DownLoadDataManager.Instance.heroDic[LstHeroDatas[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && LstHeroDatas[i].mIfTroop==0 && LstHeroDatas[i].mIsMainHero==BoolEnum.BOOL_FALSE)
                 {
                     heroDatasList.Add(LstHeroDatas[i]);
                 }
             }
             else
             {
-                if (DownLoadDataManager.Instance.heroDic[LstHeroDatas[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && LstHeroDatas[i].mIsMainHero == 0)
+                if (DownLoadDataManager.Instance.heroDic[LstHeroDatas[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && LstHeroDatas[i].mIsMainHero == BoolEnum.BOOL_FALSE)
                 {
                     heroDatasList.Add(LstHeroDatas[i]);
                 }
