@@ -265,7 +265,7 @@ public class GlobRask : HotFixBridge
                     List<HeroData> heroDatasList = new List<HeroData>();
                     foreach (HeroData mHeroInformation in heroDataList)
                     {
-                        if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0]) && mHeroInformation.mIfTroop == 0 && mHeroInformation.mIsMainHero == 0)
+                        if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0]) && mHeroInformation.mIfTroop == 0 && mHeroInformation.mIsMainHero == BoolEnum.BOOL_FALSE)
                         {
                             heroDatasList.Add(mHeroInformation);
                         }
@@ -277,7 +277,7 @@ public class GlobRask : HotFixBridge
                     foreach (HeroData mHeroInformation in heroDataList)
                     {
                         if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0])
-                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[1]) && mHeroInformation.mIfTroop == 0 && mHeroInformation.mIsMainHero == 0)
+                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[1]) && mHeroInformation.mIfTroop == 0 && mHeroInformation.mIsMainHero == BoolEnum.BOOL_FALSE)
                         {
                             heroDatasList1.Add(mHeroInformation);
                         }
@@ -290,7 +290,7 @@ public class GlobRask : HotFixBridge
                     {
                         if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0])
                             && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[1])
-                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[2]) && mHeroInformation.mIfTroop == 0 && mHeroInformation.mIsMainHero == 0)
+                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[2]) && mHeroInformation.mIfTroop == 0 && mHeroInformation.mIsMainHero == BoolEnum.BOOL_FALSE)
                         {
                             heroDatasList2.Add(mHeroInformation);
                         }
@@ -307,7 +307,7 @@ public class GlobRask : HotFixBridge
                     List<HeroData> heroDatasList = new List<HeroData>();
                     foreach (HeroData mHeroInformation in heroDataList)
                     {
-                        if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0]) && mHeroInformation.mIsMainHero == 0)
+                        if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0]) && mHeroInformation.mIsMainHero == BoolEnum.BOOL_FALSE)
                         {
                             heroDatasList.Add(mHeroInformation);
                         }
@@ -319,7 +319,7 @@ public class GlobRask : HotFixBridge
                     foreach (HeroData mHeroInformation in heroDataList)
                     {
                         if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0])
-                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[1]) && mHeroInformation.mIsMainHero == 0)
+                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[1]) && mHeroInformation.mIsMainHero == BoolEnum.BOOL_FALSE)
                         {
                             heroDatasList1.Add(mHeroInformation);
                         }
@@ -332,7 +332,7 @@ public class GlobRask : HotFixBridge
                     {
                         if (DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[0])
                             && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[1])
-                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[2]) && mHeroInformation.mIsMainHero == 0)
+                            && DownLoadDataManager.Instance.heroDic[mHeroInformation.mHeroProId].tStrGift.Contains(mMonsterClass.giftIdList[2]) && mHeroInformation.mIsMainHero == BoolEnum.BOOL_FALSE)
                         {
                             heroDatasList2.Add(mHeroInformation);
                         }
