@@ -936,7 +936,7 @@ public class GlobalModule : MonoBehaviour
         Dictionary<ObjectTypeEnum, Dictionary<int, RewardGoodPro>> goodDic = new Dictionary<ObjectTypeEnum, Dictionary<int, RewardGoodPro>>();
         for (int i = 0; i < tempList.Count; i++)
         {
-            if (tempList[i].mbShow == 0) 
+            if (tempList[i].mbShow == BoolEnum.BOOL_FALSE) 
                 continue;
 
             Dictionary<int, RewardGoodPro> tempOneDic;
