@@ -374,7 +374,7 @@ public class HintManager
         if (mLuaHander.UseLua("SignHintCheck")) return;
 
         // tbSign 0 lights the sign-in dot; any other value clears it.
-        if (Singleton<UserDataManager>.Instance.mDailyActivityData.tbSign == 0)
+        if (Singleton<UserDataManager>.Instance.mDailyActivityData.tbSign == BoolEnum.BOOL_FALSE)
         {
             HintTypeChange(HintTypeEnum.HINT_SIGN, true);
         }
@@ -714,11 +714,11 @@ public class HintManager
         int i = 0;
         for (int j = 0; j < mMailInfo.Count; j++)
         {
-            if (mMailInfo[j].tReadFlag == 0)
+            if (mMailInfo[j].tReadFlag == ReadFlag.NOT_READ)
                 i += 1;
             // A mail can add twice, once for being unread and once for an unclaimed attachment;
             // any nonzero total lights the dot.
-            if (mMailInfo[j].mRewardDataList.Count > 0 && mMailInfo[j].tIsReceive == 0)
+            if (mMailInfo[j].mRewardDataList.Count > 0 && mMailInfo[j].tIsReceive == ReceiveFlag.NOT_RECEIVE)
                 i += 1;
         }
         if (i > 0)
