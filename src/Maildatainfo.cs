@@ -149,7 +149,7 @@ public class Maildatainfo : HotFixBridge
         }
         // The read packet is sent only the first time; the local flag is set afterwards so later
         // clicks skip it.
-        if (saveMailData.tReadFlag==0)
+        if (saveMailData.tReadFlag==ReadFlag.NOT_READ)
         {
          SendPacket.Instance.MAIL_READ_MAIL(saveMailData.tMailId);     
         }
