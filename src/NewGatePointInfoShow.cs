@@ -337,7 +337,7 @@ public class NewGatePointInfoShow : HotFixBridge
         Dictionary<int, RewardGoodPro> temp;
         for (int i = 0; i < tempList.Count; i++)
         {
-            if (tempList[i].mbShow == 0)
+            if (tempList[i].mbShow == BoolEnum.BOOL_FALSE)
                 continue;
             if (!tempDictList.ContainsKey(tempList[i].mCard.GetObjectType()))
             {
@@ -538,7 +538,7 @@ public class NewGatePointInfoShow : HotFixBridge
         for (int i = 0; i < initAllRewardList.Count; i++)
         {
             
-            if (initAllRewardList[i].mbShow == 0)
+            if (initAllRewardList[i].mbShow == BoolEnum.BOOL_FALSE)
                 continue;
             // Reward icons are pooled. New ones are only created when more are needed than any
             // earlier gate used.
