@@ -1090,14 +1090,14 @@ public class RiskTaskManage : HotFixBridge
             {
                 // A hero qualifies when its template's tStrGift contains the talent type. heroData
                 // must hold the mHeroProId of every listed hero.
-                if (heroData[tempHeroList[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && tempHeroList[i].mIfTroop == 0 && tempHeroList[i].mIsMainHero == 0)
+                if (heroData[tempHeroList[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && tempHeroList[i].mIfTroop == 0 && tempHeroList[i].mIsMainHero == BoolEnum.BOOL_FALSE)
                 {
                     tempHeroDateList.Add(tempHeroList[i]);
                 }
             }
             else
             {
-                if (heroData[tempHeroList[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && tempHeroList[i].mIsMainHero == 0)
+                if (heroData[tempHeroList[i].mHeroProId].tStrGift.Contains(mGiftPro.tGiftType) && tempHeroList[i].mIsMainHero == BoolEnum.BOOL_FALSE)
                 {
                     tempHeroDateList.Add(tempHeroList[i]);
                 }
@@ -1498,7 +1498,7 @@ public class RiskTaskManage : HotFixBridge
                             // Only giftIdList[0] is indexed, so each sub-task needs at least one
                             // talent id. With setting 1815 equal to 1, heroes with a non-zero
                             // mIfTroop are also left out.
-                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) && herItem.mIfTroop == 0 && herItem.mIsMainHero == 0  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]) && !tempHeroTyepMap.ContainsValue(herItem))
+                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) && herItem.mIfTroop == 0 && herItem.mIsMainHero == BoolEnum.BOOL_FALSE  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]) && !tempHeroTyepMap.ContainsValue(herItem))
                             {
                                 int waitSaveDataCount = savaHeroInformationList.Count;
 
@@ -1531,7 +1531,7 @@ public class RiskTaskManage : HotFixBridge
 
                         else
                         {
-                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) &&  herItem.mIsMainHero == 0  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]) && !tempHeroTyepMap.ContainsValue(herItem))
+                            if (hero[herItem.mHeroProId].tStrGift.Contains(glodItem.giftIdList[0]) &&  herItem.mIsMainHero == BoolEnum.BOOL_FALSE  && !tempHeroTyepMap.ContainsKey(glodItem.giftIdList[0]) && !tempHeroTyepMap.ContainsValue(herItem))
                             {
                                 int waitSaveDataCount = savaHeroInformationList.Count;
 
