@@ -142,7 +142,7 @@ public class SignCellControl : HotFixBridge
 		}
 		// Only the cell for today's unclaimed day, index tSignTimes - 1, gets the gold frame and
 		// moving light.
-		if (UserDataManager.Instance.mDailyActivityData.tbSign == 0 && index == UserDataManager.Instance.mDailyActivityData.tSignTimes - 1)
+		if (UserDataManager.Instance.mDailyActivityData.tbSign == BoolEnum.BOOL_FALSE && index == UserDataManager.Instance.mDailyActivityData.tSignTimes - 1)
 		{
 			cellFrame.SetActive(true);
 			lightObj.SetActive(true);
@@ -165,7 +165,7 @@ public class SignCellControl : HotFixBridge
 		{
 			signedSprite.SetActive(true);
 		}
-		else if (index + 1 == UserDataManager.Instance.mDailyActivityData.tSignTimes && UserDataManager.Instance.mDailyActivityData.tbSign == 0)
+		else if (index + 1 == UserDataManager.Instance.mDailyActivityData.tSignTimes && UserDataManager.Instance.mDailyActivityData.tbSign == BoolEnum.BOOL_FALSE)
 		{
 			signedSprite.SetActive(false);
 		}
@@ -207,7 +207,7 @@ public class SignCellControl : HotFixBridge
 		mSignManage.mRewardGoods = rewardGood;
 		// Only today's unclaimed cell sends the claim request; any other cell opens the detail
 		// panel for its reward.
-		if (UserDataManager.Instance.mDailyActivityData.tbSign == 0 && index == UserDataManager.Instance.mDailyActivityData.tSignTimes - 1)
+		if (UserDataManager.Instance.mDailyActivityData.tbSign == BoolEnum.BOOL_FALSE && index == UserDataManager.Instance.mDailyActivityData.tSignTimes - 1)
 		{
 			Singleton<SendPacket>.Instance.GET_SIGN_REWARD();
 		}
