@@ -229,7 +229,7 @@ public class TaskManager : HotFixBridge
                     {
                         // If several heroes are flagged as main, the last one enumerated wins; if
                         // none is, the lookup below uses -1.
-                        if (hero.mIsMainHero != 0)
+                        if (hero.mIsMainHero != BoolEnum.BOOL_FALSE)
                         {
                             proId = hero.mHeroProId;
                         }
