@@ -441,7 +441,7 @@ public class WorldBossManager : HotFixBridge
         Dictionary<ObjectTypeEnum, Dictionary<int, RewardGoodPro>> mSort = new Dictionary<ObjectTypeEnum, Dictionary<int, RewardGoodPro>>();
         for (int j = 0; j < tempList.Count; j++)
         {
-            if (tempList[j].mbShow == 0)
+            if (tempList[j].mbShow == BoolEnum.BOOL_FALSE)
                 continue;
             Dictionary<int, RewardGoodPro> mCurDic;
             if (!mSort.ContainsKey(tempList[j].mCard.GetObjectType()))
