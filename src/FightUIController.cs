@@ -547,7 +547,7 @@ public class FightUIController : HotFixBridge
             }
 
             LocalMessage.SendLocalMessage(LocalOpcodes.AUDIO_CONTROL_MANAGER, "PlaySystemBackGround", BackGroundAudioEnum.NOT_AUDIO);
-            UIAudioControl.PlayAudio(102);
+            UIAudioControl.PlayAudio(AudioClipEnum.FIGHT_LOST);
 
             BattleType bType = FightController.Instance.battleType;
             // After a lost boss fight, summons on every camp are removed.
