@@ -192,7 +192,7 @@ public class FightJinbi : HotFixBridge
         // Killing the bounce without completing it keeps FallAnimatOver from firing and starting
         // another delay.
         sequence.Kill(false);
-        UIAudioControl.PlayAudio(100);
+        UIAudioControl.PlayAudio(AudioClipEnum.GOLD_FALLOW);
         fallowObj.transform.DOMove(stopPos, 1f).SetEase(Ease.OutCirc).OnComplete(GetAnimate2);
     }
     public void GetAnimate2()
