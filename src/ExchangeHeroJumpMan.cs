@@ -73,9 +73,9 @@ public class ExchangeHeroJumpMan : HotFixBridge
 		Dictionary<int, HeroPro> HeroDic = DownLoadDataManager.Instance.heroDic;
 		// Role lists by profession: 2 and 3 go to jinBtn, 1 and 5 to yuanBtn, 4 and 6 to fuBtn.
 		// Other profession values appear only under all.
-		jinHerodataList = temp.FindAll(o => o.mIsMainHero == 0 && (HeroDic[o.mHeroProId].tProfession == 2 || HeroDic[o.mHeroProId].tProfession == 3));
-		yuanHerodataList = temp.FindAll(o => o.mIsMainHero == 0 && (HeroDic[o.mHeroProId].tProfession == 1 || HeroDic[o.mHeroProId].tProfession == 5));
-		fuHerodataList = temp.FindAll(o => o.mIsMainHero == 0 && (HeroDic[o.mHeroProId].tProfession == 4 || HeroDic[o.mHeroProId].tProfession == 6));
+		jinHerodataList = temp.FindAll(o => o.mIsMainHero == BoolEnum.BOOL_FALSE && (HeroDic[o.mHeroProId].tProfession == 2 || HeroDic[o.mHeroProId].tProfession == 3));
+		yuanHerodataList = temp.FindAll(o => o.mIsMainHero == BoolEnum.BOOL_FALSE && (HeroDic[o.mHeroProId].tProfession == 1 || HeroDic[o.mHeroProId].tProfession == 5));
+		fuHerodataList = temp.FindAll(o => o.mIsMainHero == BoolEnum.BOOL_FALSE && (HeroDic[o.mHeroProId].tProfession == 4 || HeroDic[o.mHeroProId].tProfession == 6));
 	}
 
 	void SetTypeHero(GameObject sender)

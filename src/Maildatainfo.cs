@@ -76,7 +76,7 @@ public class Maildatainfo : HotFixBridge
 
         // Read state is set first, then the reward branch below may override readMask, so an
         // unclaimed reward keeps the entry unmasked even if the mail was opened.
-        if (saveMailData.tReadFlag == 0)
+        if (saveMailData.tReadFlag == ReadFlag.NOT_READ)
         {
             mMailReadFlagSprite.spriteName = "weidu";
             readFlogSpr.spriteName = "youjian02";
@@ -88,7 +88,7 @@ public class Maildatainfo : HotFixBridge
             readFlogSpr.spriteName = "youjian";
             readMask.SetActive(true);
         }
-        if (saveMailData.tIsReceive == 0 && saveMailData.mRewardDataList.Count > 0)
+        if (saveMailData.tIsReceive == ReceiveFlag.NOT_RECEIVE && saveMailData.mRewardDataList.Count > 0)
         {
             notReadBtn.SetActive(true);
             readBtn.SetActive(false);
@@ -161,7 +161,7 @@ public class Maildatainfo : HotFixBridge
             readBtn.SetActive(true);
 
         }
-        else if (saveMailData.tIsReceive==0&& saveMailData.mRewardDataList.Count > 0)
+        else if (saveMailData.tIsReceive==ReceiveFlag.NOT_RECEIVE&& saveMailData.mRewardDataList.Count > 0)
         {
             notReadBtn.SetActive(true);
             readBtn.SetActive(false);

@@ -454,9 +454,9 @@ public class Troops : HotFixBridge, IHeroClick {
         for (int i = 0; i < maxTroopsCell; i++) {
             if (i < troopCount) {
                 troopsCellList[i].heroId = troopsHeroIdList[i];
-                // The main-hero flag is compared with 0 to give a bool. The last
+                // The main-hero flag is compared with BOOL_FALSE to give a bool. The last
                 // main hero seen sets mainHeroId and mainHeroSeat.
-                troopsCellList[i].ChangeHeroData(mHeroMap[troopsHeroIdList[i]].mIsMainHero == 0 ? false : true);
+                troopsCellList[i].ChangeHeroData(mHeroMap[troopsHeroIdList[i]].mIsMainHero == BoolEnum.BOOL_FALSE ? false : true);
 
                 if ((byte)(mHeroMap[troopsHeroIdList[i]].mIsMainHero == 0 ? 0 : 1) != 0) {
                     mainHeroId = (mHeroMap[troopsHeroIdList[i]].mHeroId);
