@@ -111,17 +111,17 @@ public class TalentDataManager {
             return;
         for (int i = 0; i < Count; i++) {
             int TalentTreeId = br.ReadInt32();
-            TalentTree ttfds;
+            TalentTree talentTree;
             if (mTalentTreeMap.ContainsKey(TalentTreeId)) {
-                ttfds = mTalentTreeMap[TalentTreeId];
+                talentTree = mTalentTreeMap[TalentTreeId];
             }
             else {
-                ttfds = new TalentTree();
-                ttfds.tTalentTreeId = TalentTreeId;
-                mTalentTreeMap[TalentTreeId] = ttfds;
+                talentTree = new TalentTree();
+                talentTree.tTalentTreeId = TalentTreeId;
+                mTalentTreeMap[TalentTreeId] = talentTree;
             }
             // Unknown trees are created before their data is read, unlike the level change packet.
-            ReadTalentTreePack(br, ttfds);
+            ReadTalentTreePack(br, talentTree);
         }
     }
 
