@@ -228,34 +228,34 @@ public class SkillStudyManager : MonoBehaviour
         canStudySkillIdList = new List<int>(heroprofession.canLearnSpList);
         List<SpSkillPro> studyByLVList = new List<SpSkillPro>();
         List<SpSkillPro> removeList = new List<SpSkillPro>();
-        for (int mm = 0; mm < canStudySkillIdList.Count; mm++)
+        for (int i = 0; i < canStudySkillIdList.Count; i++)
         {
             // Index 0 is used as the representative entry of each skill's level list; duplicates
             // are dropped.
-            SpSkillPro sinSp = DownLoadDataManager.Instance.mSSProDic[canStudySkillIdList[mm]][0];
+            SpSkillPro sinSp = DownLoadDataManager.Instance.mSSProDic[canStudySkillIdList[i]][0];
             if (!studyByLVList.Contains(sinSp))
             {
                 studyByLVList.Add(sinSp);
             }
         }
-        for (int ddt = 0; ddt < studyByLVList.Count; ddt++)
+        for (int i = 0; i < studyByLVList.Count; i++)
         {
-            List<int> singleByList = new List<int>(studyByLVList[ddt].canLearnHeroList);
+            List<int> singleByList = new List<int>(studyByLVList[i].canLearnHeroList);
             if (!singleByList.Contains(herodata.mHeroProId))
             {
-                removeList.Add(studyByLVList[ddt]);
+                removeList.Add(studyByLVList[i]);
             }
         }
         // Removed after the scan so the list is not modified while being iterated.
-        for (int erf = 0; erf < removeList.Count; erf++)
+        for (int i = 0; i < removeList.Count; i++)
         {
-            studyByLVList.Remove(removeList[erf]);
+            studyByLVList.Remove(removeList[i]);
         }
 
         canStudySkillIdList.Clear();
-        for (int fwe = 0; fwe < studyByLVList.Count; fwe++)
+        for (int i = 0; i < studyByLVList.Count; i++)
         {
-            canStudySkillIdList.Add(studyByLVList[fwe].tSpSkillID);
+            canStudySkillIdList.Add(studyByLVList[i].tSpSkillID);
         }
 
         // The hero's current special skill, if allowed, is shown first.
