@@ -74,9 +74,9 @@ public class FriendShipItem : HotFixBridge
             mDecList[i].Init(item);
             i++;
         }
-        for (int dfgg = i; dfgg < mDecList.Count; dfgg++)
+        for (int j = i; j < mDecList.Count; j++)
         {
-            mDecList[dfgg].gameObject.SetActive(false);
+            mDecList[j].gameObject.SetActive(false);
         }
         moreGrid.Reposition();
         allDetail.PlayForward();
@@ -129,14 +129,14 @@ public class FriendShipItem : HotFixBridge
         {
             item.ClearLabel();
         }
-        int i2 = 0;
+        int k = 0;
         foreach (var item in list)
         {
             // mDecItemList must hold at least two items.
-            if (i2 == 2)
+            if (k == 2)
                 break;
-            mDecItemList[i2].Init(item);
-            i2++;
+            mDecItemList[k].Init(item);
+            k++;
         }
     }
 }
