@@ -1848,24 +1848,24 @@ public class GlobalCalculateTool
             {"Sun",0},{"Moon",0},{"Star",0}
         };
         //计算日月星数量
-        int remainder = starLv / maxShowStarNum;
-        int deive = starLv % maxShowStarNum;
+        int quotient = starLv / maxShowStarNum;
+        int remainder = starLv % maxShowStarNum;
 
-        switch (remainder)
+        switch (quotient)
         {
             case 0:
                 soulMoonStarDic["Sun"] = 0;
                 soulMoonStarDic["Moon"] = 0;
-                soulMoonStarDic["Star"] = deive;
+                soulMoonStarDic["Star"] = remainder;
                 break;
             case 1:
                 soulMoonStarDic["Sun"] = 0;
-                soulMoonStarDic["Moon"] = deive;
-                soulMoonStarDic["Star"] = maxShowStarNum - deive;
+                soulMoonStarDic["Moon"] = remainder;
+                soulMoonStarDic["Star"] = maxShowStarNum - remainder;
                 break;
             case 2:
-                soulMoonStarDic["Sun"] = deive;
-                soulMoonStarDic["Moon"] = maxShowStarNum - deive;
+                soulMoonStarDic["Sun"] = remainder;
+                soulMoonStarDic["Moon"] = maxShowStarNum - remainder;
                 soulMoonStarDic["Star"] = 0;
                 break;
             case 3:
@@ -1886,27 +1886,27 @@ public class GlobalCalculateTool
     {
         Dictionary<int, string> dicMoonStar = new Dictionary<int, string>();
         // The same split as GetSumMoonStarByStar. Keys run from 0 in the order suns, moons, stars.
-        int remainder = starLv / maxShowStarNum;
-        int deive = starLv % maxShowStarNum;
+        int quotient = starLv / maxShowStarNum;
+        int remainder = starLv % maxShowStarNum;
 
         int stPos = 0;
         int moonPos = 0;
         int starPos = 0;
-        switch (remainder)
+        switch (quotient)
         {
             case 0:
                 stPos = 0;
                 moonPos = 0;
-                starPos = deive;
+                starPos = remainder;
                 break;
             case 1:
                 stPos = 0;
-                moonPos = deive;
-                starPos = maxShowStarNum - deive;
+                moonPos = remainder;
+                starPos = maxShowStarNum - remainder;
                 break;
             case 2:
-                stPos = deive;
-                moonPos = maxShowStarNum - deive;
+                stPos = remainder;
+                moonPos = maxShowStarNum - remainder;
                 starPos = 0;
                 break;
             case 3:
@@ -1942,27 +1942,27 @@ public class GlobalCalculateTool
     {
         Dictionary<int, string> dicMoonStar = new Dictionary<int, string>();
         // The same split as GetStarNumByStar, with the tilted sprite names.
-        int remainder = starLv / maxShowStarNum;
-        int deive = starLv % maxShowStarNum;
+        int quotient = starLv / maxShowStarNum;
+        int remainder = starLv % maxShowStarNum;
 
         int stPos = 0;
         int moonPos = 0;
         int starPos = 0;
-        switch (remainder)
+        switch (quotient)
         {
             case 0:
                 stPos = 0;
                 moonPos = 0;
-                starPos = deive;
+                starPos = remainder;
                 break;
             case 1:
                 stPos = 0;
-                moonPos = deive;
-                starPos = maxShowStarNum - deive;
+                moonPos = remainder;
+                starPos = maxShowStarNum - remainder;
                 break;
             case 2:
-                stPos = deive;
-                moonPos = maxShowStarNum - deive;
+                stPos = remainder;
+                moonPos = maxShowStarNum - remainder;
                 starPos = 0;
                 break;
             case 3:
