@@ -27,7 +27,7 @@ public class AutoFightTipMan : HotFixBridge
             if (instance == null)
             {
                 string strResPath = ResourcesPath.CreatePath("PopView/Lobby/AutoFightTipPre");
-                System.Action<GameObject> cwi = (go) =>
+                System.Action<GameObject> callback = (go) =>
                 {
                     var uIObject = NGUITools.AddChild(PopViewManager.Instance.transform.gameObject, go);
                     instance = uIObject.GetComponent<AutoFightTipMan>();
@@ -37,7 +37,7 @@ public class AutoFightTipMan : HotFixBridge
                     instance.panel.depth = UIPanel.nextUnusedDepth + 10;
                     instance.transform.localPosition = new Vector3(0, -250, 0);
                 };
-                AssetBundleManager.Instance.GetGameObjectFromResource(strResPath, "AutoFightTipPre", cwi);
+                AssetBundleManager.Instance.GetGameObjectFromResource(strResPath, "AutoFightTipPre", callback);
             }
             return instance;
         }

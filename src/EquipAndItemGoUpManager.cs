@@ -61,8 +61,8 @@ public class EquipAndItemGoUpManager : MonoBehaviour
         // CreatePopPanel returns.
         if (self == null)
         {
-            System.Action<GameObject> ckb = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, ckb, null);
+            System.Action<GameObject> callback = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, callback, null);
         }
         if (null != self)
         {
@@ -103,8 +103,8 @@ public class EquipAndItemGoUpManager : MonoBehaviour
     {
         if (self == null)
         {
-            System.Action<GameObject> ckb = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, ckb, null);
+            System.Action<GameObject> callback = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, callback, null);
         }
         if (null != self)
         {
@@ -134,8 +134,8 @@ public class EquipAndItemGoUpManager : MonoBehaviour
     {
         if (self == null)
         {
-            System.Action<GameObject> ckb = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, ckb, null);
+            System.Action<GameObject> callback = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, callback, null);
         }
         if (null != self)
         {
@@ -162,8 +162,8 @@ public class EquipAndItemGoUpManager : MonoBehaviour
     {
         if (self == null)
         {
-            System.Action<GameObject> ckb = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, ckb, null);
+            System.Action<GameObject> callback = (obj) => { self = obj.GetComponent<EquipAndItemGoUpManager>(); };
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipAndItemGoUpPanel, callback, null);
         }
         if (null != self)
         {

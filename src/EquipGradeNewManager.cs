@@ -65,7 +65,7 @@ public class EquipGradeNewManager : HotFixBridge
 
     public UIPanel[] panelList;
 
-    private static System.Action<GameObject> ckx;
+    private static System.Action<GameObject> callback;
     private static EquipGradeNewManager self = null;
     /// <summary>
     /// Creates the popup on first use and keeps the instance in the static self; later calls reuse
@@ -76,11 +76,11 @@ public class EquipGradeNewManager : HotFixBridge
     {
         if (self == null)
         {           
-            // This local hides the static ckx field, so the field is never assigned. The callback
-            // only fills self, and self stays null unless CreatePopPanel invokes it before
-            // returning.
-            System.Action<GameObject> ckx = (obj) => { self = obj.GetComponent<EquipGradeNewManager>(); };
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipGradeUpNewPanel, ckx);
+            // This local hides the static callback field, so the field is never assigned. The
+            // callback only fills self, and self stays null unless CreatePopPanel invokes it
+            // before returning.
+            System.Action<GameObject> callback = (obj) => { self = obj.GetComponent<EquipGradeNewManager>(); };
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_EquipGradeUpNewPanel, callback);
         }
 
         if (self != null)

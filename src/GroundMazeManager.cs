@@ -35,7 +35,7 @@ public class GroundMazeManager:HotFixBridge
     private int gateNum;
     public bool isGate;
     private int keyProId;
-    static System.Action<GameObject> dlt;
+    static System.Action<GameObject> callback;
 
     protected override void Start()
     {
@@ -60,10 +60,10 @@ public class GroundMazeManager:HotFixBridge
         if(UseLua("RuleShow", go)) return;
         // This local delegate hides the static field of the same name. It sets the rules panel to
         // the MACROSS text when the panel is created.
-        System.Action<GameObject> dlt = delegate (GameObject obj) {
+        System.Action<GameObject> callback = delegate (GameObject obj) {
             obj.GetComponent<InstructionScript>().instructionEnum = InstructionScript.InstructionEnum.MACROSS;
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_InstructionPanel, dlt);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_InstructionPanel, callback);
     }
 
     public void KeyPathShow(GameObject go = null)

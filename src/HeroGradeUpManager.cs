@@ -97,7 +97,7 @@ public class HeroGradeUpManager : HotFixBridge {
     /// <summary>
     /// popPanel 得到实例 
     /// </summary>
-    private static System.Action<GameObject> dpc = delegate (GameObject obj)
+    private static System.Action<GameObject> callback = delegate (GameObject obj)
     {
         self = obj.GetComponent<HeroGradeUpManager>();
     };
@@ -109,7 +109,7 @@ public class HeroGradeUpManager : HotFixBridge {
    
             // The callback passed here assigns self, so self is checked again instead of using an
             // else.
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_HeroGradeUpPanel, dpc, null);
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_HeroGradeUpPanel, callback, null);
         }
 
         if (self != null)

@@ -84,7 +84,7 @@ public class HeroStarMapManager : HotFixBridge
     private HeroData recordHerodata;
     public UIPanel[] panelList;
     static HeroStarMapManager self = null;
-    static System.Action<GameObject> dtq = null;
+    static System.Action<GameObject> callback = null;
     static System.Predicate<ItemPro> dtr = null;
 	
     private Queue<KeyValuePair<int, int>> oneKeySynthQueue = new Queue<KeyValuePair<int, int>>();
@@ -216,11 +216,11 @@ public class HeroStarMapManager : HotFixBridge
         {
             // The panel is created through a callback that sets self; the block below only runs if
             // that callback has already fired by the time CreatePopPanel returns.
-            dtq = (obj) =>
+            callback = (obj) =>
             {
                 self = obj.GetComponent<HeroStarMapManager>();
             };
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_HeroStarMapPanel, dtq, null);
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_HeroStarMapPanel, callback, null);
             
         }
         if (self != null)

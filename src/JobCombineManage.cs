@@ -230,10 +230,10 @@ public class JobCombineManage: HotFixBridge
 
     void ShowReq(GameObject go)
     {       
-        System.Action<GameObject> cir = (obj) =>
+        System.Action<GameObject> callback = (obj) =>
         {
             obj.GetComponent<InstructionScript>().instructionEnum = InstructionScript.InstructionEnum.HEROCOMBINE_EFFECT;
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_InstructionPanel, cir, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_InstructionPanel, callback, null);
     }
 }

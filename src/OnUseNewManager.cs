@@ -28,7 +28,7 @@ public class OnUseNewManager : HotFixBridge {
     /// <summary>
     /// This static is never assigned; Show declares its own local callback with the same name.
     /// </summary>
-    private static System.Action<GameObject> ecx;
+    private static System.Action<GameObject> callback;
     public OnUseNewManager() {
     }
 
@@ -43,12 +43,12 @@ public class OnUseNewManager : HotFixBridge {
         // invokes the callback before returning.
         if (self == null)
         {
-            Action<GameObject> ecx = (obj) =>
+            Action<GameObject> callback = (obj) =>
             {
                 self = obj.GetComponent<OnUseNewManager>();
             };
 
-            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_OnUseNewPanel, ecx);
+            PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_OnUseNewPanel, callback);
         }
         if (self != null)
         {
@@ -190,7 +190,7 @@ public class OnUseNewManager : HotFixBridge {
             ItemData moneydata = new List<ItemData>(Singleton<UserDataManager>.Instance.mBagDataManager.mBagItemData.Values).Find(o => o.tItemProID == itemPro.GetProID());
             if (moneydata != null)
             {
-                Action<GameObject> ecx = (obj) =>
+                Action<GameObject> callback = (obj) =>
                 {
                     RedBagPanel redbag = obj.GetComponent<RedBagPanel>();
                     redbag.id = this.itemdata.tItemID;
@@ -198,7 +198,7 @@ public class OnUseNewManager : HotFixBridge {
                     redbag.num = this.num;
                 };
 
-                PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_RedBagPanel, ecx);
+                PopViewManager.CreatePopPanel(LobbyPopEnum.Lobby_RedBagPanel, callback);
             }
         }
         else
