@@ -80,11 +80,11 @@ public class HeroStarMapLayerItem : HotFixBridge {
         for (int i = 0; i < 12; i++) {
             var ss = starMapList[0].GetStarSoulListByPosition(i + 1)[0];
             if (heroStarMap.Value.ContainsKey(i + 1)) {
-                var aa = GlobalCalculateTool.GetIAttrbuteValue(starMapList[0].GetStarSoulListByPosition(i + 1));
-                GlobalCalculateTool.CombineAddAttrValue(attrMap, aa);
+                var soulAttrMap = GlobalCalculateTool.GetIAttrbuteValue(starMapList[0].GetStarSoulListByPosition(i + 1));
+                GlobalCalculateTool.CombineAddAttrValue(attrMap, soulAttrMap);
 
-                var bb = GlobalCalculateTool.GetIAttrbuteFactor(starMapList[0].GetStarSoulListByPosition(i + 1));
-                GlobalCalculateTool.CombineAddAttrFactor(attrFactorMap, bb);
+                var soulAttrFactorMap = GlobalCalculateTool.GetIAttrbuteFactor(starMapList[0].GetStarSoulListByPosition(i + 1));
+                GlobalCalculateTool.CombineAddAttrFactor(attrFactorMap, soulAttrFactorMap);
                 activeSoulNum++;
             } else {
                 canActiveStarMap = false;
@@ -108,11 +108,11 @@ public class HeroStarMapLayerItem : HotFixBridge {
 
         //星图
         if (canActiveStarMap && (int)herodata.tStarMapId != heroStarMap.Key) {
-            var cc = GlobalCalculateTool.GetIAttrbuteValue(starMapList);
-            GlobalCalculateTool.CombineAddAttrValue(attrMap, cc);
+            var mapAttrMap = GlobalCalculateTool.GetIAttrbuteValue(starMapList);
+            GlobalCalculateTool.CombineAddAttrValue(attrMap, mapAttrMap);
 
-            var dd = GlobalCalculateTool.GetIAttrbuteFactor(starMapList);
-            GlobalCalculateTool.CombineAddAttrFactor(attrFactorMap, dd);
+            var mapAttrFactorMap = GlobalCalculateTool.GetIAttrbuteFactor(starMapList);
+            GlobalCalculateTool.CombineAddAttrFactor(attrFactorMap, mapAttrFactorMap);
 
 
             backGroundSprite.spriteName = "anniu";
@@ -131,15 +131,15 @@ public class HeroStarMapLayerItem : HotFixBridge {
             var starLineList = starMapList[0].GetStarLineListByPosition(i + 1);
             Dictionary<int, int> tmpAttrMap = new Dictionary<int, int>();
             Dictionary<int, int> tmpAttrFactorMap = new Dictionary<int, int>();
-            var ee = GlobalCalculateTool.GetIAttrbuteValue(starLineList);
-            GlobalCalculateTool.CombineAddAttrValue(tmpAttrMap, ee);
+            var lineAttrMap = GlobalCalculateTool.GetIAttrbuteValue(starLineList);
+            GlobalCalculateTool.CombineAddAttrValue(tmpAttrMap, lineAttrMap);
 
-            var ff = GlobalCalculateTool.GetIAttrbuteFactor(starLineList);
-            GlobalCalculateTool.CombineAddAttrFactor(tmpAttrFactorMap, ff);
+            var lineAttrFactorMap = GlobalCalculateTool.GetIAttrbuteFactor(starLineList);
+            GlobalCalculateTool.CombineAddAttrFactor(tmpAttrFactorMap, lineAttrFactorMap);
 
             if (HeroStarMapPro.IsActiveStarLineAtPosition(heroStarMap.Value, i + 1)) {
-                GlobalCalculateTool.CombineAddAttrValue(attrMap, ee);
-                GlobalCalculateTool.CombineAddAttrFactor(attrFactorMap, ff);
+                GlobalCalculateTool.CombineAddAttrValue(attrMap, lineAttrMap);
+                GlobalCalculateTool.CombineAddAttrFactor(attrFactorMap, lineAttrFactorMap);
 
             }
         }
