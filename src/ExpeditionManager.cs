@@ -213,7 +213,7 @@ public class ExpeditionManager : HotFixBridge
 		private void ShowSelect()
 		{
 			if(UseLua("ShowSelect")){return;}
-			int ss = 0;
+			int boxIndex = 0;
 			// The sort puts active objects first and orders by tId within each group. The
 			// activeSelf comparison is doubled so it outweighs the id comparison. Both lists use
 			// the same key so boxes line up with their gates.
@@ -223,9 +223,9 @@ public class ExpeditionManager : HotFixBridge
 			// the first gate not yet won. Earlier fully claimed gates get their markers cleared.
 			foreach (var item in mItemList)
 			{
-				if (item.isWin && !mRewardBoxList[ss].isGet)
+				if (item.isWin && !mRewardBoxList[boxIndex].isGet)
 				{
-					mRewardBoxList[ss].selectSpr.SetActive(true);
+					mRewardBoxList[boxIndex].selectSpr.SetActive(true);
 					return;
 				}
 				else if (!item.isWin)
@@ -236,8 +236,8 @@ public class ExpeditionManager : HotFixBridge
 				else
 				{
 					item.selectSpr.SetActive(false);
-					mRewardBoxList[ss].selectSpr.SetActive(false);
-					ss++;
+					mRewardBoxList[boxIndex].selectSpr.SetActive(false);
+					boxIndex++;
 				}
 			}
 		}
