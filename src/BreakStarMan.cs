@@ -173,11 +173,11 @@ public class BreakStarMan : HotFixBridge {
 		// Creates only enough items to fill the visible height plus 2 spare items for wrapping,
 		// and never more than there are data rows.
 		int n = Mathf.CeilToInt(panel.height / wrap.itemSize) + 2;
-		int ss = n > leftBreakDataList.Count ? leftBreakDataList.Count : n;
+		int itemNum = n > leftBreakDataList.Count ? leftBreakDataList.Count : n;
 		
-		if (leftBreakItemList.Count <= ss)
+		if (leftBreakItemList.Count <= itemNum)
 		{
-			for (int i = leftBreakItemList.Count; i < ss; i++)
+			for (int i = leftBreakItemList.Count; i < itemNum; i++)
 			{
 				GameObject neObj = NGUITools.AddChild(wrap.gameObject, breakPre);
 				if (!leftBreakItemList.Contains(neObj))
@@ -189,12 +189,12 @@ public class BreakStarMan : HotFixBridge {
 		}
 		else
 		{
-			for (int i = ss; i < leftBreakItemList.Count; i++)
+			for (int i = itemNum; i < leftBreakItemList.Count; i++)
 			{
 				DestroyImmediate(leftBreakItemList[i].gameObject);
 			}
-			int cntr = leftBreakItemList.Count - ss;
-			leftBreakItemList.RemoveRange(ss, cntr);
+			int cntr = leftBreakItemList.Count - itemNum;
+			leftBreakItemList.RemoveRange(itemNum, cntr);
 		}
 
 		OnUpdataItem();
