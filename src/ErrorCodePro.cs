@@ -36,12 +36,12 @@ public class ErrorCodePro : IGetKey, IAutoLoad
             {
                 reader.ReadTab();
             }
-            string tt = reader.ReadTab();
+            string desc = reader.ReadTab();
             // system.Text如果含有否号会处理错误
-            if (tt.Length >= 2 && tt[0] == '"' && tt[tt.Length - 1] == '"')
-                tt = tt.Substring(1, tt.Length - 2);
+            if (desc.Length >= 2 && desc[0] == '"' && desc[desc.Length - 1] == '"')
+                desc = desc.Substring(1, desc.Length - 2);
             // '|' in the table stands for a line break in the shown text.
-            tStrErrorDesc = StringParse.GetCacheString(tt.Replace('|', '\n'));           
+            tStrErrorDesc = StringParse.GetCacheString(desc.Replace('|', '\n'));           
             
         }
         catch (Exception e)
