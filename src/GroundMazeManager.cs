@@ -510,11 +510,11 @@ public class GroundMazeManager:HotFixBridge
         if(UseLua("OnUpdateItem", go,wrapIndex,realIndex)) return;
         GroundItem tempGroundItem = go.GetComponent<GroundItem>();
         index = Mathf.Abs(realIndex);
-        // aa is clamped to the stage count but is not read afterwards.
-        int aa = index + 1;
-        if (aa > mGroundList.Count)
+        // stageNum is clamped to the stage count but is not read afterwards.
+        int stageNum = index + 1;
+        if (stageNum > mGroundList.Count)
         {
-            aa = mGroundList.Count;
+            stageNum = mGroundList.Count;
         }
         tempGroundItem.Init(mGroundList[index], index, this,SetChooseSpr);
 
