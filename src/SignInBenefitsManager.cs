@@ -138,7 +138,7 @@ public class SignInBenefitsManager : HotFixBridge
         // the cells are built.
         ShowSignOver();
         RefreshServerData();
-        int kyy = 0;
+        int cellIndex = 0;
         // Aliases the same list object, so the sort on the next line also orders signTodayList.
         // The cells are therefore laid out by tSignId.
         signTodayList = dailySignStateProList;
@@ -147,20 +147,20 @@ public class SignInBenefitsManager : HotFixBridge
         // The cell's name is its 1-based slot, which SignRewardCell shows as "NO:n".
         foreach (var v in signTodayList)
         {
-            if (kyy >= mSignRewardCellList.Count)
+            if (cellIndex >= mSignRewardCellList.Count)
             {
                 GameObject go = NGUITools.AddChild(signRewardCellGrid.gameObject, SignRewardCell);
                 mSignRewardCellList.Add(go.GetComponent<SignRewardCell>());
-                go.name = (kyy + 1).ToString();
+                go.name = (cellIndex + 1).ToString();
             }
-            mSignRewardCellList[kyy].Init(v, signDailyNum, isCanSign);
-            mSignRewardCellList[kyy].gameObject.SetActive(true);
-            kyy++;
+            mSignRewardCellList[cellIndex].Init(v, signDailyNum, isCanSign);
+            mSignRewardCellList[cellIndex].gameObject.SetActive(true);
+            cellIndex++;
         }
         // Hides leftover cells from a previous day with more stages instead of destroying them.
-        for (; kyy < mSignRewardCellList.Count; kyy++)
+        for (; cellIndex < mSignRewardCellList.Count; cellIndex++)
         {
-            mSignRewardCellList[kyy].gameObject.SetActive(false);
+            mSignRewardCellList[cellIndex].gameObject.SetActive(false);
         }
         signRewardCellGrid.repositionNow = true;
         //额外领取
