@@ -92,20 +92,20 @@ public class HeroShipManager : HotFixBridge
             mDecPreList[j].gameObject.SetActive(true);
             string attrName = heroAttributeProDic[item.fateInfo.strAttId].tStrName;
             string attrValue = string.Empty;
-            int vv = 0;
+            int attrNum = 0;
             if (item.fateInfo.strAttFactor != 0)
             {
                 // The factor is scaled by 1,000,000 and integer division drops the fraction. For
                 // example, 150000 shows as 15%, and 5000 shows as 0%.
-                vv = item.fateInfo.strAttFactor * 100 / 1000000;
-                attrValue = string.Format("{0}+{1}%", attrName, vv);
+                attrNum = item.fateInfo.strAttFactor * 100 / 1000000;
+                attrValue = string.Format("{0}+{1}%", attrName, attrNum);
             }
             // When both a factor and a flat value are set, the flat value text replaces the
             // percent text.
             if (item.fateInfo.strAttValue != 0)
             {
-                vv = item.fateInfo.strAttValue;
-                attrValue = string.Format("{0}+{1}", attrName, vv);
+                attrNum = item.fateInfo.strAttValue;
+                attrValue = string.Format("{0}+{1}", attrName, attrNum);
             }
             string openStr = string.Empty;
             // Owned bonds get the extra "open" suffix.
