@@ -111,7 +111,7 @@ public class SmithySynthManager : HotFixBridge
 		}
 
         redPointSynth.SetActive(false);
-        bool tb = false;
+        bool canSynth = false;
         foreach (var itemdata in Singleton<UserDataManager>.Instance.mBagDataManager.mBagItemData)
         {
             var itemPro = DownLoadDataManager.Instance.itemProList[itemdata.Value.tItemProID];
@@ -121,26 +121,26 @@ public class SmithySynthManager : HotFixBridge
                     if (itemdata.Value.CanSynthHero())
                     {
                         redPointSynth.SetActive(true);
-                        tb = true;
+                        canSynth = true;
                     }
                     break;
                 case ItemType.ITEM_TYPE_GEM:
                     if (itemdata.Value.CanSynthGem())
                     {
                         redPointSynth.SetActive(true);
-                        tb = true;
+                        canSynth = true;
                     }
                     break;
                 case ItemType.ITEM_EQUIP_CHIP:
                     if (itemdata.Value.CanSynthEquip())
                     {
                         redPointSynth.SetActive(true);
-                        tb = true;
+                        canSynth = true;
                     }
                     break;
             }
 
-            if (tb)
+            if (canSynth)
                 break;
         }
 
