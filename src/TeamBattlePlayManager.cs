@@ -375,15 +375,15 @@ public class TeamBattlePlayManager : HotFixBridge
     private void ShowLifeChange()
     {
         if(UseLua("ShowLifeChange")) return;
-        int tl = Singleton<UserDataManager>.Instance.mTeamBattleDataManager.GetSelfTeamRoomSeat().tLife;
+        int nowLife = Singleton<UserDataManager>.Instance.mTeamBattleDataManager.GetSelfTeamRoomSeat().tLife;
         int orignal = Singleton<UserDataManager>.Instance.mBattleDataManager.teambatLife;
-        if (tl < orignal)
+        if (nowLife < orignal)
         {
-            GlobalModule.Instance.ShowTextTips(string.Format(LabelDescManager.GetStr("TeamBattle_Life_Changer_Min"), "[F87575]", orignal - tl));
+            GlobalModule.Instance.ShowTextTips(string.Format(LabelDescManager.GetStr("TeamBattle_Life_Changer_Min"), "[F87575]", orignal - nowLife));
         }
-        if (tl > orignal)
+        if (nowLife > orignal)
         {
-            GlobalModule.Instance.ShowTextTips(string.Format(LabelDescManager.GetStr("TeamBattle_Life_Changer_Add"), "[6FF5DD]", tl - orignal));
+            GlobalModule.Instance.ShowTextTips(string.Format(LabelDescManager.GetStr("TeamBattle_Life_Changer_Add"), "[6FF5DD]", nowLife - orignal));
         }
         Singleton<UserDataManager>.Instance.mBattleDataManager.teambatLife = Singleton<UserDataManager>.Instance.mTeamBattleDataManager.GetSelfTeamRoomSeat().tLife;
     }
