@@ -63,12 +63,12 @@ public class HeroLvUpPro : IGetKey,IAutoLoad {
 			tGoldPointNum = tGoldPointGetNumChange.Split('|');
 			for (int i=0;i<tGoldPointNum.Length;i++)
 			{
-				string[] tgn=tGoldPointNum[i].Split('-');
+				string[] pair=tGoldPointNum[i].Split('-');
 				// A repeated key keeps its first value; an entry without '-' throws and fails the
 				// whole row.
-				if (!mGoldPointGetNumChangeDic.ContainsKey(int.Parse(tgn[0])))
+				if (!mGoldPointGetNumChangeDic.ContainsKey(int.Parse(pair[0])))
 				{
-					mGoldPointGetNumChangeDic.Add(int.Parse(tgn[0]), int.Parse(tgn[1]));
+					mGoldPointGetNumChangeDic.Add(int.Parse(pair[0]), int.Parse(pair[1]));
 				}
 			}
 		} catch (System.Exception e){
