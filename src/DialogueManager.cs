@@ -153,10 +153,10 @@ public class DialogueManager : HotFixBridge
             return;
         // The format is "from-to" pairs separated by "|", with 1-based slots; the portrait in slot
         // "to" is placed at slot "from" and slides to its own slot in 0.2 s.
-        string[] drr = type.Split('|');
-        foreach (string i in drr)
+        string[] pairs = type.Split('|');
+        foreach (string pair in pairs)
         {
-            string[] arr = i.Split('-');
+            string[] arr = pair.Split('-');
 
             UITexture tex = texArr[Int32.Parse(arr[1]) - 1];
             tex.transform.localPosition = posArr[Int32.Parse(arr[0])-1];
