@@ -117,10 +117,10 @@ public class DictionaryHelper
 
     public static bool ContainsKey(IDictionary dic, object key, string type)
     {
-        Type dd = LuaFactory.GetType(type);
+        Type keyType = LuaFactory.GetType(type);
         // Converting lets a Lua number such as 3.0 match a dictionary keyed by int. The conversion
         // throws if the value cannot be converted.
-        object obj = Convert.ChangeType(key, dd);
+        object obj = Convert.ChangeType(key, keyType);
         return dic.Contains(obj);
     }
 
@@ -134,19 +134,19 @@ public class DictionaryHelper
     }
     public static void Add(IDictionary dic, object key, object value, string type)
     {
-        Type dd = LuaFactory.GetType(type);
+        Type keyType = LuaFactory.GetType(type);
 
-        object obj = Convert.ChangeType(key, dd);
+        object obj = Convert.ChangeType(key, keyType);
         // Dictionary.Add throws when the key is already present.
         dic.Add(obj, value);
     }
 
     public static void Add(IDictionary dic, object key, object value, string type,string valueT)
     {
-        Type dd = LuaFactory.GetType(type);
-        Type dd1 = LuaFactory.GetType(valueT);
-        object obj = Convert.ChangeType(key, dd);
-        object obj1 = Convert.ChangeType(value, dd1);
+        Type keyType = LuaFactory.GetType(type);
+        Type valueType = LuaFactory.GetType(valueT);
+        object obj = Convert.ChangeType(key, keyType);
+        object obj1 = Convert.ChangeType(value, valueType);
         dic.Add(obj, obj1);
     }
 
@@ -167,8 +167,8 @@ public class DictionaryHelper
 
     public static void Remove(IDictionary dic, object key, string type)
     {
-        Type dd = LuaFactory.GetType(type);
-        object obj = Convert.ChangeType(key, dd);
+        Type keyType = LuaFactory.GetType(type);
+        object obj = Convert.ChangeType(key, keyType);
         // Removing a key that is not present does nothing.
         dic.Remove(obj);
     }
