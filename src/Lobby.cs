@@ -588,11 +588,11 @@ public class Lobby : HotFixBridge
     bool JudgePopStatus()
     {
         Dictionary<int, PopPanel> popMap = Singleton<UserDataManager>.Instance.mNormalDataManager.mPopPanelMap;
-        foreach (PopPanelPro ppp in DownLoadDataManager.Instance.mPopPanelProDic.Values)
+        foreach (PopPanelPro popPanelPro in DownLoadDataManager.Instance.mPopPanelProDic.Values)
         {
-            if (ppp.tIsShow == 1)
+            if (popPanelPro.tIsShow == 1)
             {
-                if (!popMap.ContainsKey(ppp.tID) || (popMap.ContainsKey(ppp.tID) && popMap[ppp.tID].tValue == 0))
+                if (!popMap.ContainsKey(popPanelPro.tID) || (popMap.ContainsKey(popPanelPro.tID) && popMap[popPanelPro.tID].tValue == 0))
                 {
                     return true;
                 }
