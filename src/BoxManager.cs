@@ -58,7 +58,7 @@ public class BoxManager : HotFixBridge  {
         goldNum.text = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_GOLD).ToString();
 
         //添加已有的格子
-        foreach (LotteryActivityPro lMs in DownLoadDataManager.Instance.lotteryActivityProList.Values)
+        foreach (LotteryActivityPro lotteryActivityPro in DownLoadDataManager.Instance.lotteryActivityProList.Values)
         {
             // Grow the pool only when there are more offers than cells, so a refresh after a draw
             // reuses existing children instead of duplicating them.
@@ -70,7 +70,7 @@ public class BoxManager : HotFixBridge  {
                 leftChild.name = leftPre.name + num;
                 mControlGoldBox.Add(leftChild.GetComponent<ControlGoldBox>());
             }
-            mControlGoldBox[num].Init(lMs, this);
+            mControlGoldBox[num].Init(lotteryActivityPro, this);
             mControlGoldBox[num].gameObject.SetActive(true);
             
             num++;

@@ -70,14 +70,14 @@ public class ControlGoldBox : HotFixBridge {
     /// <summary>
     /// 信息初始化
     /// </summary>
-    public void Init(LotteryActivityPro lMs, BoxManager boxMananger)
+    public void Init(LotteryActivityPro lotteryActivityPro, BoxManager boxMananger)
     {
         if (isUseLua)
         {
-            this.CallMethod("Init", lMs, boxMananger);
+            this.CallMethod("Init", lotteryActivityPro, boxMananger);
             return;
         }
-        mLotteryActivityPro = lMs;
+        mLotteryActivityPro = lotteryActivityPro;
         mBoxManager = boxMananger;
         redOneSprite.SetActive(false);
         redTenSprite.SetActive(false);
