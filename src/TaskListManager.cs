@@ -152,9 +152,9 @@ public class TaskListManager : HotFixBridge
 			{
 				CheckTaskType (i, QuestState.QUEST_STATUS_FLAG_CAN_DONE);
 			}
-			foreach (int ing in n.mDoingQuestList)
+			foreach (int questId in n.mDoingQuestList)
 			{
-				CheckTaskType (ing, QuestState.QUEST_STATUS_FLAG_DOING);
+				CheckTaskType (questId, QuestState.QUEST_STATUS_FLAG_DOING);
 			}
 			notGetTaskList.AddRange (n.mCanGetQuestIdList);
 		}
