@@ -43,8 +43,8 @@ public class SkillSpecialPro : IGetKey, IAutoLoad {
             string istr = cReader.ReadTab();
             if (istr != "0") {
                 tImmune = new List<int>();
-                string[] allr = istr.Split('|');
-                foreach (string spocial in allr) {
+                string[] immuneTypes = istr.Split('|');
+                foreach (string spocial in immuneTypes) {
                     tImmune.Add(int.Parse(spocial));
                 }
             }
