@@ -35,21 +35,21 @@ public class RewardList : HotFixBridge
             this.decLab.text = string.Format(LabelDescManager.GetStr("Arena_RankShow_2"), lastRank);
         }
         List<RewardGoodPro> reward = DownLoadDataManager.Instance.GetReward(mReward.tRewardId, 1000f);
-        int num2 = 0;
+        int itemIndex = 0;
         foreach (RewardGoodPro rewardGoodPro in reward)
         {
             // Icons are pooled per row because the wrap content reuses rows for different
             // brackets.
-            if (num2 >= this.mRewardItem.Count)
+            if (itemIndex >= this.mRewardItem.Count)
             {
                 GameObject gameObject = NGUITools.AddChild(this.grid.gameObject, this.rewardItem.gameObject);
                 this.mRewardItem.Add(gameObject.GetComponent<RewardItem>());
             }
-            this.mRewardItem[num2].gameObject.SetActive(true);
-            this.mRewardItem[num2].Init(rewardGoodPro, false);
-            num2++;
+            this.mRewardItem[itemIndex].gameObject.SetActive(true);
+            this.mRewardItem[itemIndex].Init(rewardGoodPro, false);
+            itemIndex++;
         }
-        for (int i = num2; i < this.mRewardItem.Count; i++)
+        for (int i = itemIndex; i < this.mRewardItem.Count; i++)
         {
             this.mRewardItem[i].gameObject.SetActive(false);
         }
@@ -94,19 +94,19 @@ public class RewardList : HotFixBridge
             }
         }
         List<RewardGoodPro> reward = DownLoadDataManager.Instance.GetReward(mReward.tRewardId, 1000f);
-        int num2 = 0;
+        int itemIndex = 0;
         foreach (RewardGoodPro rewardGoodPro in reward)
         {
-            if (num2 >= this.mRewardItem.Count)
+            if (itemIndex >= this.mRewardItem.Count)
             {
                 GameObject gameObject = NGUITools.AddChild(this.grid.gameObject, this.rewardItem.gameObject);
                 this.mRewardItem.Add(gameObject.GetComponent<RewardItem>());
             }
-            this.mRewardItem[num2].gameObject.SetActive(true);
-            this.mRewardItem[num2].Init(rewardGoodPro, false);
-            num2++;
+            this.mRewardItem[itemIndex].gameObject.SetActive(true);
+            this.mRewardItem[itemIndex].Init(rewardGoodPro, false);
+            itemIndex++;
         }
-        for (int i = num2; i < this.mRewardItem.Count; i++)
+        for (int i = itemIndex; i < this.mRewardItem.Count; i++)
         {
             this.mRewardItem[i].gameObject.SetActive(false);
         }
