@@ -68,25 +68,25 @@ public class ArenaRewardManager : HotFixBridge
             NGUITools.AddChild(this.grid.gameObject, this.rewardList.gameObject);
         }
         this.OnUpdataItem(this.grid);
-        int num2 = Singleton<UserDataManager>.Instance.mArenaDataManager.mLastRewardRanking;
-        this.mRankLab.text = num2.ToString();
+        int lastRanking = Singleton<UserDataManager>.Instance.mArenaDataManager.mLastRewardRanking;
+        this.mRankLab.text = lastRanking.ToString();
         // A ranking of 0 means no last ranking, so no reward preview is shown.
-        if (num2 == 0)
+        if (lastRanking == 0)
         {
             return;
         }
-        int num3 = 0;
+        int rewardId = 0;
         // Picks the first bracket whose key is at least the ranking. This relies on the keys being
         // in ascending order. If none matches, reward id 0 is used.
         foreach (KeyValuePair<int, ArenaRankRewardPro> keyValuePair in this.arenaRewardDic)
         {
-            if (keyValuePair.Key >= num2)
+            if (keyValuePair.Key >= lastRanking)
             {
-                num3 = keyValuePair.Value.tRewardId;
+                rewardId = keyValuePair.Value.tRewardId;
                 break;
             }
         }
-        List<RewardGoodPro> reward = DownLoadDataManager.Instance.GetReward(num3, 1000f);
+        List<RewardGoodPro> reward = DownLoadDataManager.Instance.GetReward(rewardId, 1000f);
         // The tip label is shown only when the bracket has no reward entries.
         if (reward.Count == 0)
         {
@@ -96,23 +96,23 @@ public class ArenaRewardManager : HotFixBridge
         {
             this.tipsLab.gameObject.SetActive(false);
         }
-        int num4 = 0;
+        int itemIndex = 0;
         foreach (RewardGoodPro rewardGoodPro in reward)
         {
             // Pooled like the history rows: new icons are added only when needed, and extra ones
             // are hidden.
-            if (num4 >= this.mRewardItem.Count)
+            if (itemIndex >= this.mRewardItem.Count)
             {
                 GameObject gameObject = NGUITools.AddChild(this.mGrid.gameObject, this.rewardItem.gameObject);
                 this.mRewardItem.Add(gameObject.GetComponent<RewardItem>());
             }
-            this.mRewardItem[num4].gameObject.SetActive(true);
-            this.mRewardItem[num4].Init(rewardGoodPro, false);
-            num4++;
+            this.mRewardItem[itemIndex].gameObject.SetActive(true);
+            this.mRewardItem[itemIndex].Init(rewardGoodPro, false);
+            itemIndex++;
         }
-        for (int num5 = num4; num5 < this.mRewardItem.Count; num5++)
+        for (int i = itemIndex; i < this.mRewardItem.Count; i++)
         {
-            this.mRewardItem[num5].gameObject.SetActive(false);
+            this.mRewardItem[i].gameObject.SetActive(false);
         }
     }
 
