@@ -185,19 +185,19 @@ public class TopInfoManager : HotFixBridge
 	{
 		UserAttr mUserAttr = Singleton<UserDataManager>.Instance.mUserAttr;
 		int attr = mUserAttr.GetAttr(AttrType.ATTR_STRENGTH);
-		int attr2 = mUserAttr.GetAttr(AttrType.ATTR_LV);
+		int lv = mUserAttr.GetAttr(AttrType.ATTR_LV);
 		int num = 100;
 		VipAuthorityPro vipAuthorityPro = DownLoadDataManager.Instance.mVipAuthorityProDic[VipAuthorityType.VIP_STRENGTH_LIMIT_ADD];
-		int attr3 = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_VIP_LV);
+		int vipLv = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_VIP_LV);
 		// Indexed by VIP level, so the list needs an entry for every VIP level.
-		int num2 = vipAuthorityPro.mVipAuthorityList[attr3];
-		if (DownLoadDataManager.Instance.mHeroLvUpProDic.ContainsKey(attr2))
+		int vipAdd = vipAuthorityPro.mVipAuthorityList[vipLv];
+		if (DownLoadDataManager.Instance.mHeroLvUpProDic.ContainsKey(lv))
 		{
-			num = DownLoadDataManager.Instance.mHeroLvUpProDic[mUserAttr.GetAttr(AttrType.ATTR_LV)].tStrengthLimit + num2;
+			num = DownLoadDataManager.Instance.mHeroLvUpProDic[mUserAttr.GetAttr(AttrType.ATTR_LV)].tStrengthLimit + vipAdd;
 		}
 		else
 		{
-			Debuger.LogError("SetStrength lv err, lv = " + attr2);
+			Debuger.LogError("SetStrength lv err, lv = " + lv);
 		}
 		this.physicalPowerLab.text = string.Concat(new object[]
 		{
