@@ -208,7 +208,7 @@ public class VIPMessageControl:HotFixBridge
                 vipPrivilegeTitle.text = "vip" + i;
                 privilegeText.text = null;
                 openFunctionText.text = null;
-                string str1 = string.Empty;
+                string openFunctionStr = string.Empty;
                 string desStr = string.Empty;
 
                 Dictionary<int, VipLvAboutPro> vipLvDic = DownLoadDataManager.Instance.mVipLvAboutProDic;
@@ -249,7 +249,7 @@ public class VIPMessageControl:HotFixBridge
                     itemList = item.tOpenFuctionList;
                     if (itemList.Count != 1 || itemList[0] != "0")
                     {
-                        str1 = "[a81c1b]" + str1 + "VIP"
+                        openFunctionStr = "[a81c1b]" + openFunctionStr + "VIP"
                                 + item.tVipLv + "    " +
                                 "";
                     }
@@ -259,12 +259,12 @@ public class VIPMessageControl:HotFixBridge
                         {
                             if (k < itemList.Count - 1)
                             {
-                                str1 = str1 + StringParse.MultiLanguageString(itemList[k])
+                                openFunctionStr = openFunctionStr + StringParse.MultiLanguageString(itemList[k])
                                         + "\n             ";
                             }
                             else
                             {
-                                str1 = str1 + StringParse.MultiLanguageString(itemList[k])
+                                openFunctionStr = openFunctionStr + StringParse.MultiLanguageString(itemList[k])
                                         + "\n";
                             }
                         }
@@ -272,7 +272,7 @@ public class VIPMessageControl:HotFixBridge
 
 
                 }
-                openFunctionText.text = str1;
+                openFunctionText.text = openFunctionStr;
                 scroll.ResetPosition();
 
             }
