@@ -25,14 +25,14 @@ public class WeekDayScript : HotFixBridge
     {
         // Goes through every config row; the break only leaves the inner loop, so a later matching
         // id can overwrite the text.
-        Dictionary<int, Dictionary<int, OAPro>> temp1 = DownLoadDataManager.Instance.mOADataDic;
-        foreach (var item in temp1.Keys)
+        Dictionary<int, Dictionary<int, OAPro>> oaDataDic = DownLoadDataManager.Instance.mOADataDic;
+        foreach (var item in oaDataDic.Keys)
         {
-            foreach (var temp2 in temp1[item].Values)
+            foreach (var oaPro in oaDataDic[item].Values)
             {
-                if (temp2.tOpenDay == i && temp2.tEntrancePanel == mEntrancePanel)
+                if (oaPro.tOpenDay == i && oaPro.tEntrancePanel == mEntrancePanel)
                 {
-                    specialDec.text = temp2.tSpecialDec;
+                    specialDec.text = oaPro.tSpecialDec;
                     break;
                 }
             }
