@@ -71,13 +71,13 @@ public class MarkPath : HotFixBridge
         KitBagAtlasManager.SetSprite(iconBoundSprite, markPro.GetBoundIcon());
         attrSpr.spriteName = markPro.GetAttrIcon();
 
-        var i0 = 0;
-        // Grid child count is set to match the entries before indexing children by i0.
+        var childIndex = 0;
+        // Grid child count is set to match the entries before indexing children by childIndex.
         GlobalCommonFunc.InitGridFunc(getWayDic.Count, grid, prefab);
         foreach (var item in getWayDic)
         {
-            grid.transform.GetChild(i0).GetComponent<GetPathItem>().Init(item.Key, item.Value, mCard);
-            i0++;
+            grid.transform.GetChild(childIndex).GetComponent<GetPathItem>().Init(item.Key, item.Value, mCard);
+            childIndex++;
         }
         markPathBuyScript.Init(markPro);
     }
