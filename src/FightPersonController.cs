@@ -1341,23 +1341,23 @@ public class FightPersonController : HotFixBridge
         yield return new WaitForSeconds(waitTime);
         if (!BreakSkill() && !personStateDic[(int)PersonStateEnum.DEAD] && skillSinglePro.tBuffList != null)
         {
-            int contain0 = skillSinglePro.tBuffList.Count;
-            int contain1 = 0;
-            int contain2 = 0;
+            int buffCount = skillSinglePro.tBuffList.Count;
+            int enemyCount = 0;
+            int targetBuffCount = 0;
             SkillBuffPro buff = null;
-            for (int i = 0; i < contain0; i++)
+            for (int i = 0; i < buffCount; i++)
             {
                 buff = DownLoadDataManager.Instance.skillBuffDic[skillSinglePro.tBuffList[i]];
-                contain1 = enemyList.Count;
-                for (int j = 0; j < contain1; j++)
+                enemyCount = enemyList.Count;
+                for (int j = 0; j < enemyCount; j++)
                 {
                     List<SkillBuffData> pBuffList = new List<SkillBuffData>();
                     bool immune = false;
                     FightPersonController pPerson = enemyList[j];
                     if (pPerson.skillBuffList != null)
                     {
-                        contain2 = pPerson.skillBuffList.Count;
-                        for (int k = 0; k < contain2; k++)
+                        targetBuffCount = pPerson.skillBuffList.Count;
+                        for (int k = 0; k < targetBuffCount; k++)
                         {
                             SkillBuffData pBuff = enemyList[j].skillBuffList[k];
 
