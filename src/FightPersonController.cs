@@ -1161,17 +1161,17 @@ public class FightPersonController : HotFixBridge
         SkillCombosPro skillCombosPro = DownLoadDataManager.Instance.skillCombosDic[skillId];
 
         int skillCommon = skillCombosPro.tSkills.Count;
-        int skillId1 = 0;
+        int skillSingleId = 0;
         SkillSinglePro skillSinglePro = null;
         SkillTarget skillTarget = null;
         int skillOfNeedNum = 0;
         int effect = 0;
         SkillEffectPro skillEffectPro = null;
         FightPersonController skillOfNeedPerson = null;
-        for (int skillId2 = 0; skillId2 < skillCommon; skillId2++)
+        for (int i = 0; i < skillCommon; i++)
         {
-            skillId1 = skillCombosPro.tSkills[skillId2];
-            skillSinglePro = DownLoadDataManager.Instance.skillSingleDic[skillId1];
+            skillSingleId = skillCombosPro.tSkills[i];
+            skillSinglePro = DownLoadDataManager.Instance.skillSingleDic[skillSingleId];
             //施放技能使角色释放能量增加(只有非强制技能)
             ChangeEnergy(mEnergyAttack);
 
@@ -1222,10 +1222,10 @@ public class FightPersonController : HotFixBridge
                 // screen shake in SkillHurtDelayTime happens once per combo, not once per hit.
                 // Repeats are spaced by tCombosCD: 3 repeats with a CD of 0.2 start at 0, 0.2 and
                 // 0.4 s, before speed scaling.
-                if (skillOfCount == 0 && skillCombosPro.tSkills[0] == skillId1)
-                    StartCoroutine(SkillSingleDelayTime(skillSinglePro, skillOfCount * skillSinglePro.tCombosCD, skillId1, skillCombosPro, skillTarget, level));
+                if (skillOfCount == 0 && skillCombosPro.tSkills[0] == skillSingleId)
+                    StartCoroutine(SkillSingleDelayTime(skillSinglePro, skillOfCount * skillSinglePro.tCombosCD, skillSingleId, skillCombosPro, skillTarget, level));
                 else
-                    StartCoroutine(SkillSingleDelayTime(skillSinglePro, skillOfCount * skillSinglePro.tCombosCD, skillId1, null, skillTarget, level));
+                    StartCoroutine(SkillSingleDelayTime(skillSinglePro, skillOfCount * skillSinglePro.tCombosCD, skillSingleId, null, skillTarget, level));
             }
         }
 
