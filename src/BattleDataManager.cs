@@ -1330,7 +1330,7 @@ public class BattleDataManager
         // Runs exactly the original count of times while i only advances past kept entries.
         // Removing at i shifts the next entry into slot i, so every NPC is checked once. Example:
         // states [WAVE, WAVE, X] remove index 0 twice, then keep X.
-        for (int flood = 0; flood < count; ++flood)
+        for (int step = 0; step < count; ++step)
         {
             if (npcList[i].npcStateEnum == FightNpc.NpcStateEnum.WAVE)
             {
