@@ -689,9 +689,9 @@ public class GlobalCalculateTool
         HeroAttributeAdjustPro adjust = list.Find( ( o ) => { return o.tHeroProId == herodata.mHeroProId; } );
         if ( adjust != null )
         {
-            for ( int kvpAttr = (int)HeroFightAttrEnum.HERO_ATTR_LIFE ; kvpAttr <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH ; kvpAttr++ )
+            for ( int i = (int)HeroFightAttrEnum.HERO_ATTR_LIFE ; i <= (int)HeroFightAttrEnum.HERO_ATTR_TOUGH ; i++ )
             {
-                herodata.mHeroFightAttrMap[kvpAttr] += adjust.mAttMap[kvpAttr];
+                herodata.mHeroFightAttrMap[i] += adjust.mAttMap[i];
             }
         }
         
