@@ -244,11 +244,11 @@ public class SociatyTechnologyManager : HotFixBridge
             toggleNameArr.Add(key);
             btnNameArr.Add(LabelDescManager.GetStr(professionPro[key].tName));
         }
-        for (int proKey = 0; proKey < toggleNameArr.Count; proKey++)
+        for (int i = 0; i < toggleNameArr.Count; i++)
         {
-            toggleList[proKey].name = toggleNameArr[proKey].ToString();
-            btnLabs[proKey].text = btnNameArr[proKey];
-            btnLabsRev[proKey].text = btnNameArr[proKey];
+            toggleList[i].name = toggleNameArr[i].ToString();
+            btnLabs[i].text = btnNameArr[i];
+            btnLabsRev[i].text = btnNameArr[i];
         }
     }
 }
