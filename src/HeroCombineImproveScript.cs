@@ -132,7 +132,7 @@ public class HeroCombineImproveScript : HotFixBridge
         // values carry a trailing-space key, so they stay apart from percent values of the same
         // attribute.
         Dictionary<string, float> tempDic = new Dictionary<string, float>();
-        Dictionary<string, float> tempDic2 = new Dictionary<string, float>();
+        Dictionary<string, float> totalDic = new Dictionary<string, float>();
         List<string> strList = new List<string>();
 
         string txt = "";
@@ -148,7 +148,7 @@ public class HeroCombineImproveScript : HotFixBridge
                     Isnodata = true;
                     if (count == 0)
                     {
-                        tempDic2 = GetHeroAttrIncDic(otherCombineList[i].tHeroAttrIncProId);
+                        totalDic = GetHeroAttrIncDic(otherCombineList[i].tHeroAttrIncProId);
                         count++;
                     }
                     else
@@ -156,13 +156,13 @@ public class HeroCombineImproveScript : HotFixBridge
                         tempDic = GetHeroAttrIncDic(otherCombineList[i].tHeroAttrIncProId);
                         foreach (KeyValuePair<string, float> t in tempDic)
                         {
-                            if (tempDic2.ContainsKey(t.Key))
+                            if (totalDic.ContainsKey(t.Key))
                             {
-                                tempDic2[t.Key] += tempDic[t.Key];
+                                totalDic[t.Key] += tempDic[t.Key];
                             }
                             else
                             {
-                                tempDic2.Add(t.Key, t.Value);
+                                totalDic.Add(t.Key, t.Value);
                             }
                         }
                         tempDic.Clear();
@@ -173,19 +173,19 @@ public class HeroCombineImproveScript : HotFixBridge
         }
         // The no-heroes tip shows only when no owned hero matched any entry.
         noTipsLab.gameObject.SetActive(!Isnodata);
-        foreach (KeyValuePair<string, float> i in tempDic2)
+        foreach (KeyValuePair<string, float> pair in totalDic)
         {
             // Values above 1 print as flat numbers; others print as percents. Example: 0.05 prints
             // as 5%, 12 prints as 12.
-            if (tempDic2[i.Key] > 1f)
+            if (totalDic[pair.Key] > 1f)
             {
-                txt = tempDic2[i.Key].ToString();
+                txt = totalDic[pair.Key].ToString();
             }
             else
             {
-                txt = tempDic2[i.Key] * 100f + "%";
+                txt = totalDic[pair.Key] * 100f + "%";
             }
-            nameStr = string.Format("{0}+{1}", i.Key.Trim(), txt);
+            nameStr = string.Format("{0}+{1}", pair.Key.Trim(), txt);
             strList.Add(nameStr);
         }
         return strList;
