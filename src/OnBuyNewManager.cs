@@ -96,12 +96,12 @@ public class OnBuyNewManager : HotFixBridge
                         costPro = DownLoadDataManager.Instance.mCostProDic[itemPro.tItemBuyPrice];
                         DownLoadDataManager.Instance.GetLastCanCostCount(costPro.tCostId, out canBuyMaxGroopNum, out hadBuyGroopNum);
                         //拥有的数量
-                        int onedum = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_GOLD);
+                        int ownGold = Singleton<UserDataManager>.Instance.mUserAttr.GetAttr(AttrType.ATTR_GOLD);
                         //花费
                         int totalP =DownLoadDataManager.Instance.GetNextCostNum(costPro.tCostId);
                         // How many buys the gold covers, priced at the next cost step only; a next
                         // cost of 0 would throw DivideByZeroException.
-                        int remainBuyNum = onedum / totalP;
+                        int remainBuyNum = ownGold / totalP;
 
                         // Takes the smaller of affordable buys and buys left; example: 500 gold at
                         // 100 each gives 5, with a limit of 3 left the cap is 3.
