@@ -138,10 +138,10 @@ public class MonsterItem : HotFixBridge
         }
         System.Action<GameObject> action = objPrefab =>
         {
-            GameObject sonnef = NGUITools.AddChild(gameObject, objPrefab);
-            sonnef.name = monsterId.ToString();
-            sonnef.layer = LayerMask.NameToLayer("Spine");
-            SkeletonAnimation enemy_sp = sonnef.GetComponent<SkeletonAnimation>();
+            GameObject monsterObj = NGUITools.AddChild(gameObject, objPrefab);
+            monsterObj.name = monsterId.ToString();
+            monsterObj.layer = LayerMask.NameToLayer("Spine");
+            SkeletonAnimation enemy_sp = monsterObj.GetComponent<SkeletonAnimation>();
             enemy_sp.state.SetAnimation(0, "idle", true);
             // Layer 5 replaces the "Spine" layer set just before, so the final layer is 5.
             enemy_sp.gameObject.layer = 5;
