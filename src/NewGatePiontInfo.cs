@@ -248,15 +248,15 @@ public class NewGatePiontInfo : HotFixBridge
         // localized wrapper.
         var ConstantCount = currInfo.mGatePro.tDailyCount;
 
-        int cunInt = (ConstantCount - currInfo.tAtkGateNum);
+        int remainCount = (ConstantCount - currInfo.tAtkGateNum);
 
 		string colorRed  = "[FCF9B3]";
 
-        string str = colorRed  + cunInt + "/" + ConstantCount;
+        string str = colorRed  + remainCount + "/" + ConstantCount;
 
-        if (cunInt <= 0)
+        if (remainCount <= 0)
         {
-            str = "[F87575]" + cunInt.ToString() + "/" + "[-]" + ConstantCount.ToString();
+            str = "[F87575]" + remainCount.ToString() + "/" + "[-]" + ConstantCount.ToString();
             canSweepTipLab.text = str;
         }
         else
