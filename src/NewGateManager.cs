@@ -492,22 +492,22 @@ public class NewGateManager : HotFixBridge {
 	
 		Debuger.Log (DownLoadDataManager.Instance.mChapterDic [CommonGateDiffcultyType.Normal].Count);
 		// Chapters are copied while dropping repeated entries so no chapter is counted twice.
-		List<GateChapter> listsss = new List<GateChapter> ();
+		List<GateChapter> distinctChapters = new List<GateChapter> ();
 		foreach(GateChapter item in chpaterInfoList){
-			if (!listsss.Contains (item)) {
-				listsss.Add (item);
+			if (!distinctChapters.Contains (item)) {
+				distinctChapters.Add (item);
 			}
 		}
 
 		int getBoxRewardNum = 0;
-		for (int i = 0; i < listsss.Count; i++) {
+		for (int i = 0; i < distinctChapters.Count; i++) {
 
 			int starNumAll = 0;
 
 			List<int> getRewardStarNumList = new List<int>();
 
-			if (DownLoadDataManager.Instance.mChapterRewardProDic.ContainsKey (listsss [i].tChapterId)) {
-				ChapterRewardPro chapterPro = DownLoadDataManager.Instance.mChapterRewardProDic [listsss [i].tChapterId];
+			if (DownLoadDataManager.Instance.mChapterRewardProDic.ContainsKey (distinctChapters [i].tChapterId)) {
+				ChapterRewardPro chapterPro = DownLoadDataManager.Instance.mChapterRewardProDic [distinctChapters [i].tChapterId];
 				if (chapterPro.tTotalStarNum1 != 0) {
 					getRewardStarNumList.Add (chapterPro.tTotalStarNum1);
 				}
@@ -524,20 +524,20 @@ public class NewGateManager : HotFixBridge {
 					getRewardStarNumList.Add (chapterPro.tTotalStarNum5);
 				}
 			} else {
-				Debuger.LogError ("dont contain this Key: " + listsss [i].tChapterId.ToString ());
+				Debuger.LogError ("dont contain this Key: " + distinctChapters [i].tChapterId.ToString ());
 				return 0;
 			}
 
 			var  gateDataDic = Singleton<UserDataManager>.Instance.mGateDataManager.mGateDataDic;
-			for (int j = 0; j < listsss[i].mCommonGatePro.Count; j++) {
-				GateData gate = gateDataDic[listsss[i].mCommonGatePro[j].tId];
+			for (int j = 0; j < distinctChapters[i].mCommonGatePro.Count; j++) {
+				GateData gate = gateDataDic[distinctChapters[i].mCommonGatePro[j].tId];
 				starNumAll += gate.tStarLv;
 			}
 
 			// As with the card check, k indexes both the nonzero thresholds and the claim log
 			// slots.
 			for(int k = 0;k<getRewardStarNumList.Count;k++){
-				if (Singleton<UserDataManager>.Instance.mGateDataManager.mChapterRewardLog [listsss [i].tChapterId].mReceiveRewardLog [k].Equals (0)&&starNumAll>=getRewardStarNumList[k]) {
+				if (Singleton<UserDataManager>.Instance.mGateDataManager.mChapterRewardLog [distinctChapters [i].tChapterId].mReceiveRewardLog [k].Equals (0)&&starNumAll>=getRewardStarNumList[k]) {
 					getBoxRewardNum += 1;
 				}
 			}
