@@ -389,7 +389,7 @@ public class HeroGradeUpManager : HotFixBridge {
 
 
         //动态生成精华道具列表
-        Dictionary<int, ItemPro> dicPrts = DownLoadDataManager.Instance.itemProList;
+        Dictionary<int, ItemPro> itemProDic = DownLoadDataManager.Instance.itemProList;
         List<ItemData> itemSrcList = new List<ItemData>(Singleton<UserDataManager>.Instance.mBagDataManager.mBagItemData.Values);
         List<ItemData> itemList = new List<ItemData>();
         // When other heroes' essences give no grade experience, only the hero's own essence is
@@ -399,7 +399,7 @@ public class HeroGradeUpManager : HotFixBridge {
             for (int i = 0, length = itemSrcList.Count; i < length; ++i)
             {
 
-                switch ((ItemType)dicPrts[itemSrcList[i].tItemProID].tItemType)
+                switch ((ItemType)itemProDic[itemSrcList[i].tItemProID].tItemType)
                 {
                     case ItemType.ITEM_HERO_ESSENCE:
                         itemList.Add(itemSrcList[i]);
@@ -463,7 +463,7 @@ public class HeroGradeUpManager : HotFixBridge {
                 for (int i = 0, length = itemSrcList.Count; i < length; ++i)
                 {
 
-                    switch ((ItemType)dicPrts[itemSrcList[i].tItemProID].tItemType)
+                    switch ((ItemType)itemProDic[itemSrcList[i].tItemProID].tItemType)
                     {
                         
                         case ItemType.ITEM_HERO_ESSENCE_MAIN:
