@@ -328,26 +328,26 @@ public class FightController : HotFixBridge
 		{
 			Transform combineNextGateTipsTransform = combineNextGateTips.transform;
 			Vector3 originTransformPosition = combineNextGateTipsTransform.localPosition;
-			TweenPosition tws = combineNextGateTipsTransform.GetComponent<TweenPosition>();
-			tws.ResetToBeginning();
+			TweenPosition tweenPos = combineNextGateTipsTransform.GetComponent<TweenPosition>();
+			tweenPos.ResetToBeginning();
 
 		    // A camp value above 0 means our side, so the tip enters from the left. The enemy's
 		    // tip enters from the right.
 		    if (camp.camp > 0)
 		    {
 		        combineNextGateTips.text                    = LabelDescManager.GetStr("MyCombineNextGateTips");
-                tws.from = new Vector3(-1000,originTransformPosition.y,0);
+                tweenPos.from = new Vector3(-1000,originTransformPosition.y,0);
 		    }
 		    else
 		    {
 		        combineNextGateTips.text = LabelDescManager.GetStr("EnCombineNextGateTips");
-                tws.from = new Vector3(1000, originTransformPosition.y, 0);
+                tweenPos.from = new Vector3(1000, originTransformPosition.y, 0);
             }
             // This pause is released only by SetCombineNextGaetTipsOff.
             FightGameStop(1);
 			
-            tws.PlayForward();
-			tws.value = tws.from;
+            tweenPos.PlayForward();
+			tweenPos.value = tweenPos.from;
 			TweenAlpha alpha = combineNextGateTips.gameObject.GetComponent<TweenAlpha>();
 			alpha.ResetToBeginning();
 			alpha.PlayForward();
