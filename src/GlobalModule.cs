@@ -478,32 +478,32 @@ public class GlobalModule : MonoBehaviour
 
     public void ShowTips(string tipsInfo)//一个按钮
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
 
     public void ShowTips(string tipsInfo, Color color)//一个按钮
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo, color);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
 
     public void ShowTips(string tipsInfo, Action tipsEnsure)//一个按钮
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo, tipsEnsure);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
 
     public void ShowTipsOnTop(string info, bool enableQuit = false, Action tipsEnsure = null, Action tipsQuit = null) {
@@ -516,52 +516,52 @@ public class GlobalModule : MonoBehaviour
 
     public void ShowTips(string tipsInfo, Action tipsEnsure, bool enableQuit)//一个按钮
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo, tipsEnsure, enableQuit, null);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
     public void ShowTips(string tipsInfo, Action tipsEnsure, Action tipsQuit)//一个按钮
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo, tipsEnsure, tipsQuit);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
 
     public void ShowTips(string tipsInfo, Action<System.Collections.ArrayList> tipsEnsureWithParam, System.Collections.ArrayList paramList)//一个按钮
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo, tipsEnsureWithParam, paramList);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
 
     public void ShowTips(string tipsInfo, string buttonName, Action tipsEnsure)//一个按钮
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo, buttonName, tipsEnsure);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
 
     public void ShowTips(string tipsInfo, string buttonName, bool enableClose, Action tipsEnsure)
     {
-        Action<GameObject> gaobj = (obj) =>
+        Action<GameObject> callback = (obj) =>
         {
             Debuger.Log(tipsInfo);
             TipsManager tip = obj.GetComponent<TipsManager>();
             tip.Init(tipsInfo, buttonName, enableClose, tipsEnsure);
         };
-        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, gaobj, null);
+        PopViewManager.CreatePopPanel(LobbyPopEnum.Ini_WindowTips, callback, null);
     }
 
     void Quit(GameObject sender)
