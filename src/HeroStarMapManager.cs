@@ -593,7 +593,7 @@ public class HeroStarMapManager : HotFixBridge
         // showAttrNum is the larger of the real row count and six, so the hide loop in the toggle
         // covers every row that may be on screen.
         showAttrNum = allAttrNum > minShowAttrNum ? allAttrNum : minShowAttrNum;
-        UIEventListener.VoidDelegate dt = delegate (GameObject sender)
+        UIEventListener.VoidDelegate onCloseOpenAttrClick = delegate (GameObject sender)
         {
             // The toggle reads showAllAttr before flipping it, so a call while collapsed (false)
             // shows minShowAttrNum rows and the next call shows all of them.
@@ -626,9 +626,9 @@ public class HeroStarMapManager : HotFixBridge
         // The handler is rebuilt on every layer change so it captures this layer's counts; setting
         // showAllAttr to false and calling it once starts the list collapsed and flips the flag to
         // true for the next click.
-        UIEventListener.Get(closeOpenAttrBtn).onClick = dt;
+        UIEventListener.Get(closeOpenAttrBtn).onClick = onCloseOpenAttrClick;
         showAllAttr = false;
-        dt(closeOpenAttrBtn);
+        onCloseOpenAttrClick(closeOpenAttrBtn);
         // The expand button only appears when there are more rows than fit in the collapsed list.
         closeOpenAttrBtn.SetActive(allAttrNum > minShowAttrNum);
 
