@@ -10,7 +10,7 @@ public class BuyDrawTimesScript : HotFixBridge
     public UILabel buyNum;
     public UILabel expenseLab;
     private int markNum;
-    private int flag = 1;
+    private int buyCount = 1;
     private int cost;
     private int userGold;
     private int costID;
@@ -59,7 +59,7 @@ public class BuyDrawTimesScript : HotFixBridge
 
         markNum = surplusNum > count ? count : surplusNum;
 
-        buyNum.text = flag.ToString();
+        buyNum.text = buyCount.ToString();
         expenseLab.text = DownLoadDataManager.Instance.GetNextCostNum(costID).ToString();
 
 
@@ -96,33 +96,33 @@ public class BuyDrawTimesScript : HotFixBridge
     {
         if (go==decreaseBtn)
         {
-            if (flag>1)
+            if (buyCount>1)
             {
-                flag--;
+                buyCount--;
             }
         }
         if (go == plusBtn)
         {
-            if (flag < markNum)
+            if (buyCount < markNum)
             {
-                flag ++;
+                buyCount ++;
             }
         }
         if (go == maxBtn)
         {
             // Max with nothing buyable still leaves 1, since the count never drops below 1.
-            flag = markNum == 0 ? 1 : markNum;
+            buyCount = markNum == 0 ? 1 : markNum;
         }
     
         if (go == buyBtn)
         {
-            SendPacket.Instance.MARK_CS_BUY_ATK_NUM(flag);
+            SendPacket.Instance.MARK_CS_BUY_ATK_NUM(buyCount);
         }
 
-        // Label and cost refresh after every button, including buy, using the total cost for flag
+        // Label and cost refresh after every button, including buy, using the total cost for buyCount
         // purchases.
-        buyNum.text = flag.ToString();
-        expenseLab.text = DownLoadDataManager.Instance.GetCostMultiCountNum(costID, flag).ToString();
+        buyNum.text = buyCount.ToString();
+        expenseLab.text = DownLoadDataManager.Instance.GetCostMultiCountNum(costID, buyCount).ToString();
 
 
 
