@@ -2,7 +2,7 @@ using UnityEngine;
 using LitJson;
 
 /// <summary>
-/// Pop-up that sells a chosen number of one mark; flag is the amount, kept between 1 and the stock.
+/// Pop-up that sells a chosen number of one mark; sellCount is the amount, kept between 1 and the stock.
 /// </summary>
 public class MarkDecompose : HotFixBridge {
     public UILabel markNameLab;
@@ -23,7 +23,7 @@ public class MarkDecompose : HotFixBridge {
     /// The amount starts at 1; each opening of the pop-up is a new instance, which starts at 1
     /// again.
     /// </summary>
-    private int flag = 1;
+    private int sellCount = 1;
     Mark mMark=new Mark();
 
 	protected override void Start() {
@@ -62,26 +62,26 @@ public class MarkDecompose : HotFixBridge {
 	{
 		// All buttons share one handler and each test is independent; every path ends by redrawing
 		// the amount and the reward.
-		if (go == decreaseBtn&&this.flag>1) {
-			this.flag--;
+		if (go == decreaseBtn&&this.sellCount>1) {
+			this.sellCount--;
 		}
-        if (go == plusBtn && this.flag < this.markNum)
+        if (go == plusBtn && this.sellCount < this.markNum)
         {
-            this.flag++;
+            this.sellCount++;
         }
         if (go == this.maxBtn)
         {
             // Max sets the amount to the stock even when the stock is 0.
-            this.flag = this.markNum;
+            this.sellCount = this.markNum;
         }
 		if (go.transform.Equals (decomposeBtn.transform)) {
 			// Sends the sale request; the pop-up only closes when the server's MARK_CS_SELL reply
 			// arrives.
-			Singleton<SendPacket>.Instance.MARK_CS_SELL(this.mMark.GetProID(),this.flag);
+			Singleton<SendPacket>.Instance.MARK_CS_SELL(this.mMark.GetProID(),this.sellCount);
 		}
-		decomposeNum.text = flag.ToString();
+		decomposeNum.text = sellCount.ToString();
 		// Reward = amount × unit price: 3 marks at 50 each show 150.
-		this.rewardLab.text=(this.flag*this.mMark.GetSellMoney()).ToString();
+		this.rewardLab.text=(this.sellCount*this.mMark.GetSellMoney()).ToString();
 	}
 
     protected override void OnEnable() 
