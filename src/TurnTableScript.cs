@@ -238,14 +238,14 @@ public class TurnTableScript : HotFixBridge
 
     private IEnumerator Roll()
     {
-        int flag;
+        int easeInEnd;
 
         int tempPos = currentPos;
         int i = tempPos;
 
         // The first four steps ease in. The delay shrinks from 4*movePerSec down to 1*movePerSec
-        // as i approaches flag.
-        flag = 4 + tempPos;
+        // as i approaches easeInEnd.
+        easeInEnd = 4 + tempPos;
 
         while (i < totalMoveNum + tempPos)
         {
@@ -262,9 +262,9 @@ public class TurnTableScript : HotFixBridge
             {
                 currentPos = i;
             }
-            if (i < flag)
+            if (i < easeInEnd)
             {
-                time = (flag - i) * movePerSec;
+                time = (easeInEnd - i) * movePerSec;
             }
             else if (totalMoveNum + tempPos - i < ranNum)
             {
