@@ -87,11 +87,13 @@ public class BagDataManager
     }
 
     /// <summary>
-    /// Instance and timed-item maps are not cleared here, so entries from earlier inits remain.
+    /// The pack holds the whole bag, so the instance, prototype and timed-item maps start empty.
     /// </summary>
     public void BagItemInit(BinaryReader br)
     {
         mBagItemData.Clear();
+        mBagItemNum.Clear();
+        mItemDelMap.Clear();
         int itemCount = br.ReadInt32();
         if (GlobalCalculateTool.CheckCount(itemCount)) return;
         for (int i = 0; i < itemCount; ++i)
