@@ -483,6 +483,7 @@ public class SendPacket : Singleton<SendPacket>
         PlatEnum tPlatEnum = Singleton<PlatDataManager>.Instance.CurrentPlatEnum;
 
         string tPushNum = "0";
+        string mdgPwd = pwd;
 
         if(tPlatEnum == PlatEnum.PlatEnumSelf_NoFB)
         {
@@ -491,7 +492,6 @@ public class SendPacket : Singleton<SendPacket>
         }
         else
         {
-            string mdgPwd = pwd;
             if(Singleton<PlatDataManager>.Instance.CurrentPlatEnum == PlatEnum.PlatEnumSelfFB)
             {
                 if(useMd5Pwd == true)
@@ -523,7 +523,7 @@ public class SendPacket : Singleton<SendPacket>
 
 
 
-        PlayerPrefs.SetString("pwd",pwd);
+        PlayerPrefs.SetString("pwd",mdgPwd);
         GlobalModule.Instance.ShowLoading();
     }
 
@@ -589,7 +589,7 @@ public class SendPacket : Singleton<SendPacket>
             SendPacketData((Int16)Opcodes.BIND_ACCOUNT, oldAliasName, newAliasName, md5pwd, mail, (int)tPlayEnum, (int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform, code.GetPlatVersionCodeForRuntime().tVersion);
         }
 
-        MyPlayerPrefs.SetPwd(pwd);
+        MyPlayerPrefs.SetPwd(tPlayEnum == PlatEnum.PlatEnumSelf_NoFB ? pwd : Md5.GetMd5Str(pwd));
     }
 
     // 客户端发送 设备统计

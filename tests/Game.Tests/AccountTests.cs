@@ -202,4 +202,31 @@ public class AccountTests
         Assert.Equal("000000007", cells.Single(c => c.titleLab.text == "Event!").name);
         Destroy(notice);
     }
+
+    // on a platform whose server keeps the password's hash, the typed password itself is not kept
+    [Fact]
+    public void APlatformLoginOrBindKeepsTheHashItSendsAndNotTheTypedPassword()
+    {
+        PlatEnum plat = Config.Instance.jsConfig.targetPlat;
+        Config.Instance.jsConfig.targetPlat = PlatEnum.PlatEnumSelfFB;
+        Config.Instance.GetConfigVersionInfo(PlatEnum.PlatEnumSelfFB);
+        Singleton<PlatDataManager>.Instance.mPlatVersionCodeManager.ResetPlatVersionInfo();
+        try
+        {
+            Singleton<SendPacket>.Instance.LOGIN("tom", "pw1", true);
+            var sent = Harness.Sent().Single();
+            Assert.Equal(Opcodes.LOGIN_PLAT, sent.Key);
+            Assert.Equal("tom", Harness.ReadString(sent.Value));
+            Assert.Equal(Md5.GetMd5Str("pw1"), Harness.ReadString(sent.Value));
+            Assert.Equal(Md5.GetMd5Str("pw1"), MyPlayerPrefs.GetPwd());
+
+            Singleton<SendPacket>.Instance.BIND_ACCOUNT("tom", "pw2", "");
+            Assert.Equal(Md5.GetMd5Str("pw2"), MyPlayerPrefs.GetPwd());
+        }
+        finally
+        {
+            Config.Instance.jsConfig.targetPlat = plat;
+            Harness.Sent();
+        }
+    }
 }
