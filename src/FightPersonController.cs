@@ -1272,10 +1272,10 @@ public class FightPersonController : HotFixBridge
                         {
                             FightPersonController person = target.targetOutCloakList[i];
 
-                            if (DownLoadDataManager.Instance.skillEffectDic.ContainsKey(skillSinglePro.tEffectTargetOnce))
-                                StartCoroutine(SkillEffectTargetDelay(null, skillSinglePro, false));
-                            else
+                            if (DownLoadDataManager.Instance.skillEffectDic.ContainsKey(skillSinglePro.tEffectTarget))
                                 StartCoroutine(SkillEffectTargetDelay(person, skillSinglePro, false));
+                            else
+                                Debuger.Log("skillEffectDic not contain key:" + skillSinglePro.tEffectTarget);
                         }
                     }
                 }
