@@ -329,15 +329,15 @@ public class SkillData
         // the first split still comes before the first value and the counts remain split = values
         // + 1. The leftover loops below append whatever one list has beyond the other.
         int minL = Mathf.Min(splits.Length, showList.Length);
-        // This test only picks the interleaving order; both branches emit splits[0] (possibly
-        // empty) before showList[0] in the normal case, so swapping the order here would misplace
-        // values.
+        // Both branches emit splits[i] before showList[i]: with a leading placeholder splits[0]
+        // is the empty piece, so emitting the value first would move every value one piece
+        // earlier.
         if (Regex.IsMatch(desc, "^" + pattern))
         {
             for (int i = 0; i < minL; i++)
             {
-                strBuilder.Append(showList[i]);
                 strBuilder.Append(splits[i]);
+                strBuilder.Append(showList[i]);
             }
         }
         else
