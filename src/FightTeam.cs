@@ -338,9 +338,10 @@ public class FightTeam
 		}
         Dictionary<FunctionType, Errcode> heroDic = Singleton<UserDataManager>.Instance.mFunctionDataManager.mFunctionOpenDic;
         bool hasAutoFight = heroDic.ContainsKey(FunctionType.FUNCTION_TYPE_AUTO_BATTLE);
-        // Both flags read the same function key, so hasFate equals hasAutoFight and every active
-        // bond is added to every hero when it is open.
-        bool hasFate = heroDic.ContainsKey(FunctionType.FUNCTION_TYPE_AUTO_BATTLE);
+        // Once fate attributes are open, the active bonds are fate attributes (target 0) and each
+        // goes to every hero; before that, with auto battle open, a bond goes only to its target
+        // hero.
+        bool hasFate = heroDic.ContainsKey(FunctionType.FUNCTION_TYPE_HERO_FATE_ATT);
 
         //计算出缘分的情况
         Dictionary<string, List<HeroFateInfo>> activeDic = DownLoadDataManager.Instance.ActiveFriendship(heroIds);
