@@ -69,13 +69,13 @@ public class MainManager : MonoBehaviour {
 
         for (int i = 0, imax = uiTweens.Length; i < imax; ++i)
         {
-            Debug.Log("GetComponent<BoxCollider> " + uiTweens[i].name);
             if (uiTweens[i] == null)
             {
                 Debug.Log("uiTweens[i] = null");
             }
             else
             {
+                Debug.Log("GetComponent<BoxCollider> " + uiTweens[i].name);
                 // Each tween's object must carry a UITexture, and its depth is set to 21 before
                 // the reverse play starts.
                 UITexture tex = uiTweens[i].GetComponent<UITexture>() as UITexture;
