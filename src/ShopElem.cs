@@ -64,10 +64,9 @@ public class ShopElem : HotFixBridge
                     StopAllCoroutines();
                     StartCoroutine("CountDown");
                     // Even when the goblin shop is active, its open condition can still grey it
-                    // out. The isOn = true on the next line then overrides whatever this call
-                    // decided.
-                    InitNormalShop();
+                    // out; a condition that this call does not check leaves it open.
                     isOn = true;
+                    InitNormalShop();
                 }
                 else
                 {
