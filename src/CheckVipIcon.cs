@@ -38,11 +38,11 @@ public class CheckVipIcon : HotFixBridge
 		switch (goods.mRewardType)
 		{
 			case ObjectTypeEnum.OBJECT_TYPE_HERO:
-				// Hero rewards look up the reward entry whose tHeroRewardId matches the item and
-				// replace name, icon and frame with the hero's, dropping the count from the name.
+				// Hero rewards look up the reward entry whose hero, star and grade match the reward
+				// and replace name, icon and frame with the hero's, dropping the count from the name.
 				foreach(RewardHeroPro RewardHero in DownLoadDataManager.Instance.mRewardHeroProDic.Values)
 				{
-					if(RewardHero.tHeroRewardId == item.GetProID())
+					if(RewardHero.tHeroProId == goods.mCard.GetProID() && RewardHero.tStarLv == goods.mHeroStar && RewardHero.tGrade == goods.mHeroGrade)
 					{
 						heroGradeSpr.gameObject.SetActive(true);
 						HeroPro heroPro = DownLoadDataManager.Instance.heroDic[RewardHero.tHeroProId];
