@@ -48,13 +48,9 @@ public class ExchangeGetIcon : HotFixBridge
 	/// <param name="isInBag">是否在背包中</param>
 	public void InitHero(System.Action<HeroData> heroClick, int heroId, bool isInBag,ExchengSoulMan parent)
 	{
-		// When a script override handles InitHero, the call is forwarded to the script without the
-		// parent, so the C# fields below stay unset.
-		if (UseLua<System.Action<HeroData>,int,bool,ExchengSoulMan>("InitHero", heroClick, heroId, isInBag,parent)) 
-		{ 
-			CallMethod<System.Action<HeroData>, int, bool>("InitHero", heroClick, heroId, isInBag); 
-			return; 
-		}
+		// When a script override handles InitHero, it gets every argument and the C# fields below
+		// stay unset.
+		if (UseLua<System.Action<HeroData>,int,bool,ExchengSoulMan>("InitHero", heroClick, heroId, isInBag,parent)) return;
 		this.parent = parent;
 		Dictionary<int, HeroData> heroDic = UserDataManager.Instance.mHeroDataManager.mHeroMap;
 		// An unknown id leaves heroData null and skips every visual update; Click then ignores

@@ -79,4 +79,30 @@ end");
         Assert.Same(first, GlobalModule.Instance);
         Assert.Equal(42.0, LuaScriptMgr.Instance.DoString("return kept")[0]);
     }
+
+    [Fact]
+    public void AScriptInitHeroOverrideRunsOnceAndGetsTheParent()
+    {
+        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "ExchangeGetIcon_Lua.lua"), @"
+ExchangeGetIcon_Lua = {}
+function ExchangeGetIcon_Lua.new()
+  return { InitHero = function(self, click, heroId, isInBag, parent) calls = (calls or 0) + 1 got = parent return true end }
+end");
+        GameObject go = new GameObject("icon");
+        go.SetActive(false);
+        ExchangeGetIcon icon = go.AddComponent<ExchangeGetIcon>();
+        icon.isUseLua = true;
+        go.SetActive(true);
+        GameObject panel = new GameObject("exchange");
+        panel.SetActive(false);
+        ExchengSoulMan parent = panel.AddComponent<ExchengSoulMan>();
+
+        icon.InitHero(null, 5, true, parent);
+
+        object[] r = LuaScriptMgr.Instance.DoString("return calls, got");
+        Assert.Equal(1.0, r[0]);
+        Assert.Same(parent, r[1]);
+        UnityEngine.Object.DestroyImmediate(go);
+        UnityEngine.Object.DestroyImmediate(panel);
+    }
 }
