@@ -12,7 +12,7 @@ public class FightBuffPrefab : HotFixBridge
     /// <param name="isDown"></param>
     public void InitBuff(string name, bool isDown)
     {
-        if (UseLua("InitBuff"))
+        if (UseLua<string, bool>("InitBuff", name, isDown))
             return;
 
         sprite.spriteName = name;

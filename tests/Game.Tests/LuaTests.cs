@@ -105,4 +105,25 @@ end");
         UnityEngine.Object.DestroyImmediate(go);
         UnityEngine.Object.DestroyImmediate(panel);
     }
+
+    [Fact]
+    public void AScriptInitBuffOverrideGetsTheSpriteNameAndTheNegativeFlag()
+    {
+        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "FightBuffPrefab_Lua.lua"), @"
+FightBuffPrefab_Lua = {}
+function FightBuffPrefab_Lua.new()
+  return { InitBuff = function(self, name, isDown) shown = tostring(name) .. ' ' .. tostring(isDown) return true end }
+end");
+        GameObject go = new GameObject("buff");
+        go.SetActive(false);
+        FightBuffPrefab buff = go.AddComponent<FightBuffPrefab>();
+        buff.isUseLua = true;
+        go.SetActive(true);
+
+        buff.InitBuff("buff_attack", true);
+
+        Assert.Equal("buff_attack true", LuaScriptMgr.Instance.DoString("return shown")[0]);
+        UnityEngine.Object.DestroyImmediate(go);
+    }
+
 }
