@@ -17,7 +17,7 @@ public class HerosOfBagSmall : HotFixBridge
     /// </summary>
     public void Init(List<HeroData> herodataList, int index, IHeroClick heroClick)
     {
-        if (UseLua<List<HeroData>, IHeroClick>("Init", herodataList, heroClick)) return;
+        if (UseLua<List<HeroData>, int, IHeroClick>("Init", herodataList, index, heroClick)) return;
 
 
         foreach (var item in heroPrefabList)

@@ -126,4 +126,23 @@ end");
         UnityEngine.Object.DestroyImmediate(go);
     }
 
+    [Fact]
+    public void AScriptBagRowInitOverrideGetsTheRowIndex()
+    {
+        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "HerosOfBagSmall_Lua.lua"), @"
+HerosOfBagSmall_Lua = {}
+function HerosOfBagSmall_Lua.new()
+  return { Init = function(self, heroes, index, click) row = index return true end }
+end");
+        GameObject go = new GameObject("row");
+        go.SetActive(false);
+        HerosOfBagSmall bagRow = go.AddComponent<HerosOfBagSmall>();
+        bagRow.isUseLua = true;
+        go.SetActive(true);
+
+        bagRow.Init(new System.Collections.Generic.List<HeroData>(), 2, null);
+
+        Assert.Equal(2.0, LuaScriptMgr.Instance.DoString("return row")[0]);
+        UnityEngine.Object.DestroyImmediate(go);
+    }
 }
