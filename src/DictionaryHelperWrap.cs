@@ -81,14 +81,14 @@ public class DictionaryHelperWrap
 		int count = LuaDLL.lua_gettop(L);
 
 		// The overloads are tried in order from the narrowest key type to the widest. A Lua number
-		// is matched as a double before the string and object checks, so numeric keys never reach
+		// is matched as an int before the string and object checks, so numeric keys never reach
 		// the object overload.
-		if (count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(System.Collections.IDictionary), typeof(double)))
+		if (count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(System.Collections.IDictionary), typeof(int)))
 		{
 			System.Collections.IDictionary arg0 = (System.Collections.IDictionary)LuaScriptMgr.GetLuaObject(L, 1);
-			// Lua numbers are always doubles. The dictionary helper receives a double key even
-			// when the script meant an integer.
-			double arg1 = (double)LuaDLL.lua_tonumber(L, 2);
+			// Lua numbers are always doubles. The key is cut to an int, the key type of the game's
+			// number-keyed dictionaries, so the lookup finds the entry.
+			int arg1 = (int)LuaScriptMgr.GetNumber(L, 2);
 			object o = DictionaryHelper.GetDicValue(arg0, arg1);
 			LuaScriptMgr.PushVarObject(L, o);
 			return 1;

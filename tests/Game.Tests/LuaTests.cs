@@ -145,4 +145,14 @@ end");
         Assert.Equal(2.0, LuaScriptMgr.Instance.DoString("return row")[0]);
         UnityEngine.Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void AScriptFindsAnEntryOfAnIntKeyedDictionaryByANumber()
+    {
+        object[] r = LuaScriptMgr.Instance.DoString(@"
+d = DictionaryHelper.MakeDictionary('int', 'string')
+DictionaryHelper.Add(d, 3, 'three', 'int')
+return DictionaryHelper.GetDicValue(d, 3)");
+        Assert.Equal("three", r[0]);
+    }
 }
