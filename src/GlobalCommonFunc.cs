@@ -502,8 +502,8 @@ public static class GlobalCommonFunc
 
 	/// <summary>
 	/// Default languages use units of 10000 with a W suffix, e.g. 123456 becomes "12.3456W", or two
-	/// decimals with twoNum. Thai uses k below a million, m below 100 million, and b beyond, where
-	/// b divides by 100,000,000. For example, 250,000,000 becomes "2.5b".
+	/// decimals with twoNum. Thai uses k below a million, m below a billion, and b beyond, where
+	/// b divides by 1,000,000,000. For example, 2,500,000,000 becomes "2.5b".
 	/// </summary>
 	public static string GetNumOftype(long num, bool twoNum = false)
 	{
@@ -529,7 +529,7 @@ public static class GlobalCommonFunc
 				} else {
 					tNumInfo = string.Format ("{0:F}k", num / 1000f);
 				}
-			} else if (num < 1000 * 1000 * 100) {
+			} else if (num < 1000 * 1000 * 1000) {
 				if (!twoNum) {
 					tNumInfo = string.Format ("{0}m", num / (1000f * 1000f));
 				} else {
@@ -537,9 +537,9 @@ public static class GlobalCommonFunc
 				}
 			} else {
 				if (!twoNum) {
-					tNumInfo = string.Format ("{0}b", num / (1000f * 1000f * 100f));
+					tNumInfo = string.Format ("{0}b", num / (1000f * 1000f * 1000f));
 				} else {
-					tNumInfo = string.Format ("{0:F}b", num / (1000f * 1000f * 100f));
+					tNumInfo = string.Format ("{0:F}b", num / (1000f * 1000f * 1000f));
 				}
 			}
 			break;
