@@ -438,11 +438,11 @@ public static class GlobalCommonFunc
 	public static void JudgeRewardsIsHero(List<RewardGoodPro> rewardList)
 	{
 		// Opens one hero model popup per hero reward or hero auto item, in list order.
-		HeroPro proHero = null;
 		if (rewardList != null) {
 			foreach (var rewardGoodPro in rewardList) {
-				// Copied per iteration so each popup callback keeps its own reward.
+				// Copied per iteration so each popup callback keeps its own reward and hero.
 				RewardGoodPro mRewardGoodPro = rewardGoodPro;
+				HeroPro proHero = null;
 				if (mRewardGoodPro.mCard.GetObjectType() == ObjectTypeEnum.OBJECT_TYPE_HERO)
 				{
 					proHero = (HeroPro)mRewardGoodPro.mCard;
