@@ -78,8 +78,8 @@ public class TeamBattleManager : HotFixBridge
     bool isDouble = false;
     /// <summary>
     /// Setter re-runs Init only when the bonus state flips, so the once-a-second poll in DoubleShow
-    /// rebuilds the lists on a window edge and not on every tick. The field is stored after Init,
-    /// so Init and the item refreshes it triggers still see the old value.
+    /// rebuilds the lists on a window edge and not on every tick. The field is stored before Init,
+    /// so Init and the item refreshes it triggers see the new value.
     /// </summary>
     private bool IsNeedReresh
     {
@@ -92,9 +92,9 @@ public class TeamBattleManager : HotFixBridge
         {
             if (isDouble != value)
             {
+                isDouble = value;
                 Init();
             }
-            isDouble = value;
         }
     }
     protected override void Start()

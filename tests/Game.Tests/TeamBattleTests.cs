@@ -174,4 +174,39 @@ public class TeamBattleTests
         Assert.Equal(new[] { 7, 8, 9 }, figures.Select(f => f.teamRoomSeat.tUserId).OrderBy(id => id));
         Close(play);
     }
+
+    // The team battle lobby opened outside a bonus window (TEAM_BATTLE_SC_DOUBLE_TIME gave none):
+    // when the once-a-second poll finds a window started, the stage rows are rebuilt with the
+    // doubled-reward mark.
+    [Fact]
+    public void LobbyStageRowsShowTheDoubleMarkOnceTheBonusWindowStarts()
+    {
+        SocialTests.Setup();
+        Singleton<UserDataManager>.Instance.mTeamBattleDataManager = new TeamBattleDataManager();
+        Harness.LoadTables("TeamBattleBossPro", Harness.Row(1, 0, 0, 0, "Dragon", 1000, 1, "dragon", 0, "h", "u", "s", "f", "b", "d", 1006),
+            "FunctionSpecialPro", Harness.Row((int)FuncSpecialType.HideNoOpenFuncBtn, 0),
+            "IntPro", Harness.Row((int)IntProEnum.INT_TEAM_BATTLE_ATK_FREE_TIMES, 3, "free tries"));
+        SocialTests.Attrs((int)AttrType.ATTR_LV, 10);
+        Harness.Receive(Opcodes.TEAM_BATTLE_SC_DOUBLE_TIME, bw => { bw.Write(0); Harness.WriteString(bw, ""); });
+        Lobby lobby = new GameObject("Lobby").AddComponent<Lobby>();
+        TeamBattleManager manager = SocialTests.Panel<TeamBattleManager>("TeamBattlePanel");
+        // the stage list and the room list each sit in their scroll view, as in the prefab
+        foreach (UIWrapContent wrap in new[] { manager.allWrapNormal, manager.nowWrap })
+        {
+            UIScrollView scroll = SocialTests.Panel<UIScrollView>("Scroll");
+            scroll.transform.parent = manager.transform;
+            wrap.transform.parent = scroll.transform;
+        }
+        PlayerLoop.Step();
+        TeamBatItem row = manager.allWrapNormal.GetComponentsInChildren<TeamBatItem>().Single();
+        Assert.False(row.doubleSpr.activeSelf);
+
+        int now = TimeManager.GetEpochSyn();
+        Harness.Receive(Opcodes.TEAM_BATTLE_SC_DOUBLE_TIME, bw => { bw.Write(1); bw.Write(now - 10); bw.Write(now + 100); Harness.WriteString(bw, "x2"); });
+        PlayerLoop.Step(1f);
+
+        Assert.True(row.doubleSpr.activeSelf);
+        Close(manager);
+        Close(lobby);
+    }
 }
