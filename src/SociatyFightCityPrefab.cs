@@ -71,10 +71,12 @@ public class SociatyFightCityPrefab : ListItemBase
         leftCount = count - uLData.tOtherChallengeCount;
         string color = isLeft ? "[66E1CC]" : "[EF554A]";
         levelLabel.text = color + "Lv" + uLData.tLv + " " + uLData.tStrName;
-        // Hearts are added on every SetData without clearing the earlier ones.
+        // Brings the grid to exactly one heart per passive challenge, reusing the hearts of an
+        // earlier SetData.
+        GlobalCommonFunc.InitGridFunc(count, heartGrid, heartPrefab);
         for (int i = 0; i < count; i++)
         {
-            UIWidget heart = NGUITools.AddChild(heartGrid.gameObject, heartPrefab).GetComponent<UIWidget>();
+            UIWidget heart = heartGrid.transform.GetChild(i).GetComponent<UIWidget>();
             if (i < leftCount)
             {
                 heart.color = Color.white;
