@@ -9,6 +9,7 @@ using Xunit;
 public class LuaTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "LuaTests-" + Guid.NewGuid().ToString("N"));
+    readonly System.Collections.Generic.List<GameObject> made = new System.Collections.Generic.List<GameObject>();
 
     public LuaTests()
     {
@@ -20,6 +21,7 @@ public class LuaTests : IDisposable
 
     public void Dispose()
     {
+        foreach (GameObject go in made) UnityEngine.Object.DestroyImmediate(go);
         LuaScriptMgr.Instance.Destroy();
         Config.Instance = null;
     }
@@ -80,70 +82,41 @@ end");
         Assert.Equal(42.0, LuaScriptMgr.Instance.DoString("return kept")[0]);
     }
 
+    // a script override gets every argument of the method it stands in for, and runs once
     [Fact]
-    public void AScriptInitHeroOverrideRunsOnceAndGetsTheParent()
+    public void AScriptOverrideRunsOnceAndGetsEachArgumentOfItsMethod()
     {
-        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "ExchangeGetIcon_Lua.lua"), @"
-ExchangeGetIcon_Lua = {}
-function ExchangeGetIcon_Lua.new()
-  return { InitHero = function(self, click, heroId, isInBag, parent) calls = (calls or 0) + 1 got = parent return true end }
-end");
-        GameObject go = new GameObject("icon");
-        go.SetActive(false);
-        ExchangeGetIcon icon = go.AddComponent<ExchangeGetIcon>();
-        icon.isUseLua = true;
-        go.SetActive(true);
         GameObject panel = new GameObject("exchange");
         panel.SetActive(false);
         ExchengSoulMan parent = panel.AddComponent<ExchengSoulMan>();
+        Overridden<ExchangeGetIcon>("InitHero = function(self, click, heroId, isInBag, parent) calls = (calls or 0) + 1 got = parent return true end")
+            .InitHero(null, 5, true, parent);
+        Overridden<FightBuffPrefab>("InitBuff = function(self, name, isDown) shown = tostring(name) .. ' ' .. tostring(isDown) return true end")
+            .InitBuff("buff_attack", true);
+        Overridden<HerosOfBagSmall>("Init = function(self, heroes, index, click) row = index return true end")
+            .Init(new System.Collections.Generic.List<HeroData>(), 2, null);
 
-        icon.InitHero(null, 5, true, parent);
-
-        object[] r = LuaScriptMgr.Instance.DoString("return calls, got");
+        object[] r = LuaScriptMgr.Instance.DoString("return calls, got, shown, row");
         Assert.Equal(1.0, r[0]);
         Assert.Same(parent, r[1]);
-        UnityEngine.Object.DestroyImmediate(go);
+        Assert.Equal("buff_attack true", r[2]);
+        Assert.Equal(2.0, r[3]);
         UnityEngine.Object.DestroyImmediate(panel);
     }
 
-    [Fact]
-    public void AScriptInitBuffOverrideGetsTheSpriteNameAndTheNegativeFlag()
+    // a component of type T whose script logic/T_Lua holds the one function given
+    T Overridden<T>(string function) where T : HotFixBridge
     {
-        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "FightBuffPrefab_Lua.lua"), @"
-FightBuffPrefab_Lua = {}
-function FightBuffPrefab_Lua.new()
-  return { InitBuff = function(self, name, isDown) shown = tostring(name) .. ' ' .. tostring(isDown) return true end }
-end");
-        GameObject go = new GameObject("buff");
+        string name = typeof(T).Name;
+        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", name + "_Lua.lua"),
+            name + "_Lua = {}\nfunction " + name + "_Lua.new()\n  return { " + function + " }\nend");
+        GameObject go = new GameObject(name);
         go.SetActive(false);
-        FightBuffPrefab buff = go.AddComponent<FightBuffPrefab>();
-        buff.isUseLua = true;
+        T component = go.AddComponent<T>();
+        component.isUseLua = true;
         go.SetActive(true);
-
-        buff.InitBuff("buff_attack", true);
-
-        Assert.Equal("buff_attack true", LuaScriptMgr.Instance.DoString("return shown")[0]);
-        UnityEngine.Object.DestroyImmediate(go);
-    }
-
-    [Fact]
-    public void AScriptBagRowInitOverrideGetsTheRowIndex()
-    {
-        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "HerosOfBagSmall_Lua.lua"), @"
-HerosOfBagSmall_Lua = {}
-function HerosOfBagSmall_Lua.new()
-  return { Init = function(self, heroes, index, click) row = index return true end }
-end");
-        GameObject go = new GameObject("row");
-        go.SetActive(false);
-        HerosOfBagSmall bagRow = go.AddComponent<HerosOfBagSmall>();
-        bagRow.isUseLua = true;
-        go.SetActive(true);
-
-        bagRow.Init(new System.Collections.Generic.List<HeroData>(), 2, null);
-
-        Assert.Equal(2.0, LuaScriptMgr.Instance.DoString("return row")[0]);
-        UnityEngine.Object.DestroyImmediate(go);
+        made.Add(go);
+        return component;
     }
 
     [Fact]
