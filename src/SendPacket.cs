@@ -571,6 +571,7 @@ public class SendPacket : Singleton<SendPacket>
         string oldAliasName = MyPlayerPrefs.GetAccountAlias();
         PlatVersionCode code = Singleton<PlatDataManager>.Instance.mPlatVersionCodeManager.GetPlatVersionCode();
         PlatEnum tPlayEnum = Singleton<PlatDataManager>.Instance.CurrentPlatEnum;
+        string md5pwd = pwd;
 
         if(tPlayEnum == PlatEnum.PlatEnumSelf_NoFB)
         {
@@ -583,13 +584,13 @@ public class SendPacket : Singleton<SendPacket>
                 MyPlayerPrefs.SetLastLoginPlatEnum(PlatEnum.PlatEnumSelf_NoFB);
             }
 
-            string md5pwd = Md5.GetMd5Str(pwd);
+            md5pwd = Md5.GetMd5Str(pwd);
             MyPlayerPrefs.SetMd5pwd(md5pwd);
 
             SendPacketData((Int16)Opcodes.BIND_ACCOUNT, oldAliasName, newAliasName, md5pwd, mail, (int)tPlayEnum, (int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform, code.GetPlatVersionCodeForRuntime().tVersion);
         }
 
-        MyPlayerPrefs.SetPwd(tPlayEnum == PlatEnum.PlatEnumSelf_NoFB ? pwd : Md5.GetMd5Str(pwd));
+        MyPlayerPrefs.SetPwd(md5pwd);
     }
 
     // 客户端发送 设备统计
