@@ -20,7 +20,8 @@ public class BagDataManager
 {
     public Dictionary<int, ItemData> mBagItemData = new Dictionary<int, ItemData>();
     /// <summary>
-    /// Keyed by prototype id, so only the last item read for a prototype is kept here.
+    /// Keyed by prototype id, so only one item of a prototype is kept here: the last read, or after
+    /// its deletion another still in the bag.
     /// </summary>
     public Dictionary<int, ItemData> mBagItemNum = new Dictionary<int, ItemData>();
     public Dictionary<int, EquipData> mBagEquipData = new Dictionary<int, EquipData>();
@@ -135,10 +136,16 @@ public class BagDataManager
         int itemId = br.ReadInt32();
         if (mBagItemData.ContainsKey(itemId))
         {
-            // Removes the prototype entry even when it now refers to a different instance of the
-            // same prototype.
-            if (mBagItemNum.ContainsKey(mBagItemData[itemId].tItemProID))
-                mBagItemNum.Remove(mBagItemData[itemId].tItemProID);
+            // The prototype entry goes only when it is this instance, and then points at another
+            // instance of the same prototype still in the bag, if any.
+            int proId = mBagItemData[itemId].tItemProID;
+            if (mBagItemNum.ContainsKey(proId) && mBagItemNum[proId].tItemID == itemId)
+            {
+                mBagItemNum.Remove(proId);
+                foreach (ItemData other in mBagItemData.Values)
+                    if (other.tItemProID == proId && other.tItemID != itemId)
+                        mBagItemNum[proId] = other;
+            }
             mBagItemData.Remove(itemId);
         }
     }
