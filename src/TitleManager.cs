@@ -193,8 +193,8 @@ public class TitleManager : HotFixBridge
         for (int i = 0; i < subData.tAttIdStr.Length; i++)
         {
             string tempString = string.Empty;
-            // A ratio overrides a flat value on the same attribute. Ratios are in ten-thousandths:
-            // "1500" becomes 0.15, shown as "0.15%".
+            // A ratio overrides a flat value on the same attribute. Ratios are in millionths, as the
+            // hero calculation reads them (iBaseFactor): "1500" becomes 0.15, shown as "0.15%".
             if (subData.tAttVaueStr[i] != "0")
             {
                 tempString = subData.tAttVaueStr[i];
