@@ -4,6 +4,7 @@ using LuaInterface;
 using System;
 using System.Reflection;
 using System.Diagnostics;
+using System.Linq;
 
 [LuaExport]
 public class LuaHander
@@ -599,9 +600,8 @@ public class LuaHander
         var funTmpName = cls.GetType().Name + "_" + sf.GetMethod().Name;
         if (mLuaTable.RawGetFunc(funTmpName) != null)
         {
-            // Calls with cls prepended after self; objs is passed as one array argument, not
-            // spread.
-            CallLuaMethod(funTmpName, cls, objs);
+            // Calls with cls after self, then each of objs as an argument of its own.
+            CallLuaMethod(funTmpName, new object[] { cls }.Concat(objs).ToArray());
             return true;
         }
         return false;
@@ -623,7 +623,7 @@ public class LuaHander
 
         if (mLuaTable.RawGetFunc(funTmpName) != null)
         {
-            var objRes = CallLuaMethod(funTmpName, cls, objs);
+            var objRes = CallLuaMethod(funTmpName, new object[] { cls }.Concat(objs).ToArray());
             if (objRes != null && objRes.Length > 0)
             {
                 // Here the first Lua return is the result itself, not a handled flag; the method

@@ -104,6 +104,34 @@ end");
         UnityEngine.Object.DestroyImmediate(panel);
     }
 
+    // the data managers' script (logic/Data/HJQDataManagerLua) overriding BattleDataManager.SetFightTeam, and a
+    // method of this class, gets each of the method's arguments on its own after the object
+    [Fact]
+    public void ADataManagerScriptOverrideGetsEachArgumentOfItsMethod()
+    {
+        Directory.CreateDirectory(Path.Combine(dir, "HotFixAssets", "lua", "logic", "Data"));
+        File.WriteAllText(Path.Combine(dir, "HotFixAssets", "lua", "logic", "Data", "HJQDataManagerLua.lua"), @"
+HJQDataManagerLua = {}
+function HJQDataManagerLua.new()
+  return {
+    BattleDataManager_SetFightTeam = function(self, cls, camp, teams, personType, headers, userId) team = tostring(personType) .. ' ' .. tostring(userId) end,
+    LuaTests_ADataManagerScriptOverrideGetsEachArgumentOfItsMethod = function(self, cls, a, b) got = tostring(a) .. ' ' .. tostring(b) end }
+end");
+        UserDataManager data = Singleton<UserDataManager>.Instance;
+        LuaHander kept = data.mHJQLuaHander;
+        data.mHJQLuaHander = LuaHander.GetInstance("Data/HJQDataManagerLua", data);
+        try
+        {
+            Assert.Null(new BattleDataManager().SetFightTeam(null, null, PersonTypeEnum.MONSTER, null, 42));
+            Assert.True(data.mHJQLuaHander.TryCallLuaOverrideFunVoid(this, 5, "five"));
+        }
+        finally { data.mHJQLuaHander = kept; }
+
+        object[] r = LuaScriptMgr.Instance.DoString("return team, got");
+        Assert.Equal("2 42", r[0]);
+        Assert.Equal("5 five", r[1]);
+    }
+
     // a component of type T whose script logic/T_Lua holds the one function given
     T Overridden<T>(string function) where T : HotFixBridge
     {
