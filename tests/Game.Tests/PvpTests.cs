@@ -70,6 +70,24 @@ public class PvpTests
         Close(lobby);
     }
 
+    // The other room list screen, open without the lobby: the server's list shows as its rows, and a tap on an
+    // open room joins it.
+    [Fact]
+    public void OtherRoomListShowsTheServersRoomsAndATapJoinsOne()
+    {
+        PVPUI ui = SocialTests.Panel<PVPUI>("PVPUI");
+        PlayerLoop.Step();
+
+        Harness.Receive(Opcodes.PROROOM_FLUSHT_FIGHT_ROOM, bw => { bw.Write(1); WriteRoom(bw, 11, 21, "Open", 0); });
+
+        PVPRoomPrefab row = Assert.Single(ui.grid.GetComponentsInChildren<PVPRoomPrefab>());
+        Assert.Equal("Open", row.roomNameLabel.text);
+        Harness.Sent();
+        UICamera.Click(row.gameObject);
+        Assert.Equal(new[] { Harness.Crypt(11), Harness.Crypt("") }, SentFields(Opcodes.PROROOM_JOIN_FIGHT_ROOM));
+        Close(ui);
+    }
+
     // The other room list screen: "create" opens the form with the player's name, "create" there
     // sends the room's name and password; the server's reply is the player's room. "Refresh" asks
     // for the list.
